@@ -6,10 +6,8 @@ namespace PCtool.Common
     using System.Drawing.Imaging;
     using System.Drawing;
 
-    using PCtool.Parts;
 
     using Newtonsoft.Json;
-    using PCtool.Logfw;
     using System.Security.Cryptography;
     using System.Management;
     using Newtonsoft.Json.Linq;
@@ -19,9 +17,6 @@ namespace PCtool.Common
     using System.IO.Compression;
     using ICSharpCode.SharpZipLib.Zip;
 
-    using MigraDoc.DocumentObjectModel;
-    using MigraDoc.Rendering;
-    using PdfSharp.Pdf;
     using System.Diagnostics;
     using DIALOG = System.Windows.Forms.DialogResult;
 
@@ -29,43 +24,8 @@ namespace PCtool.Common
 
     using StopWatch = System.Diagnostics.Stopwatch;
     using System.Threading;
-    using Microsoft.Web.Administration;
 
-    using PCtool.DataStruct.NetworkStipulation2.Tab2_Lobby;
-    using PCtool.DataStruct.NetworkStipulation2.Tab1_Building;
-    using PCtool.DataStruct.NetworkStipulation2.Tab2_Lobby.Server;
-    using PCtool.DataStruct.NetworkStipulation2.Tab1_Building.Room;
-    using PCtool.DataStruct.NetworkStipulation2.Tab1_Building.Device;
-    using PCtool.DataStruct.NetworkStipulation2.Tab3_Name;
-    using PCtool.DataStruct.NetworkStipulation2.Tab4_NetworkConfig.ControlBox;
-    using PCtool.DataStruct.NetworkStipulation2.Tab1_Building.Sensor;
-    using PCtool.DataStruct.NetworkStipulation2.Tab1_Building.Monitor;
-    using PCtool.DataStruct.NetworkStipulation2.Tab2_Lobby.LobbySetting;
-    using PCtool.DataStruct.NetworkStipulation2.Tab4_NetworkConfig.PassWord;
-    using PCtool.DataStruct.NetworkStipulation2.Tab1_Building.Language;
-    using PCtool.DataStruct.NetworkStipulation2;
-    using EMA.FtpServer;
-    using PCtool.DataStruct.GenerateData;
-    using PCtool.DataStruct.Lift;
-    using LorvolinIPToolServerComponent;
-    using LorvolinJsonModel;
-    using PCtool.DataStruct.SDCardData.PasswordData;
-    using PCtool.DataStruct.SDCardData.PhoneBook;
-    using PCtool.DataStruct.SDCardData.ExtensionNumber;
 
-    using PCtool.DataStruct.SDCardData.PhoneBook.External;
-    using PCtool.DataStruct.SDCardData.PhoneBook.PhoneCenter;
-    using PCtool.DataStruct.SDCardData.ExtensionNumber.CallCenter;
-    using PCtool.DataStruct.SDCardData.ExtensionNumber.ExternalPhone;
-    using PCtool.DataStruct.SDCardData.ExtensionNumber.Icdg;
-    using PCtool.DataStruct.SDCardData.ExtensionNumber.LobbyStation;
-    using PCtool.DataStruct.SDCardData.IdCardData;
-    using PCtool.DataStruct.SDCardData.VersionData;
-    using PCtool.DataStruct.SDCardData.SettingData;
-    using PCtool.DataStruct.SDCardData.PasswordData.May;
-    using PCtool.DataStruct.NetworkStipulation2.Tab4_NetworkConfig.PbxServer.SipServerCB;
-    using PCtool.DataStruct.NetworkStipulation2.Tab4_NetworkConfig;
-    using PCtool.DataStruct.NetworkStipulation2.Tab4_NetworkConfig.LanAddress;
 
     /// <summary>
     /// Shared constants for the tool: limits, file and folder names, UI strings and help texts.

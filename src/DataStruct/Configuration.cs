@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Xml;
 using PCtool.Common;
 using PCtool.Logfw;
-using EMA.FtpServer;
 
 namespace PCtool.DataStruct
 {
