@@ -1087,6 +1087,15 @@ namespace PCtool.Common
 
         #endregion Server
 
+        public const int NUM_ONE = 1;
+
+        /// <summary>
+        /// Column indexes of the lift room grids: Room, Floor, Resident Floor Number, Common Floor
+        /// Number.
+        /// </summary>
+        public const int PreprogramResidentFloorColIndex = 2;
+        public const int PreprogramCommonFloorColIndex = 3;
+
         #region Chars
         /// <summary>
         /// Parentheses are rejected in names that are checked against this list.
