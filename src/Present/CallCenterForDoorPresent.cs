@@ -1,5 +1,4 @@
 using PCtool.Model;
-using PCtool.CommonTool;
 using PCtool.View;
 using System.Collections.Generic;
 using System;

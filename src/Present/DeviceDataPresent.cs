@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using PCtool.Model;
 using PCtool.View;
+using ProgressBar = PCtool.View.ProgressBar;
 
 namespace PCtool.Present
 {

@@ -4,7 +4,6 @@ using System.IO;
 using Newtonsoft.Json;
 using PCtool.Model;
 using PCtool.Common;
-using PCtool.Library.CSVModel;
 using PCtool.View;
 using System.Threading;
 
@@ -294,7 +293,7 @@ namespace PCtool.Present
                         // together with the building name.
                         int resultLobby = GenerateFullJSONLobbyStationConfig(callCenterName, _commonOptionModel, _lobbyStationModel, _roomMonitorModel, string.Empty, deIndex + 1,
                             _commonInfo, BuildingLst, _commonInfo.LstEquipInfo[deIndex], _lstBuildingEquipInfo, _lstBuildingInfo, hiddenCamera, phoneManualData, callCenterData, _controlBoxDHCPLanguageSettingModel,
-                            (booPassword ? "On" : "Off"), strObjVer, _lstCallCenterRegisterLobbySettingModel,_lstConnectedLobbyModel, out haConfigData, out haMonitorConfigData, out haCameraVtoConfigData, out ipCameraConfigData, out callCenterRoomData, out extentionConfigData, out phoneBookData);
+                            (booPassword ? "On" : "Off"), strObjVer, _lstCallCenterRegisterLobbySettingModel,_lstConnectedLobbyModel, ref haConfigData, ref haMonitorConfigData, ref haCameraVtoConfigData, ref ipCameraConfigData, ref callCenterRoomData, ref extentionConfigData, ref phoneBookData);
                         
                         #endregion
 
@@ -694,7 +693,7 @@ namespace PCtool.Present
 
                         int resultLobby = GenerateFullJSONLobbyStationConfig(callCenterName, _commonOptionModel, _lobbyStationModel, _roomMonitorModel, buildingName, j,
                             _commonInfo, BuildingLst, item.LstEquipInfo[j], _lstBuildingEquipInfo, _lstBuildingInfo, hiddenCamera, phoneManualData, callCenterData, _controlBoxDHCPLanguageSettingModel,
-                            (booPassword ? "On" : "Off"), strObjVer, _lstCallCenterRegisterLobbySettingModel,_lstConnectedLobbyModel,out haConfigData, out haMonitorConfigData, out haCameraVtoConfigData, out ipCameraConfigData, out callCenterRoomData, out extentionConfigData, out phoneBookData);
+                            (booPassword ? "On" : "Off"), strObjVer, _lstCallCenterRegisterLobbySettingModel,_lstConnectedLobbyModel,ref haConfigData, ref haMonitorConfigData, ref haCameraVtoConfigData, ref ipCameraConfigData, ref callCenterRoomData, ref extentionConfigData, ref phoneBookData);
 
                         #endregion
 
@@ -989,7 +988,7 @@ namespace PCtool.Present
                             _commonInfo, null, _lstBuildingInfo, _lstBuildingEquipInfo, _lstRoomCallingForDoorStationModel, _commonInfo.LstEquipInfo[i].StrTerminalType + _commonInfo.LstEquipInfo[i].StrName,
                             _commonInfo.LstEquipInfo[deIndex].StrCode, _commonInfo.LstEquipInfo[i].StrIP, string.Empty, phoneManualData,
                             FindConnectCallCenterOfDoor(_commonInfo.LstEquipInfo[i].StrTerminalType + _commonInfo.LstEquipInfo[i].StrName), _commonInfo.LstEquipInfo[i].StrRTSPpassword, _commonInfo.LstEquipInfo[i].StrPwd, _controlBoxDHCPLanguageSettingModel.StrLanguage, _commonInfo.LstEquipInfo[i].StrONVIFpassword, "0", strTerminalType,strConName,
-                            out haConfigData, out haMonitorConfigData, out phoneBookData, out ipCameraConfigData);
+                            ref haConfigData, ref haMonitorConfigData, ref phoneBookData, ref ipCameraConfigData);
 
                         nIdxDoorStation++;
 
@@ -1248,7 +1247,7 @@ namespace PCtool.Present
                             _commonInfo, null, _lstBuildingInfo, _lstBuildingEquipInfo, _lstRoomCallingForDoorStationModel, item.LstEquipInfo[j].StrTerminalType + item.LstEquipInfo[j].StrName,
                             item.LstEquipInfo[deIndex].StrCode, item.LstEquipInfo[j].StrIP, string.Empty, phoneManualData,
                             FindConnectCallCenterOfDoor(item.LstEquipInfo[j].StrTerminalType + item.LstEquipInfo[j].StrName), item.LstEquipInfo[j].StrRTSPpassword, item.LstEquipInfo[j].StrPwd, _controlBoxDHCPLanguageSettingModel.StrLanguage, item.LstEquipInfo[j].StrONVIFpassword, item.StrBuildingName, strTerminalType,strConName,
-                            out haConfigData, out haMonitorConfigData, out phoneBookData, out ipCameraConfigData);
+                            ref haConfigData, ref haMonitorConfigData, ref phoneBookData, ref ipCameraConfigData);
 
                         nIdxConnectBox++;
 
@@ -1487,7 +1486,7 @@ namespace PCtool.Present
                             _commonInfo, building, _lstBuildingInfo, _lstBuildingEquipInfo, _lstRoomCallingForDoorStationModel, room.StrRoomName,
                             room.DoorCode, room.StrDoorIp, room.StrRoomCode, phoneManualData,
                             string.Empty, room.StrRSTPpassword, room.StrDoorPWD, _controlBoxDHCPLanguageSettingModel.StrLanguage, room.StrONOVIFpassword, building.StrBuildingName, string.Empty, string.Empty,
-                            out haConfigData, out haMonitorConfigData, out phoneBookData, out ipCameraConfigData);
+                            ref haConfigData, ref haMonitorConfigData, ref phoneBookData, ref ipCameraConfigData);
 
                         string folderName1 = string.Empty;
                         string folderName2 = string.Empty;
@@ -1833,7 +1832,7 @@ namespace PCtool.Present
                                 macPhoneForAlarm, _lstBuildingEquipInfo, _lstBuildingInfo,
                                 lobbyDoorSettings, reactionCallBuildingEmergency, reactionCallBuildingUrgency,
                                 _controlBoxDHCPLanguageSettingModel, n, _lstBuildingInfo[i].StrBuildingName,_lstCallOfSensorReactionAheadSettingModel,
-                                out haConfigData, out haCameraVtoConfigData, out ipCameraConfigData, out callCenterRoomData, out extentionConfigData, out phoneBookData);
+                                ref haConfigData, ref haCameraVtoConfigData, ref ipCameraConfigData, ref callCenterRoomData, ref extentionConfigData, ref phoneBookData);
 
                             #endregion
 
@@ -2091,7 +2090,7 @@ namespace PCtool.Present
             Dictionary<string, string> dictionaryTemp = new Dictionary<string, string>();
             // The new CSV is built by merging the previous and current lobby and door RTSP
             // password maps.
-            converting.MappingDataExt(StartApplicationForm.dicBeforeOldLobbyDoorRtspPassword, StartApplicationForm.dicOldLobbyDoorRtspPassword, out dictionaryTemp);
+            converting.MappingDataExt(StartApplicationForm.dicBeforeOldLobbyDoorRtspPassword, StartApplicationForm.dicOldLobbyDoorRtspPassword, ref dictionaryTemp);
             cSVPresent.WriteDictionaryToFile(dictionaryTemp, Path.Combine(strOptionFolderPath, "OldRtspPassword.csv"));
             // Clearing this flag tells the rest of the application that the version update for
             // this run has been handled.

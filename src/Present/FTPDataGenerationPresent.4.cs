@@ -1,13 +1,11 @@
 using CSVFileLib;
 using ICSharpCode.SharpZipLib.Zip;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
 using Newtonsoft.Json;
 using PCtool.Common;
 using PCtool.Model;
 using PCtool.ModelJSON;
-using PdfSharp.Pdf;
+using JSonConfigLobby = PCtool.ModelJSON.JSonConfigLobby;
+using JSonConfigDoor = PCtool.ModelJSON.JSonConfigDoor;
 using System;
 using System.Collections.Generic;
 using System.Management;

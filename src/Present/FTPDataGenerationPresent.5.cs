@@ -7,7 +7,6 @@ using System.Linq;
 using PCtool.Common;
 using PCtool.Model;
 using System.Text.RegularExpressions;
-using Microsoft.Web.Administration;
 using System.Windows.Forms;
 
 using PCtool.ModelJSON;

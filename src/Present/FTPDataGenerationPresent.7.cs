@@ -6,11 +6,8 @@ using PCtool.Common;
 using PCtool.Model;
 using PCtool.ModelJSON;
 using PCtool.ModelJSON.JSonConfigLobby;
-using PCtool.Resource;
 using PCtool.View;
-using PCtool.ModelExport;
 using Newtonsoft.Json;
-using PCtool.ModelNoteScript;
 
 namespace PCtool.Present
 {

@@ -8,32 +8,12 @@ using ICSharpCode.SharpZipLib.BZip2;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 using PCtool.Common;
-using PCtool.IReceiver;
-using PCtool.iReceiver;
 using PCtool.Model;
-using CSVFile_Lib;
-using PCtool.Utility;
 using PCtool.ModelJSON.JSonConfigRM;
-using PCtool.ModelJSON.JSonEvent;
-using PCtool.ModelJSON.JSonConfigLOB;
-using PCtool.ModelJSON.JSonConfigCC;
-using PCtool.ModelJSON.JSonConfigDS;
-using PCtool.ModelJSON.JSonConfigHM;
-using PCtool.ModelJSON.JSonConfigDM;
-using PCtool.ModelJSON.RM_Rev2;
-using PCtool.ModelJSON.JSonConfigVtCube;
-using PCtool.Model.Common;
-using FTP_SERVER.FTPServer;
 using PCtool.View;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static PCtool.Model.DataModelForView;
-using PCtool.Model.FCV_Airzone;
-using PCtool.PCToolOptions;
-using PCtool.ModelJSON.RM_Rev2.S5;
-using PCtool.ModelJSON.RM_Rev2.EVO;
-using PCtool.Method;
 
 #endregion
 

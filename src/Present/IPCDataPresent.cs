@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PCtool.Model;
-using PCtool.Resource;
 using PCtool.View;
 
 namespace PCtool.Present

@@ -6,6 +6,7 @@ using System.IO;
 using PCtool.Common;
 using PCtool.Model;
 using PCtool.View;
+using ProgressBar = PCtool.View.ProgressBar;
 using System.Drawing;
 using System.Threading;
 

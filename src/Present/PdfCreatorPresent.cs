@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDoc = MigraDocCore;
 
 using System.Windows.Forms;
 using PCtool.View;
@@ -30,9 +29,8 @@ namespace PCtool.Present
         private MigraDoc.Rendering.PdfDocumentRenderer _pdfRenderer;
         public PdfCreatorPresent()
         {
-            // The first argument asks for Unicode text output. Fonts use PdfSharp's default
-            // embedding.
-            _pdfRenderer = new MigraDoc.Rendering.PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Default);
+            // The argument asks for Unicode text output.
+            _pdfRenderer = new MigraDoc.Rendering.PdfDocumentRenderer(true);
         }
 
         /// <summary>

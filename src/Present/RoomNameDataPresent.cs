@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using PCtool.Model;
 using PCtool.View;
+using ProgressBar = PCtool.View.ProgressBar;
 using System.Windows.Forms;
 
 namespace PCtool.Present

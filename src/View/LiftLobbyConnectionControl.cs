@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
-using PCtool.Common.CMFunction;
+using static PCtool.Common.CMFunction;
 
 namespace PCtool.View
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using PCtool.Common;
 using PCtool.Properties;
-using PCtool.Common.CMReturnCode;
+using static PCtool.Common.CMReturnCode;
 using static PCtool.Common.CMFunction;
 
 namespace PCtool.View

@@ -29,6 +29,22 @@ namespace PCtool.View
             }
         }
 
+        /// <summary>
+        /// Position of the bar, read and set on the UI thread.
+        /// </summary>
+        public int Value
+        {
+            get { return this.pgrBar1.Value; }
+            set { this.pgrBar1.Value = value; }
+        }
+
+        /// <summary>
+        /// The bar the wizard keeps on its own window while a tab's data loads.
+        /// </summary>
+        public ProgressBar() : this(PCtool.Common.CMConstant.LOADING_DATA_CAPTION)
+        {
+        }
+
         public ProgressBar(string caption)
         {
             this.InitializeComponent();
