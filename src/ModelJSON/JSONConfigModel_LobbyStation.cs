@@ -189,5 +189,16 @@ namespace PCtool.ModelJSON
             get { return this.building; }
             set { this.building = value; }
         }
+
+        /// <summary>
+        /// The lift each lift index of this lobby controls; stored into by key, so it exists from
+        /// the start.
+        /// </summary>
+        private Dictionary<string, PCtool.Model.LiftIndividualModel> dicLiftControl = new Dictionary<string, PCtool.Model.LiftIndividualModel>();
+        public Dictionary<string, PCtool.Model.LiftIndividualModel> LiftControl
+        {
+            get { return this.dicLiftControl; }
+            set { this.dicLiftControl = value; }
+        }
     }
 }

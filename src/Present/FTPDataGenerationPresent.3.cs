@@ -698,7 +698,7 @@ namespace PCtool.Present
                         {
                             BuildingLiftDataModel liftBuildingData = liftSettingDataModel.mapBuildingLiftSettingCurrentProject[itemLift.BuildingName];
                             // Each lift is placed at its own LiftIndex slot.
-                            JSONData.LorvolinLiftControl[itemLift.LiftIndex] = liftBuildingData.MapLift[itemLift.LiftID].ToLiftIndividualModel();
+                            JSONData.LiftControl[itemLift.LiftIndex] = liftBuildingData.MapLift[itemLift.LiftID].ToLiftIndividualModel();
                         }
                     }
                 }
