@@ -269,8 +269,10 @@ namespace PCtool.Common
         /// </summary>
         public static void SetCurrentProject(string strProject)
         {
-            PCtool.View.StartApplicationForm.strCurNameProject = strProject;
+            StrCurrentProject = strProject;
         }
+
+        public static string StrCurrentProject { get; private set; }
 
         #endregion Files
 
@@ -278,20 +280,33 @@ namespace PCtool.Common
 
         /// <summary>
         /// Overwrites each address of the model that [IPAddress] sets to a valid a.b.c.d value.
-        /// Keys that are missing or not valid keep the constructor's address.
+        /// Keys that are missing or not valid keep the constructor's address. Returns SUCCESS,
+        /// ERR_FTP_CANNOT_FIND_INI_FILE, or ERR_FTP_WRONG_IP_ADRR_FORMAT when a value is not an
+        /// address; no message is shown, as this runs once per device.
         /// </summary>
-        public static void GetIPAddressInfoFromConfigFile(IPAddressInfoModel ipAddressInfo)
+        public static int GetIPAddressInfoFromConfigFile(IPAddressInfoModel ipAddressInfo)
         {
+            if (!File.Exists(CONFIG_FILE_PATH))
+            {
+                return CMReturnCode.ERR_FTP_CANNOT_FIND_INI_FILE;
+            }
+            int intResult = CMReturnCode.SUCCESS;
             Dictionary<string, string> dicConfig = ReadConfigFile();
             for (int i = 0; i < ARRAY_IP_ADDRESS_KEY.Length; i++)
             {
-                string[] arrOctet = (GetConfigValue(dicConfig, "IPAddress", ARRAY_IP_ADDRESS_KEY[i]) ?? string.Empty).Split('.');
+                string strValue = GetConfigValue(dicConfig, "IPAddress", ARRAY_IP_ADDRESS_KEY[i]);
+                string[] arrOctet = (strValue ?? string.Empty).Split('.');
                 byte bytOctet;
                 if (arrOctet.Length == 4 && arrOctet.All(s => byte.TryParse(s, out bytOctet)))
                 {
                     ipAddressInfo.lstIPAddress[i] = arrOctet.Select(int.Parse).ToList();
                 }
+                else if (strValue != null)
+                {
+                    intResult = CMReturnCode.ERR_FTP_WRONG_IP_ADRR_FORMAT;
+                }
             }
+            return intResult;
         }
 
         /// <summary>
