@@ -5,7 +5,6 @@ using System.IO;
 
 using MigraDocCore.DocumentObjectModel;
 using MigraDocCore.DocumentObjectModel.Tables;
-using MigraDoc = MigraDocCore;
 
 using System.Windows.Forms;
 using PCtool.View;
@@ -16,6 +15,9 @@ using PCtool.Model;
 
 namespace PCtool.Present
 {
+    // Inside the namespace, so it comes before MigraDocCore's own global MigraDoc namespace.
+    using MigraDoc = MigraDocCore;
+
     /// <summary>
     /// Builds the installer setup sheets as MigraDoc documents, renders them to PDF and opens them
     /// with the shell. Public methods return 0 on success and -1 on failure, except where noted.
