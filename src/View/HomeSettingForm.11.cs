@@ -1,11 +1,4 @@
-using CrowMask.Common;
-using CrowMask.CrowMaskControl;
-using CrowMask.FileHandle;
-using CrowMask.FileHandle.Core;
-using CrowMask.Model;
-using CrowMask.Present;
 using PCtool.Common;
-using PCtool.FileHandle;
 using PCtool.Model;
 using PCtool.Present;
 using System;
@@ -13,9 +6,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PCtool.View;
-using PCtool.FileHandle.Core;
-using PCTool;
-using CrowMask.View;
 
 namespace PCtool.View
 {
@@ -624,7 +614,7 @@ namespace PCtool.View
                     }
                     AdditionDeviceSetting.booGoNext = false;
                     // The dialog result is cleared, so a later Back does not act on it again.
-                    this.intAbnormalClose = 0;
+                    intAbnormalClose = 0;
                     // The progress bar is reset before the wizard is shown again.
                     pgrBarAttached.Value = 0;
                     this.Visible = true;

@@ -4,12 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PCtool.View.Tab;
 using PCtool.Common;
 using PCtool.View;
-using PCtool.Util;
 using PCtool.Model;
-using PCtool.PDF;
 
 namespace PCtool.View
 {
@@ -87,14 +84,14 @@ namespace PCtool.View
             //コールリスト化
             for (int i = 0; i < this.lstCallOfSensorReactionAheadSettingModel.Count; i++)
             {
-                this.lstSensorSettingControl[i].dgvCallSensorReaction.Rows.Clear();
+                lstSensorSettingControl[i].dgvCallSensorReaction.Rows.Clear();
                 for (int j = 0; j < this.lstCallOfSensorReactionAheadSettingModel[i].Count; j++)
                 {
-                    this.lstSensorSettingControl[i].dgvCallSensorReaction.Rows.Add(new Object[] { this.lstCallOfSensorReactionAheadSettingModel[i][j].StrCall,
+                    lstSensorSettingControl[i].dgvCallSensorReaction.Rows.Add(new Object[] { this.lstCallOfSensorReactionAheadSettingModel[i][j].StrCall,
                                                                                         this.lstCallOfSensorReactionAheadSettingModel[i][j].BooEmergency,
                                                                                         this.lstCallOfSensorReactionAheadSettingModel[i][j].BooUrgencySensor});
                 }
-                this.lstSensorSettingControl[i].dgvCallSensorReaction.ClearSelection();
+                lstSensorSettingControl[i].dgvCallSensorReaction.ClearSelection();
             }
 
             //コールリスト化の一代データ取得
@@ -104,7 +101,7 @@ namespace PCtool.View
             int biggestCaseToFore = 0;
             for (int i = 0; i < this.lstCallOfSensorReactionAheadSettingModel.Count; i++)
             {
-                caseToFore[i] = this.lstSensorSettingControl[i].dgvCallSensorReaction.Rows.Count;
+                caseToFore[i] = lstSensorSettingControl[i].dgvCallSensorReaction.Rows.Count;
                 // Tracks the largest row count so that every sensor grid gets the same height.
                 biggestCaseToFore = biggestCaseToFore > caseToFore[i] ? biggestCaseToFore : caseToFore[i];
             }
@@ -112,26 +109,26 @@ namespace PCtool.View
             for (int i = 0; i < this.lstCallOfSensorReactionAheadSettingModel.Count; i++)
             {
                 //センサ反応一代応答の高さサイズ計算
-                this.lstSensorSettingControl[i].dgvCallSensorReaction.Height = ((biggestCaseToFore < 3 ? 3 : biggestCaseToFore)
+                lstSensorSettingControl[i].dgvCallSensorReaction.Height = ((biggestCaseToFore < 3 ? 3 : biggestCaseToFore)
                     * (biggestCaseToFore == 0 ? 22
-                                            : this.lstSensorSettingControl[i].dgvCallSensorReaction.Rows[0].Height)
-                    + this.lstSensorSettingControl[i].dgvCallSensorReaction.RowHeadersWidth + 5);
+                                            : lstSensorSettingControl[i].dgvCallSensorReaction.Rows[0].Height)
+                    + lstSensorSettingControl[i].dgvCallSensorReaction.RowHeadersWidth + 5);
 
                 //センサ反応一代応答の枠線の高さを調整
-                this.lstSensorSettingControl[i].grbBuildingName.Height = this.lstSensorSettingControl[i].dgvCallSensorReaction.Location.Y +
-                    this.lstSensorSettingControl[i].dgvCallSensorReaction.Height + 10;
+                lstSensorSettingControl[i].grbBuildingName.Height = lstSensorSettingControl[i].dgvCallSensorReaction.Location.Y +
+                    lstSensorSettingControl[i].dgvCallSensorReaction.Height + 10;
 
                 //センサ反応一代応答の高さを調整
-                this.lstSensorSettingControl[i].Height = this.lstSensorSettingControl[i].grbBuildingName.Height + 10;
+                lstSensorSettingControl[i].Height = lstSensorSettingControl[i].grbBuildingName.Height + 10;
             }
 
             //センサ反応一代応答のパネルサイズを設定
-            this.pnlSensorSetting.Height = this.lstSensorSettingControl[0].Height + 75;
+            this.pnlSensorSetting.Height = lstSensorSettingControl[0].Height + 75;
             // The panel width assumes the controls are evenly spaced, with the second control's X
             // as the step. For example, 3 controls of width 200 with the second at X=210 give
             // 200+2*210+5 = 625. A single control gives its own width plus 5.
-            this.pnlSensorSetting.Width = this.lstSensorSettingControl[0].Width +
-                (this.lstSensorSettingControl.Count - 1) * (this.lstSensorSettingControl.Count > 1 ? this.lstSensorSettingControl[1].Location.X : 0) + 5;
+            this.pnlSensorSetting.Width = lstSensorSettingControl[0].Width +
+                (lstSensorSettingControl.Count - 1) * (lstSensorSettingControl.Count > 1 ? lstSensorSettingControl[1].Location.X : 0) + 5;
 
             // The stored geometry copies the final sizes, so it must come after the height and
             // panel adjustments above.
@@ -140,51 +137,51 @@ namespace PCtool.View
                 //アイテムモデルを作成
                 for (int i = 0; i < this.lstCallOfSensorReactionAheadSettingModel.Count; i++)
                 {
-                    this.lstSensorSettingControl[i].controlModel.FltLocationX = this.lstSensorSettingControl[i].Location.X;
-                    this.lstSensorSettingControl[i].controlModel.FltLocationY = this.lstSensorSettingControl[i].Location.Y;
-                    this.lstSensorSettingControl[i].controlModel.FltSizeHeight = this.lstSensorSettingControl[i].Height;
-                    this.lstSensorSettingControl[i].controlModel.FltSizeWidth = this.lstSensorSettingControl[i].Width;
+                    lstSensorSettingControl[i].controlModel.FltLocationX = lstSensorSettingControl[i].Location.X;
+                    lstSensorSettingControl[i].controlModel.FltLocationY = lstSensorSettingControl[i].Location.Y;
+                    lstSensorSettingControl[i].controlModel.FltSizeHeight = lstSensorSettingControl[i].Height;
+                    lstSensorSettingControl[i].controlModel.FltSizeWidth = lstSensorSettingControl[i].Width;
 
-                    this.lstSensorSettingControl[i].groupBoxModel.FltLocationX = this.lstSensorSettingControl[i].grbBuildingName.Location.X;
-                    this.lstSensorSettingControl[i].groupBoxModel.FltLocationY = this.lstSensorSettingControl[i].grbBuildingName.Location.Y;
-                    this.lstSensorSettingControl[i].groupBoxModel.FltSizeHeight = this.lstSensorSettingControl[i].grbBuildingName.Height;
-                    this.lstSensorSettingControl[i].groupBoxModel.FltSizeWidth = this.lstSensorSettingControl[i].grbBuildingName.Width;
+                    lstSensorSettingControl[i].groupBoxModel.FltLocationX = lstSensorSettingControl[i].grbBuildingName.Location.X;
+                    lstSensorSettingControl[i].groupBoxModel.FltLocationY = lstSensorSettingControl[i].grbBuildingName.Location.Y;
+                    lstSensorSettingControl[i].groupBoxModel.FltSizeHeight = lstSensorSettingControl[i].grbBuildingName.Height;
+                    lstSensorSettingControl[i].groupBoxModel.FltSizeWidth = lstSensorSettingControl[i].grbBuildingName.Width;
 
-                    this.lstSensorSettingControl[i].labelModels[2].FltLocationX = this.lstSensorSettingControl[i].label3.Location.X;
-                    this.lstSensorSettingControl[i].labelModels[2].FltLocationY = this.lstSensorSettingControl[i].label3.Location.Y;
+                    lstSensorSettingControl[i].labelModels[2].FltLocationX = lstSensorSettingControl[i].label3.Location.X;
+                    lstSensorSettingControl[i].labelModels[2].FltLocationY = lstSensorSettingControl[i].label3.Location.Y;
 
-                    this.lstSensorSettingControl[i].gridViewModels[2].FltLocationX =
-                        this.lstSensorSettingControl[i].dgvCallSensorReaction.Location.X;
-                    this.lstSensorSettingControl[i].gridViewModels[2].FltLocationY =
-                        this.lstSensorSettingControl[i].dgvCallSensorReaction.Location.Y;
-                    this.lstSensorSettingControl[i].gridViewModels[2].FltSizeHeight =
-                        this.lstSensorSettingControl[i].dgvCallSensorReaction.Height;
-                    this.lstSensorSettingControl[i].gridViewModels[2].FltSizeWidth =
-                        this.lstSensorSettingControl[i].dgvCallSensorReaction.Width;
+                    lstSensorSettingControl[i].gridViewModels[2].FltLocationX =
+                        lstSensorSettingControl[i].dgvCallSensorReaction.Location.X;
+                    lstSensorSettingControl[i].gridViewModels[2].FltLocationY =
+                        lstSensorSettingControl[i].dgvCallSensorReaction.Location.Y;
+                    lstSensorSettingControl[i].gridViewModels[2].FltSizeHeight =
+                        lstSensorSettingControl[i].dgvCallSensorReaction.Height;
+                    lstSensorSettingControl[i].gridViewModels[2].FltSizeWidth =
+                        lstSensorSettingControl[i].dgvCallSensorReaction.Width;
                     // This uses the same row height as the sizing above, so the stored layout
                     // matches the screen.
-                    this.lstSensorSettingControl[i].gridViewModels[2].FltRowHeight =
-                        biggestCaseToFore == 0 ? 0 : this.lstSensorSettingControl[i].dgvCallSensorReaction.Rows[0].Height;
-                    this.lstSensorSettingControl[i].gridViewModels[2].FltRowHeaderWidth =
-                        this.lstSensorSettingControl[i].dgvCallSensorReaction.RowHeadersWidth;
-                    for (int j = 0; j < this.lstSensorSettingControl[i].gridViewModels[2].FltColumnWidth.Count(); j++)
+                    lstSensorSettingControl[i].gridViewModels[2].FltRowHeight =
+                        biggestCaseToFore == 0 ? 0 : lstSensorSettingControl[i].dgvCallSensorReaction.Rows[0].Height;
+                    lstSensorSettingControl[i].gridViewModels[2].FltRowHeaderWidth =
+                        lstSensorSettingControl[i].dgvCallSensorReaction.RowHeadersWidth;
+                    for (int j = 0; j < lstSensorSettingControl[i].gridViewModels[2].FltColumnWidth.Count(); j++)
                     {
-                        this.lstSensorSettingControl[i].gridViewModels[2].FltColumnWidth[j] =
-                            this.lstSensorSettingControl[i].dgvCallSensorReaction.Columns[j].Width;
+                        lstSensorSettingControl[i].gridViewModels[2].FltColumnWidth[j] =
+                            lstSensorSettingControl[i].dgvCallSensorReaction.Columns[j].Width;
                     }
 
-                    this.lstSensorSettingTitleControl[i].controlModel.FltLocationX = this.lstSensorSettingTitleControl[i].Location.X;
-                    this.lstSensorSettingTitleControl[i].controlModel.FltLocationY = this.lstSensorSettingTitleControl[i].Location.Y;
-                    this.lstSensorSettingTitleControl[i].controlModel.FltSizeHeight = this.lstSensorSettingTitleControl[i].Height;
-                    this.lstSensorSettingTitleControl[i].controlModel.FltSizeWidth = this.lstSensorSettingTitleControl[i].Width;
+                    lstSensorSettingTitleControl[i].controlModel.FltLocationX = lstSensorSettingTitleControl[i].Location.X;
+                    lstSensorSettingTitleControl[i].controlModel.FltLocationY = lstSensorSettingTitleControl[i].Location.Y;
+                    lstSensorSettingTitleControl[i].controlModel.FltSizeHeight = lstSensorSettingTitleControl[i].Height;
+                    lstSensorSettingTitleControl[i].controlModel.FltSizeWidth = lstSensorSettingTitleControl[i].Width;
 
-                    this.lstSensorSettingTitleControl[i].labelModel.FltLocationX = this.lstSensorSettingTitleControl[i].label1.Location.X;
-                    this.lstSensorSettingTitleControl[i].labelModel.FltLocationY = this.lstSensorSettingTitleControl[i].label1.Location.Y;
+                    lstSensorSettingTitleControl[i].labelModel.FltLocationX = lstSensorSettingTitleControl[i].label1.Location.X;
+                    lstSensorSettingTitleControl[i].labelModel.FltLocationY = lstSensorSettingTitleControl[i].label1.Location.Y;
 
-                    this.lstSensorSettingTitleControl[i].groupBoxModel.FltLocationX = this.lstSensorSettingTitleControl[i].grbBuildingName.Location.X;
-                    this.lstSensorSettingTitleControl[i].groupBoxModel.FltLocationY = this.lstSensorSettingTitleControl[i].grbBuildingName.Location.Y;
-                    this.lstSensorSettingTitleControl[i].groupBoxModel.FltSizeHeight = this.lstSensorSettingTitleControl[i].grbBuildingName.Height;
-                    this.lstSensorSettingTitleControl[i].groupBoxModel.FltSizeWidth = this.lstSensorSettingTitleControl[i].grbBuildingName.Width;
+                    lstSensorSettingTitleControl[i].groupBoxModel.FltLocationX = lstSensorSettingTitleControl[i].grbBuildingName.Location.X;
+                    lstSensorSettingTitleControl[i].groupBoxModel.FltLocationY = lstSensorSettingTitleControl[i].grbBuildingName.Location.Y;
+                    lstSensorSettingTitleControl[i].groupBoxModel.FltSizeHeight = lstSensorSettingTitleControl[i].grbBuildingName.Height;
+                    lstSensorSettingTitleControl[i].groupBoxModel.FltSizeWidth = lstSensorSettingTitleControl[i].grbBuildingName.Width;
                 }
             }
         }
@@ -198,21 +195,21 @@ namespace PCtool.View
             // 本体のコールリスト化
             for (int i = 0; i < this.lstCallCenterSettingModel.Count; i++)
             {
-                this.lstMonitorSettingControl[i].dgvCallCenter.Rows.Clear();
+                lstMonitorSettingControl[i].dgvCallCenter.Rows.Clear();
                 for (int j = 0; j < this.lstCallCenterSettingModel[i].Count; j++)
                 {
-                    this.lstMonitorSettingControl[i].dgvCallCenter.Rows.Add(new Object[] { this.lstCallCenterSettingModel[i][j].StrCall,
+                    lstMonitorSettingControl[i].dgvCallCenter.Rows.Add(new Object[] { this.lstCallCenterSettingModel[i][j].StrCall,
                                                                                             this.lstCallCenterSettingModel[i][j].BooRoomMonitorMain});
-                    ((DataGridViewComboBoxCell)this.lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Items.Add(string.Empty);
+                    ((DataGridViewComboBoxCell)lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Items.Add(string.Empty);
 
                     for (int k = 0; k < this.lstIPCSettingModel.Count; k++)
                     {
                         for (int l = 0; l < this.lstIPCSettingModel[k].Count; l++)
                         {
-                            if (!((DataGridViewComboBoxCell)this.lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Items.Contains(
+                            if (!((DataGridViewComboBoxCell)lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Items.Contains(
                                 this.lstIPCSettingModel[k][l].StrIPC))
                             {
-                                ((DataGridViewComboBoxCell)this.lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Items.Add(this.lstIPCSettingModel[k][l].StrIPC);
+                                ((DataGridViewComboBoxCell)lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Items.Add(this.lstIPCSettingModel[k][l].StrIPC);
                             }
                         }
                     }
@@ -220,27 +217,27 @@ namespace PCtool.View
                     // The stored link is only assigned if it is one of the combo items, because a
                     // DataGridViewComboBoxCell value outside its Items raises a DataError. An
                     // empty link leaves the cell blank.
-                    if (!string.IsNullOrEmpty(this.lstCallCenterSettingModel[i][j].StrIPCConnect) && ((DataGridViewComboBoxCell)this.lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Items.Contains(
+                    if (!string.IsNullOrEmpty(this.lstCallCenterSettingModel[i][j].StrIPCConnect) && ((DataGridViewComboBoxCell)lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Items.Contains(
                                 this.lstCallCenterSettingModel[i][j].StrIPCConnect))
                     {
-                        ((DataGridViewComboBoxCell)this.lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Value
+                        ((DataGridViewComboBoxCell)lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Value
                             = this.lstCallCenterSettingModel[i][j].StrIPCConnect;
                     }
 
                     // 室内モニタ設定のチェックボックスの状態を設定する（コンボボックスを編集可能になる）
                     if (this.lstCallCenterSettingModel[i][j].BooRoomMonitorMain)
                     {
-                        this.lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2].ReadOnly = false;
+                        lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2].ReadOnly = false;
                     }
                     else
                     {
                         // A row that is not the room monitor main cannot pick an IPC, and any
                         // value it had is cleared.
-                        this.lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2].ReadOnly = true;
-                        this.lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2].Value = string.Empty;
+                        lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2].ReadOnly = true;
+                        lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2].Value = string.Empty;
                     }
 
-                    this.lstMonitorSettingControl[i].dgvCallCenter.ClearSelection();
+                    lstMonitorSettingControl[i].dgvCallCenter.ClearSelection();
                 }
             }
 
@@ -249,15 +246,15 @@ namespace PCtool.View
 
             for (int i = 0; i < this.lstCallCenterSettingModel.Count; i++)
             {
-                count[i] = this.lstMonitorSettingControl[i].dgvCallCenter.Rows.Count;
+                count[i] = lstMonitorSettingControl[i].dgvCallCenter.Rows.Count;
                 // The largest row count is shared so that every monitor grid gets the same height.
                 biggestCount = biggestCount > count[i] ? biggestCount : count[i];
             }
             for (int i = 0; i < this.lstCallCenterSettingModel.Count; i++)
             {
                 // 本体名称の高さ調整
-                this.lstMonitorSettingControl[i].dgvCallCenter.Height = (biggestCount) * (biggestCount == 0 ? 0 :
-                    this.lstMonitorSettingControl[i].dgvCallCenter.Rows[0].Height) + this.lstMonitorSettingControl[i].dgvCallCenter.RowHeadersWidth + 5;
+                lstMonitorSettingControl[i].dgvCallCenter.Height = (biggestCount) * (biggestCount == 0 ? 0 :
+                    lstMonitorSettingControl[i].dgvCallCenter.Rows[0].Height) + lstMonitorSettingControl[i].dgvCallCenter.RowHeadersWidth + 5;
             }
 
             // The layout geometry is only recorded when the monitor settings are being created,
@@ -265,7 +262,7 @@ namespace PCtool.View
             if (this.booCreateMonitorSetting)
             {
                 this.cbbBuildingSearchMS.Items.Clear();
-                foreach (BuildingSettingModel buildingSettingModel in this.lstBuildingSettingModel)
+                foreach (BuildingSettingModel buildingSettingModel in lstBuildingSettingModel)
                 {
                     this.cbbBuildingSearchMS.Items.Add(buildingSettingModel.StrBuildingName);
                 }
@@ -276,21 +273,21 @@ namespace PCtool.View
                 //アイテムモデルの作成
                 for (int i = 0; i < this.lstCallCenterSettingModel.Count; i++)
                 {
-                    this.lstMonitorSettingControl[i].labelModels[0].FltLocationX = this.lstMonitorSettingControl[i].lblCallCenter.Location.X;
-                    this.lstMonitorSettingControl[i].labelModels[0].FltLocationY = this.lstMonitorSettingControl[i].lblCallCenter.Location.Y;
+                    lstMonitorSettingControl[i].labelModels[0].FltLocationX = lstMonitorSettingControl[i].lblCallCenter.Location.X;
+                    lstMonitorSettingControl[i].labelModels[0].FltLocationY = lstMonitorSettingControl[i].lblCallCenter.Location.Y;
 
-                    this.lstMonitorSettingControl[i].gridViewModels[0].FltLocationX = this.lstMonitorSettingControl[i].dgvCallCenter.Location.X;
-                    this.lstMonitorSettingControl[i].gridViewModels[0].FltLocationY = this.lstMonitorSettingControl[i].dgvCallCenter.Location.Y;
-                    this.lstMonitorSettingControl[i].gridViewModels[0].FltSizeHeight = this.lstMonitorSettingControl[i].dgvCallCenter.Height;
-                    this.lstMonitorSettingControl[i].gridViewModels[0].FltSizeWidth = this.lstMonitorSettingControl[i].dgvCallCenter.Width;
-                    this.lstMonitorSettingControl[i].gridViewModels[0].FltRowHeight =
-                        biggestCount == 0 ? 0 : this.lstMonitorSettingControl[i].dgvCallCenter.Rows[0].Height;
-                    this.lstMonitorSettingControl[i].gridViewModels[0].FltRowHeaderWidth =
-                        this.lstMonitorSettingControl[i].dgvCallCenter.RowHeadersWidth;
-                    for (int j = 0; j < this.lstMonitorSettingControl[i].gridViewModels[0].FltColumnWidth.Count(); j++)
+                    lstMonitorSettingControl[i].gridViewModels[0].FltLocationX = lstMonitorSettingControl[i].dgvCallCenter.Location.X;
+                    lstMonitorSettingControl[i].gridViewModels[0].FltLocationY = lstMonitorSettingControl[i].dgvCallCenter.Location.Y;
+                    lstMonitorSettingControl[i].gridViewModels[0].FltSizeHeight = lstMonitorSettingControl[i].dgvCallCenter.Height;
+                    lstMonitorSettingControl[i].gridViewModels[0].FltSizeWidth = lstMonitorSettingControl[i].dgvCallCenter.Width;
+                    lstMonitorSettingControl[i].gridViewModels[0].FltRowHeight =
+                        biggestCount == 0 ? 0 : lstMonitorSettingControl[i].dgvCallCenter.Rows[0].Height;
+                    lstMonitorSettingControl[i].gridViewModels[0].FltRowHeaderWidth =
+                        lstMonitorSettingControl[i].dgvCallCenter.RowHeadersWidth;
+                    for (int j = 0; j < lstMonitorSettingControl[i].gridViewModels[0].FltColumnWidth.Count(); j++)
                     {
-                        this.lstMonitorSettingControl[i].gridViewModels[0].FltColumnWidth[j] =
-                            this.lstMonitorSettingControl[i].dgvCallCenter.Columns[j].Width;
+                        lstMonitorSettingControl[i].gridViewModels[0].FltColumnWidth[j] =
+                            lstMonitorSettingControl[i].dgvCallCenter.Columns[j].Width;
                     }
                 }
             }

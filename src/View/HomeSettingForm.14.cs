@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using PCtool.Model;
 using PCtool.Common;
-using PCtool.View.SensorSetting;
 
 namespace PCtool.View
 {
@@ -16,22 +15,6 @@ namespace PCtool.View
     {
         #region Initialization
 
-        public static List<SensorSettingControl> lstSensorSettingControl;
-        public static List<BuildingNameControl> lstMonitorSettingTitleControl;
-        public static List<MonitorSettingControl> lstMonitorSettingControl;
-        private LobbySettingControl _LobbySettingControl;
-        public List<List<LobbyDoorSettingModel>> lstLobbyDoorSettingModel;
-        public List<List<IPCSettingModel>> lstIPCSettingModel;
-        public List<List<RoomMonitorSettingModel>> lstRoomMonitorSettingModel;
-        public List<RoomBuildingLobbyCallSettingModel> lstRoomBuildingLobbyCallSettingModel;
-        public List<BuildingDeviceSettingModel> lstBuildingDeviceSettingModel;
-        public BuildingDeviceSettingModel commonDeviceSettingModel;
-        public List<OtherBuildingDeviceSettingModel> lstOtherBuildingDeviceSettingModel;
-        public OtherBuildingDeviceSettingModel otherCommonDeviceSettingModel;
-        public List<RoomCallingForDoorStationModel> lstRoomCallingForDoorStationModel;
-        public bool booCreateMonitorSetting;
-        public bool booCreateLobbySetting;
-        public StartApplicationForm StartApplicationForm;
         #endregion
 
         #region Room call lobby method
@@ -618,11 +601,5 @@ namespace PCtool.View
         }
         #endregion
        
-        private System.Windows.Forms.Label label1;       
-        private System.Windows.Forms.Panel pnlLobbySetting;
-        private System.Windows.Forms.ComboBox cbbBuildingSearchSS;
-        private System.Windows.Forms.Panel pnlMonitorSetting;
-        private System.Windows.Forms.HScrollBar hScrollBarSensorSetting;
-        private int _intBuildingIndex;
     }
 }

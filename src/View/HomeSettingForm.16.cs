@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PCtool.Common;
 using PCtool.Present;
 using PCtool.Model;
-using CSVFileLib;
 using System.Security.AccessControl;
 using System.Threading;
 using PCtool.View;

@@ -8,9 +8,6 @@ using System.Drawing.Printing;
 using PCtool.Model;
 using System.Management;
 using System.ServiceProcess;
-using CSVFLibrary;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 
 namespace PCtool.View
 {

@@ -4,21 +4,14 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CSVFileLib;
 using ICSharpCode.SharpZipLib.Zip;
 using PCtool.Common;
-using PCtool.Log;
 using PCtool.Model;
 using PCtool.Present;
-using PCtool.Resources.File;
-using PCtool.Resources.Language;
-using PCtool.Resources.Setting;
-using PCtool.Update;
 using DataTable = System.Data.DataTable;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Management;
-using PCtool.IIS;
 #endregion
 
 namespace PCtool.View

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PCtool.Common;
-using PCtool.Control;
 using PCtool.Model;
 using PCtool.Present;
 using Microsoft.Win32;

@@ -14,10 +14,6 @@ using ICSharpCode.SharpZipLib.Core;
 using PCtool.Common;
 using PCtool.Model;
 using PCtool.Present;
-using PCtool.Service;
-using PCtool.ClassModel;
-using PCtool.RenviniaBackup.Subsystem;
-using PCtool.RenviniaBackup._3Rdparty.SharpZipLib.Zip;
 
 namespace PCtool.View
 {

@@ -3,15 +3,10 @@ using System.Linq;
 using System.Windows.Forms;
 
 using PCtool.Common;
-using PCtool.Common.Down;
-using PCtool.Controller;
 
 using Newtonsoft.Json;
 using ICSharpCode.SharpZipLib.Zip;
-using MigraDoc.DocumentObjectModel;
 using PCtool.Model;
-using PCtool.Model.Down;
-using Microsoft.Web.Administration;
 using System.Security.Cryptography;
 using System.ServiceProcess;
 using System.Management;

@@ -1,6 +1,4 @@
-using CSVFileLib;
 using PCtool.Common;
-using PCtool.Common.Utility;
 using PCtool.Model;
 using PCtool.Present;
 using PCtool.View;
@@ -11,7 +9,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MigraDoc.DocumentObjectModel.Tables;
 
 namespace PCtool.View
 {
@@ -455,7 +452,7 @@ namespace PCtool.View
                     // After an add or delete, the stored network and language settings are read
                     // again and only the language is taken from the combo box, before the result
                     // is written back.
-                    if (this.booFromAddDelete)
+                    if (booFromAddDelete)
                     {
                         preCSV.ReadControlBoxDHCPLanguageSettingData(ref this.controlBoxDHCPLanguageSettingModel);
                         this.controlBoxDHCPLanguageSettingModel.StrLanguage = this.cbbLanguageSetting.Text;
@@ -583,8 +580,8 @@ namespace PCtool.View
         /// </summary>
         public void CreateForlstDeviceSettingControl()
         {
-            this.lstDeviceSettingControl = new List<DeviceSettingControl>();
-            this.lstDeviceSettingTitleControl = new List<BuildingNameControl>();
+            lstDeviceSettingControl = new List<DeviceSettingControl>();
+            lstDeviceSettingTitleControl = new List<BuildingNameControl>();
             this.pnlDeviceSettingTitle.SuspendLayout();
             for (int intCount = 0; intCount < lstRoomSettingModel.Count; intCount++)
             {
@@ -624,7 +621,7 @@ namespace PCtool.View
                 deviceSettingControl.dgvCommonBuildingData.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(CMFunction.dgvBuildingData_EditingControlShowing);
                 deviceSettingControl.checkBoxDoorAll.CheckedChanged += new EventHandler(checkBoxDoorAll_CheckedChanged);
 
-                this.lstDeviceSettingControl.Add(deviceSettingControl);
+                lstDeviceSettingControl.Add(deviceSettingControl);
 
                 BuildingNameControl buildingNameControl;
                 // With one building the title does not show its name.
@@ -638,7 +635,7 @@ namespace PCtool.View
                 }
                 // Each title is centred over its grid column.
                 buildingNameControl.Location = new Point((deviceSettingControl.Width + 30) * intCount + deviceSettingControl.Width / 2 - buildingNameControl.Width / 2, 0);
-                this.lstDeviceSettingTitleControl.Add(buildingNameControl);
+                lstDeviceSettingTitleControl.Add(buildingNameControl);
 
                 deviceSettingControl.Location = new Point((deviceSettingControl.Width + 30) * intCount, buildingNameControl.Height + 10);
 
@@ -646,12 +643,12 @@ namespace PCtool.View
                 // expected to bring the others in.
                 if (intCount < 20)
                 {
-                    this.pnlDeviceSetting.Controls.Add(this.lstDeviceSettingControl[intCount]);
-                    this.pnlDeviceSettingTitle.Controls.Add(this.lstDeviceSettingTitleControl[intCount]);
+                    this.pnlDeviceSetting.Controls.Add(lstDeviceSettingControl[intCount]);
+                    this.pnlDeviceSettingTitle.Controls.Add(lstDeviceSettingTitleControl[intCount]);
                 }
             }
             // The horizontal scroll range is the building count plus 8.
-            this.hScrollBarDevicesSetting.Maximum = this.lstDeviceSettingControl.Count + 8;
+            this.hScrollBarDevicesSetting.Maximum = lstDeviceSettingControl.Count + 8;
             this.pnlDeviceSettingTitle.ResumeLayout(true);
             // This needs at least one room setting, or index 0 throws.
             this.pnlDeviceSetting.Size = new Size(lstRoomSettingModel.Count * (lstDeviceSettingControl[0].Width + 30), lstDeviceSettingControl[0].Height);
@@ -671,8 +668,8 @@ namespace PCtool.View
         /// </summary>
         public void CreateForlstRoomNameSettingControl()
         {
-            this.lstRoomNameSettingControl = new List<RoomNameSettingControl>();
-            this.lstRoomNameSettingTitleControl = new List<BuildingNameControl>();
+            lstRoomNameSettingControl = new List<RoomNameSettingControl>();
+            lstRoomNameSettingTitleControl = new List<BuildingNameControl>();
             for (int intCount = 0; intCount < lstRoomSettingModel.Count; intCount++)
             {
                 RoomNameSettingControl roomNameSettingControl = new RoomNameSettingControl(string.Empty, intCount);
@@ -688,7 +685,7 @@ namespace PCtool.View
                 roomNameSettingControl.dgvBuildingData.CellLeave += new DataGridViewCellEventHandler(CMFunction.dgvBuildingSetting_CellLeave);
                 roomNameSettingControl.dgvBuildingData.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(CMFunction.dgvBuildingData_EditingControlShowing);
                 roomNameSettingControl.dgvBuildingData.ClearSelection();
-                this.lstRoomNameSettingControl.Add(roomNameSettingControl);
+                lstRoomNameSettingControl.Add(roomNameSettingControl);
 
                 // Set max length
                 DataGridViewTextBoxColumn strNameCol = roomNameSettingControl.dgvBuildingData.Columns[2] as DataGridViewTextBoxColumn;
@@ -717,19 +714,19 @@ namespace PCtool.View
                 }
                 buildingNameControl.Location = new Point((roomNameSettingControl.Width + 30) * intCount + roomNameSettingControl.Width / 2 - buildingNameControl.Width / 2, 0);
                 roomNameSettingControl.Location = new Point((roomNameSettingControl.Width + 30) * intCount, buildingNameControl.Height + 10);
-                this.lstRoomNameSettingTitleControl.Add(buildingNameControl);
+                lstRoomNameSettingTitleControl.Add(buildingNameControl);
 
 
 
                 // Only the first 20 buildings are added to the panels, as on the device page.
                 if (intCount < 20)
                 {
-                    this.pnlRoomNameSettingTitle.Controls.Add(this.lstRoomNameSettingTitleControl[intCount]);
-                    this.pnlRoomNameSetting.Controls.Add(this.lstRoomNameSettingControl[intCount]);
+                    this.pnlRoomNameSettingTitle.Controls.Add(lstRoomNameSettingTitleControl[intCount]);
+                    this.pnlRoomNameSetting.Controls.Add(lstRoomNameSettingControl[intCount]);
                 }
 
             }
-            this.hScrollBarNamSettingRoom.Maximum = this.lstRoomNameSettingControl.Count + 8;
+            this.hScrollBarNamSettingRoom.Maximum = lstRoomNameSettingControl.Count + 8;
             // The panel is sized for all buildings, not just the 20 added, so the scroll range
             // covers every building.
             this.pnlRoomNameSetting.Size = new Size(lstRoomSettingModel.Count * (lstRoomNameSettingControl[0].Width + 30), lstRoomNameSettingControl[0].Height);

@@ -6,10 +6,7 @@ using PCtool.Common;
 using PCtool.Model;
 using PCtool.Present;
 using System.Linq;
-using PCtool.Database;
 using System.Diagnostics.CodeAnalysis;
-using PCtool.DAO;
-using PCtool.Mapper;
 
 namespace PCtool.View
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PCtool.Common;
-using PCtool.Control;
-using PCtool.Dal;
 using PCtool.Model;
 using PCtool.Present;
 

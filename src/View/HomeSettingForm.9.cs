@@ -5,7 +5,6 @@ using System.Linq;
 using PCtool.Model;
 using PCtool.Common;
 using PCtool.Present;
-using IISAdmin;
 using System.Drawing;
 
 

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using PCtool.View;
 using PCtool.Model;
 using PCtool.Present;
-using PCtool.Publish;
-using PCTool.Publish;
 using System.ComponentModel;
 using PCtool.Common;
 using System.Data;
@@ -231,7 +229,6 @@ namespace PCtool.View
         /// </summary>
         private DataGridViewSelectedCellCollection dgvSelectCollection;
 
-        private List<IPCSettingModel> lstIPCSettingModelPre;
         private List<LobbyDoorSettingModel> lstLobbyDoorSettingModelPre;
         private List<ARMSettingModel> lstARMSettingModelPre;
         private List<AlarmSettingModel> lstAlarmSettingModelPre;
