@@ -3225,6 +3225,8 @@ namespace PCtool.Present
                     saveCSVRoomDevice_Detail = new List<string>();
 
                     string[] allFiles = Directory.GetFiles(_strBuildingFolderPath[t]);
+                    // The grouping below needs the files in name order, as NTFS lists them.
+                    Array.Sort(allFiles, StringComparer.OrdinalIgnoreCase);
 
                     for (m = 0; m < allFiles.Length; m++)
                     {

@@ -1411,8 +1411,9 @@ namespace PCtool.View
                 {
                     // The bar is hidden and reset only when every control is on the panel.
                     // Otherwise a narrow window with hidden controls would lose its scroll
-                    // position.
-                    if (pnlSize == lstConfirmationRoomControl.Count)
+                    // position. Only a bar still enabled is reset: each repaint raises
+                    // SizeChanged again under Mono, which would repaint without end.
+                    if (pnlSize == lstConfirmationRoomControl.Count && this.hScrollBarRoom.Enabled)
                     {
                         this.hScrollBarRoom.Visible = false;
                         this.hScrollBarRoom.Enabled = false;
@@ -1446,7 +1447,7 @@ namespace PCtool.View
                 }
                 else
                 {
-                    if (pnlSize == lstConfirmationDoorControl.Count)
+                    if (pnlSize == lstConfirmationDoorControl.Count && this.hScrollBarDoor.Enabled)
                     {
                         this.hScrollBarDoor.Visible = false;
                         this.hScrollBarDoor.Enabled = false;
@@ -1480,7 +1481,7 @@ namespace PCtool.View
                 }
                 else
                 {
-                    if (pnlSize == lstConfirmationLobbyControl.Count)
+                    if (pnlSize == lstConfirmationLobbyControl.Count && this.hScrollBarLobby.Enabled)
                     {
                         this.hScrollBarLobby.Visible = false;
                         this.hScrollBarLobby.Enabled = false;
