@@ -29,6 +29,42 @@ namespace PCtool.Present
         /// before rendering.
         /// </summary>
         private MigraDoc.Rendering.PdfDocumentRenderer _pdfRenderer;
+
+        /// <summary>
+        /// The documents use MigraDoc's default font, Arial. A family that is not installed (Arial
+        /// on Linux) is drawn with DejaVu Sans, not with the first font file the system resolver
+        /// finds.
+        /// </summary>
+        private class FallbackFontResolver : PdfSharpCore.Utils.FontResolver
+        {
+            public FallbackFontResolver()
+            {
+                NullIfFontNotFound = true;
+            }
+
+            public override PdfSharpCore.Fonts.FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+            {
+                return base.ResolveTypeface(familyName, isBold, isItalic) ?? base.ResolveTypeface("DejaVu Sans", isBold, isItalic);
+            }
+        }
+
+        /// <summary>
+        /// The font resolver can be set only before PdfSharpCore first uses a font.
+        /// </summary>
+        static PdfCreatorPresent()
+        {
+            PdfSharpCore.Fonts.GlobalFontSettings.FontResolver = new FallbackFontResolver();
+        }
+
+        /// <summary>
+        /// A path such as @"Resource\x.pdf", taken beside the program and written with this system's
+        /// separator, so that the file and the shell find it wherever the program was started.
+        /// </summary>
+        private static string ResourcePath(string strFile)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strFile.Replace('\\', Path.DirectorySeparatorChar));
+        }
+
         public PdfCreatorPresent()
         {
             // The argument asks for Unicode text output.
@@ -44,6 +80,7 @@ namespace PCtool.Present
         {
             try
             {
+                strFileName = ResourcePath(strFileName);
                 // The document must be fully built before it is handed to the renderer. Rendering
                 // takes a snapshot of it.
                 document.UseCmykColor = true;
@@ -67,7 +104,7 @@ namespace PCtool.Present
         /// Input layouts, as read below. lstReception is flat triples (lobby name, name,
         /// extension). lstCallCenter is flat pairs (name, extension). lstPhoneBook is flat
         /// quadruples (name, room, extension, resident floor). The PDF goes into the Resource
-        /// folder relative to the working directory.
+        /// folder beside the program.
         /// </summary>
         public int PrintLobbyPhonebook(List<string> lstPhoneBook, List<string> lstCallCenter, List<string> lstReception, string strLobbyName, string strOutFilePdf)
         {
@@ -310,14 +347,14 @@ namespace PCtool.Present
         }
 
         /// <summary>
-        /// Opens a bundled guide with the shell, using a path relative to the working directory.
+        /// Opens a bundled guide with the shell, from the Resource folder beside the program.
         /// Returns -1 if the file or an associated viewer cannot be started.
         /// </summary>
         public int PrintProgramOverview()
         {
             try
             {
-                Process.Start(@"Resource\ProgramOverview.pdf");
+                Process.Start(ResourcePath(@"Resource\ProgramOverview.pdf"));
                 return 0;
             }
             catch (Exception exp)
@@ -333,7 +370,7 @@ namespace PCtool.Present
         {
             try
             {
-                Process.Start(@"Resource\DataUsing.pdf");
+                Process.Start(ResourcePath(@"Resource\DataUsing.pdf"));
                 return 0;
             }
             catch (Exception exp)
@@ -604,7 +641,7 @@ namespace PCtool.Present
 
                 // SaveDocumentToFile already opens the file, and the file is started again here.
                 SaveDocumentToFile(document, strOutputFile);
-                Process.Start(strOutputFile);
+                Process.Start(ResourcePath(strOutputFile));
             }
             catch (Exception exp)
             {
@@ -825,7 +862,7 @@ namespace PCtool.Present
                 }
 
                 SaveDocumentToFile(document, strOutputFile);
-                Process.Start(strOutputFile);
+                Process.Start(ResourcePath(strOutputFile));
             }
             catch (Exception exp)
             {
@@ -1141,7 +1178,7 @@ namespace PCtool.Present
                 paragraph.AddFormattedText("(Refer to Local Config - Local Config / A&C Manager / Talk Manager.)");
 
                 SaveDocumentToFile(document, strOutputFile);
-                Process.Start(strOutputFile);
+                Process.Start(ResourcePath(strOutputFile));
             }
             catch (Exception exp)
             {
@@ -1233,7 +1270,7 @@ namespace PCtool.Present
                 }
 
                 SaveDocumentToFile(document, strOutputFile);
-                Process.Start(strOutputFile);
+                Process.Start(ResourcePath(strOutputFile));
             }
             catch (Exception exp)
             {
@@ -1247,7 +1284,7 @@ namespace PCtool.Present
         {
             try
             {
-                Process.Start(@"Resource\DataDeliveryUsingTheRoomNumber.pdf");
+                Process.Start(ResourcePath(@"Resource\DataDeliveryUsingTheRoomNumber.pdf"));
                 return 0;
             }
             catch (Exception exp)
