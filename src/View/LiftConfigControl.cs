@@ -345,7 +345,7 @@ namespace PCtool.View
                 return;
             // This records the text of whichever cell was entered, not only the name column. Name
             // validation compares against this value.
-            currentLiftName = dgvBuildingData.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+            currentLiftName = Convert.ToString(dgvBuildingData.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
 
             LastBuildingName = BuildingName;
             if (GridView_CellEnter != null)

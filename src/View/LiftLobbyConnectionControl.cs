@@ -177,8 +177,8 @@ namespace PCtool.View
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
             // Remembered so CellValueChanged can drop this value from the unique map when the cell
-            // is changed; a null Value throws here.
-            currentLiftName = dgvLiftSettingLiftLobby.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+            // is changed; an empty cell gives an empty string.
+            currentLiftName = System.Convert.ToString(dgvLiftSettingLiftLobby.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
 
             // Static, so it holds the building of whichever control's grid was entered last,
             // across all instances.

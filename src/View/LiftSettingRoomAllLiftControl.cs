@@ -277,7 +277,7 @@ namespace PCtool.View
         /// <param name="e"></param>
         private void dgvLiftData_CellValueChanged(Object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
+            if (e.ColumnIndex < 0 || e.RowIndex < 0 || IsReDraw) return;
             if (CellValueChanged_Event != null)
             {
                 CellValueChanged_Event(this, e);
