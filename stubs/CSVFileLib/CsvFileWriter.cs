@@ -22,7 +22,8 @@ namespace CSVFileLib
 
         /// <summary>
         /// Writes one line. A field holding a comma, quote or line break is quoted, with its quotes
-        /// doubled; a null field is written empty.
+        /// doubled; a field the caller already quoted (CMFunction.AddQuoteString) is written as it
+        /// is; a null field is written empty.
         /// </summary>
         public void WriteRow(List<string> row)
         {
@@ -30,7 +31,8 @@ namespace CSVFileLib
             for (int i = 0; i < row.Count; i++)
             {
                 string value = row[i] ?? string.Empty;
-                fields[i] = value.IndexOfAny(_specialChars) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
+                bool booQuoted = value.Length > 1 && value[0] == '"' && value[value.Length - 1] == '"';
+                fields[i] = booQuoted || value.IndexOfAny(_specialChars) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
             }
             _writer.WriteLine(string.Join(",", fields));
         }

@@ -67,8 +67,12 @@ namespace PCtool.Tests
                 {
                     writer.WriteRow(row);
                 }
+                // The control box CSVs quote each field themselves.
+                writer.WriteRow(new List<string> { CMFunction.AddQuoteString("No.") });
             }
+            rows.Add(new List<string> { "No." });
             Assert.Contains("\"A, east\",\"say \"\"hi\"\"\"", File.ReadAllText(strPath));
+            Assert.EndsWith("\n\"No.\"", File.ReadAllText(strPath).TrimEnd('\r', '\n'));
 
             var read = new List<List<string>>();
             using (var reader = new CsvFileReader(strPath, EmptyLineBehavior.NoColumns))
