@@ -6,6 +6,9 @@ using PCtool.Common;
 using PCtool.Model;
 using Xunit;
 
+// The program keeps its state in static fields, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PCtool.Tests
 {
     public class BaseLayerTests : IDisposable
