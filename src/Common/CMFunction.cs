@@ -188,8 +188,7 @@ namespace PCtool.Common
         }
 
         /// <summary>
-        /// Names (not paths) of the subfolders, in name order as NTFS lists them (CSVPresent takes
-        /// the first as the common folder); empty when the folder does not exist.
+        /// Names (not paths) of the subfolders, in name order; empty when the folder does not exist.
         /// </summary>
         public static List<string> GetDirectoryNamesFromDirectory(string strFolderPath)
         {
