@@ -18,18 +18,8 @@ using Xunit;
 namespace PCtool.Tests
 {
     /// <summary>
-    /// Run alone, after the other tests: these tests set the main window's static project state,
-    /// read Config.ini and use the host stand-ins, which other tests change too.
-    /// </summary>
-    [CollectionDefinition(nameof(Step4And5Tests), DisableParallelization = true)]
-    public class Step4And5Collection
-    {
-    }
-
-    /// <summary>
     /// Steps 4 and 5 and closing the tool, through the forms' own handlers.
     /// </summary>
-    [Collection(nameof(Step4And5Tests))]
     public class Step4And5Tests
     {
         private static readonly string CONFIG_FTP_SUCCESS = CMReturnCode.MESSAGE_TABLE[CMReturnCode.INF_CONFIG_FTP_SEVER_SUCCESS].strMsg;
