@@ -731,6 +731,17 @@ namespace PCtool.Common
         #region Grid handlers
 
         /// <summary>
+        /// Adds a row of values without raising CellValueChanged, as Rows.Add(values) does on .NET
+        /// (Mono's Rows.Add(values) raises it for every value).
+        /// </summary>
+        public static int AddRow(DataGridView dgvData, params object[] values)
+        {
+            DataGridViewRow row = (DataGridViewRow)dgvData.RowTemplate.Clone();
+            row.CreateCells(dgvData, values);
+            return dgvData.Rows.Add(row);
+        }
+
+        /// <summary>
         /// Leaving the grid removes the highlight.
         /// </summary>
         public static void dgvBuildingData_Leave(object sender, EventArgs e)

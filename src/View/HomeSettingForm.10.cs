@@ -50,7 +50,9 @@ namespace PCtool.View
                     // The name is stored upper-cased, so the duplicate check below compares
                     // case-insensitively. For example, "a1" and "A1" count as the same building.
                     strBuildingName = dgvBuildingSetting.Rows[intRowIndex].Cells[0].Value.ToString().ToUpper();
-                    dgvBuildingSetting.Rows[intRowIndex].Cells[0].Value = strBuildingName;
+                    // Mono raises CellValueChanged again for an equal value; set only a changed one.
+                    if (strBuildingName != dgvBuildingSetting.Rows[intRowIndex].Cells[0].Value.ToString())
+                        dgvBuildingSetting.Rows[intRowIndex].Cells[0].Value = strBuildingName;
                 }
                 else
                 {

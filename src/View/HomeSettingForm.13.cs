@@ -87,7 +87,7 @@ namespace PCtool.View
                 lstSensorSettingControl[i].dgvCallSensorReaction.Rows.Clear();
                 for (int j = 0; j < this.lstCallOfSensorReactionAheadSettingModel[i].Count; j++)
                 {
-                    lstSensorSettingControl[i].dgvCallSensorReaction.Rows.Add(new Object[] { this.lstCallOfSensorReactionAheadSettingModel[i][j].StrCall,
+                    CMFunction.AddRow(lstSensorSettingControl[i].dgvCallSensorReaction, new Object[] { this.lstCallOfSensorReactionAheadSettingModel[i][j].StrCall,
                                                                                         this.lstCallOfSensorReactionAheadSettingModel[i][j].BooEmergency,
                                                                                         this.lstCallOfSensorReactionAheadSettingModel[i][j].BooUrgencySensor});
                 }
@@ -198,7 +198,7 @@ namespace PCtool.View
                 lstMonitorSettingControl[i].dgvCallCenter.Rows.Clear();
                 for (int j = 0; j < this.lstCallCenterSettingModel[i].Count; j++)
                 {
-                    lstMonitorSettingControl[i].dgvCallCenter.Rows.Add(new Object[] { this.lstCallCenterSettingModel[i][j].StrCall,
+                    CMFunction.AddRow(lstMonitorSettingControl[i].dgvCallCenter, new Object[] { this.lstCallCenterSettingModel[i][j].StrCall,
                                                                                             this.lstCallCenterSettingModel[i][j].BooRoomMonitorMain});
                     ((DataGridViewComboBoxCell)lstMonitorSettingControl[i].dgvCallCenter.Rows[j].Cells[2]).Items.Add(string.Empty);
 

@@ -311,7 +311,7 @@ namespace PCtool.View
                 lstMonitorSettingControl[i].dgvLobbyDoor.Rows.Clear();
                 for (int j = 0; j < lstLobbyDoorSettingModel[i].Count; j++)
                 {
-                    lstMonitorSettingControl[i].dgvLobbyDoor.Rows.Add(new object[]{
+                    CMFunction.AddRow(lstMonitorSettingControl[i].dgvLobbyDoor, new object[]{
                     this.lstLobbyDoorSettingModel[i][j].StrLobbyDoor
                     ,this.lstLobbyDoorSettingModel[i][j].BooRoomMonitorMain
                    });
@@ -383,7 +383,7 @@ namespace PCtool.View
                 lstMonitorSettingControl[i].dgvIPC.Rows.Clear();
                 for (int j = 0; j < lstIPCSettingModel[i].Count; j++)
                 {
-                    lstMonitorSettingControl[i].dgvIPC.Rows.Add(new object[]{
+                    CMFunction.AddRow(lstMonitorSettingControl[i].dgvIPC, new object[]{
                     this.lstIPCSettingModel[i][j].StrIPC
                     ,this.lstIPCSettingModel[i][j].BooRoomMonitorMain
                     ,this.lstIPCSettingModel[i][j].IntStream.ToString()
@@ -449,7 +449,7 @@ namespace PCtool.View
                 lstMonitorSettingControl[i].dgvRoomMonitor.Rows.Clear();
                 for (int j = 0; j < lstRoomMonitorSettingModel[i].Count; j++)
                 {
-                    lstMonitorSettingControl[i].dgvRoomMonitor.Rows.Add(new object[]{
+                    CMFunction.AddRow(lstMonitorSettingControl[i].dgvRoomMonitor, new object[]{
                     this.lstRoomMonitorSettingModel[i][j].StrBuildingRoomMonitor
                     ,this.lstRoomMonitorSettingModel[i][j].BooCall
                     });

@@ -605,7 +605,7 @@ namespace PCtool.View
                     continue;
                 }
                 
-                lstLobbyServerSettingControl[0].dgvBuildingData.Rows.Add(lstCommonLobbyServerSettingModel[j].StrEquipmentName,
+                CMFunction.AddRow(lstLobbyServerSettingControl[0].dgvBuildingData, lstCommonLobbyServerSettingModel[j].StrEquipmentName,
                         lstCommonLobbyServerSettingModel[j].StrTerminal + lstCommonLobbyServerSettingModel[j].StrName,
                                         lstCommonLobbyServerSettingModel[j].BooSelect);
                 // Stops once the window end is reached, which keeps each grid to at most 200 rows.
@@ -620,7 +620,7 @@ namespace PCtool.View
             {
                 indexTmp = lstCommonLobbyServerSettingModel.Count - 1;
                 modelTmp = lstCommonLobbyServerSettingModel[indexTmp];
-                lstLobbyServerSettingControl[0].dgvBuildingData.Rows.Add(modelTmp.StrEquipmentName,
+                CMFunction.AddRow(lstLobbyServerSettingControl[0].dgvBuildingData, modelTmp.StrEquipmentName,
                         modelTmp.StrTerminal + modelTmp.StrName,
                                      modelTmp.BooSelect);
             }
@@ -658,7 +658,7 @@ namespace PCtool.View
                     {
                         intLimitRowDisplay = lstLobbyServerSettingModel[j].Count - intStartRow;
                     }
-                    lstLobbyServerSettingControl[j + 1].dgvBuildingData.Rows.Add(
+                    CMFunction.AddRow(lstLobbyServerSettingControl[j + 1].dgvBuildingData,
                         lstLobbyServerSettingModel[j][a].StrEquipmentName,
                         lstLobbyServerSettingModel[j][a].StrTerminal + lstLobbyServerSettingModel[j][a].StrName,
                                                     lstLobbyServerSettingModel[j][a].BooSelect);
@@ -673,7 +673,7 @@ namespace PCtool.View
                 {
                     indexTmp = lstLobbyServerSettingModel[j].Count - 1;
                     modelTmp = lstLobbyServerSettingModel[j][indexTmp];
-                    lstLobbyServerSettingControl[j + 1].dgvBuildingData.Rows.Add(modelTmp.StrEquipmentName,
+                    CMFunction.AddRow(lstLobbyServerSettingControl[j + 1].dgvBuildingData, modelTmp.StrEquipmentName,
                             modelTmp.StrTerminal + modelTmp.StrName,
                                          modelTmp.BooSelect);
                 }

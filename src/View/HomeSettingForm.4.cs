@@ -73,7 +73,7 @@ namespace PCtool.View
                         MaxBuildingIndex = lstRoomSettingModel[i].Count;
                     }
                     RoomSettingModel m = lstRoomSettingModel[i][j];
-                    lstRoomSettingControl[i].dgvBuildingData.Rows.Add(m.BooCheck, m.IntFloor, m.IntRoom);
+                    CMFunction.AddRow(lstRoomSettingControl[i].dgvBuildingData, m.BooCheck, m.IntFloor, m.IntRoom);
 
                     if (countI >= TotalRowForShow + intStartRow)
                     {
@@ -86,7 +86,7 @@ namespace PCtool.View
                 if (lstRoomSettingControl[i].dgvBuildingData.RowCount <= 0)
                 {
                     RoomSettingModel m = lstRoomSettingModel[i][0];
-                    lstRoomSettingControl[i].dgvBuildingData.Rows.Add(m.BooCheck, m.IntFloor, m.IntRoom);
+                    CMFunction.AddRow(lstRoomSettingControl[i].dgvBuildingData, m.BooCheck, m.IntFloor, m.IntRoom);
                 }
                 // Zoom is applied only after the first build. During creation the baseline sizes
                 // in gridViewModel are recorded further down, so they are taken at unzoomed size.
@@ -212,10 +212,10 @@ namespace PCtool.View
         public void DisplayControlBoxDHCPLanguageSetting()
         {
             dgvControlBoxcheck.Rows.Clear();
-            dgvControlBoxcheck.Rows.Add(controlBoxDHCPLanguageSettingModel.BooControlbox);
+            CMFunction.AddRow(dgvControlBoxcheck, controlBoxDHCPLanguageSettingModel.BooControlbox);
 
             dgvDHCPcheck.Rows.Clear();
-            dgvDHCPcheck.Rows.Add(controlBoxDHCPLanguageSettingModel.BooDHCP);
+            CMFunction.AddRow(dgvDHCPcheck, controlBoxDHCPLanguageSettingModel.BooDHCP);
 
             cbbLanguageSetting.Text = controlBoxDHCPLanguageSettingModel.StrLanguage;
            
@@ -288,7 +288,7 @@ namespace PCtool.View
                         }
                         // Second column is the terminal text followed by the name. Third column
                         // starts empty.
-                        lstEquipmentSettingControl[0].dgvBuildingData.Rows.Add(lstCommonEquipmentSettingModel[j].StrEquipmentName, lstCommonEquipmentSettingModel[j].StrTerminal + lstCommonEquipmentSettingModel[j].StrName, string.Empty);
+                        CMFunction.AddRow(lstEquipmentSettingControl[0].dgvBuildingData, lstCommonEquipmentSettingModel[j].StrEquipmentName, lstCommonEquipmentSettingModel[j].StrTerminal + lstCommonEquipmentSettingModel[j].StrName, string.Empty);
                         lstEquipmentSettingControl[0].dgvBuildingData.ClearSelection();
                         if (countI >= TotalRowForShow + intStartRow)
                         {
@@ -301,7 +301,7 @@ namespace PCtool.View
                     if (lstEquipmentSettingControl[k].dgvBuildingData.RowCount <= 0 && lstCommonEquipmentSettingModel.Count > 0)
                     {
                         EquipmentSettingModel m = lstCommonEquipmentSettingModel[lstCommonEquipmentSettingModel.Count - 1];
-                        lstEquipmentSettingControl[k].dgvBuildingData.Rows.Add(m.StrEquipmentName, m.StrTerminal + m.StrName, string.Empty);
+                        CMFunction.AddRow(lstEquipmentSettingControl[k].dgvBuildingData, m.StrEquipmentName, m.StrTerminal + m.StrName, string.Empty);
                     }
                 }
                 else    //device in different building
@@ -325,7 +325,7 @@ namespace PCtool.View
                         {
                             MaxDeviceIndex = lstEquipmentSettingModel[k - 1].Count;
                         }
-                        lstEquipmentSettingControl[k].dgvBuildingData.Rows.Add(lstEquipmentSettingModel[k-1][j].StrEquipmentName, lstEquipmentSettingModel[k-1][j].StrTerminal + lstEquipmentSettingModel[k-1][j].StrName, string.Empty);
+                        CMFunction.AddRow(lstEquipmentSettingControl[k].dgvBuildingData, lstEquipmentSettingModel[k-1][j].StrEquipmentName, lstEquipmentSettingModel[k-1][j].StrTerminal + lstEquipmentSettingModel[k-1][j].StrName, string.Empty);
                         lstEquipmentSettingControl[k].dgvBuildingData.ClearSelection();
                         if (countI >= TotalRowForShow + intStartRow)
                         {
@@ -335,7 +335,7 @@ namespace PCtool.View
                     if (lstEquipmentSettingControl[k].dgvBuildingData.RowCount <= 0 && lstEquipmentSettingModel[k - 1].Count > 0)
                     {
                         EquipmentSettingModel m = lstEquipmentSettingModel[k-1][lstEquipmentSettingModel[k-1].Count - 1];
-                        lstEquipmentSettingControl[k].dgvBuildingData.Rows.Add(m.StrEquipmentName, m.StrTerminal + m.StrName, string.Empty);
+                        CMFunction.AddRow(lstEquipmentSettingControl[k].dgvBuildingData, m.StrEquipmentName, m.StrTerminal + m.StrName, string.Empty);
                     }
                 }   
                 if (booCreateEquipmentSetting == false)

@@ -134,14 +134,14 @@ namespace PCtool.View
 		{
 			this.dgvCommonDeviceSetting.Rows.Clear();
 			// The shared devices across all buildings form a single row.
-			this.dgvCommonDeviceSetting.Rows.Add(commonDeviceSettingModel.IntLobbyNumber,
+			CMFunction.AddRow(this.dgvCommonDeviceSetting, commonDeviceSettingModel.IntLobbyNumber,
 				commonDeviceSettingModel.IntCallCenterNumber, commonDeviceSettingModel.IntIPCNumber, commonDeviceSettingModel.BooNVRNumber);
 			this.dgvCommonDeviceSetting.ClearSelection();
 			for (int i = 0; i < lstDeviceSettingModel.Count; i++)
 			{
 				lstDeviceSettingControl[i].dgvCommonBuildingData.Rows.Clear();
 				BuildingDeviceSettingModel buildingDeviceSettingModel = lstBuildingDeviceSettingModel[i];
-				lstDeviceSettingControl[i].dgvCommonBuildingData.Rows.Add(buildingDeviceSettingModel.IntLobbyNumber,
+				CMFunction.AddRow(lstDeviceSettingControl[i].dgvCommonBuildingData, buildingDeviceSettingModel.IntLobbyNumber,
 				   buildingDeviceSettingModel.IntCallCenterNumber, buildingDeviceSettingModel.IntIPCNumber, buildingDeviceSettingModel.BooNVRNumber);
 
 				// With only one building the per-building shared row is read-only, and its cells
@@ -225,7 +225,7 @@ namespace PCtool.View
 					lstDeviceSettingControl[a].dgvBuildingData.Rows.Clear();
 					// Row 0 is the totals row and is always rebuilt first. Data rows start at
 					// index 1.
-					lstDeviceSettingControl[a].dgvBuildingData.Rows.Add("Total: ", string.Empty, lsttemCountDevice[a], false);
+					CMFunction.AddRow(lstDeviceSettingControl[a].dgvBuildingData, "Total: ", string.Empty, lsttemCountDevice[a], false);
 					// Column 3 holds door checkboxes, so the totals cell is swapped for a text
 					// cell to show a door count instead of a tick.
 					lstDeviceSettingControl[a].dgvBuildingData[3, 0] = new DataGridViewTextBoxCell();
@@ -275,7 +275,7 @@ namespace PCtool.View
 								{
 									strRoomResult = deviceSettingModel.StrBuildingName + "*" + deviceSettingModel.StrRoomName;
 								}
-								lstDeviceSettingControl[a].dgvBuildingData.Rows.Add(deviceSettingModel.IntFloorNumber,
+								CMFunction.AddRow(lstDeviceSettingControl[a].dgvBuildingData, deviceSettingModel.IntFloorNumber,
 									   strRoomResult, deviceSettingModel.IntMonitor, ((deviceSettingModel.IntDoor == 1) ? true : false));
 								intCountLength += 1;
 								// Progress is capped at 100 so the bar's Value never goes past its
@@ -340,7 +340,7 @@ namespace PCtool.View
 								{
 									strRoomResult = deviceSettingModel.StrBuildingName + "*" + deviceSettingModel.StrRoomName;
 								}
-								lstDeviceSettingControl[a].dgvBuildingData.Rows.Add(deviceSettingModel.IntFloorNumber,
+								CMFunction.AddRow(lstDeviceSettingControl[a].dgvBuildingData, deviceSettingModel.IntFloorNumber,
 										strRoomResult, deviceSettingModel.IntMonitor, ((deviceSettingModel.IntDoor == 1) ? true : false));
 							}
 						}

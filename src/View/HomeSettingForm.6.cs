@@ -98,7 +98,7 @@ namespace PCtool.View
                                 else
                                 {
                                     RoomNameSettingModel roomNameModel = lstRoomNameSettingModel[i][j][intCount];
-                                    lstRoomNameSettingControl[i].dgvBuildingData.Rows.Add(roomNameModel.IntFloor, roomNameModel.StrBuildingName, roomNameModel.StrRoomName);
+                                    CMFunction.AddRow(lstRoomNameSettingControl[i].dgvBuildingData, roomNameModel.IntFloor, roomNameModel.StrBuildingName, roomNameModel.StrRoomName);
                                     nowCount++;
                                     // The bar is never pushed past 100, so a high row count cannot
                                     // make it throw.
@@ -145,7 +145,7 @@ namespace PCtool.View
                             if ((intDefaultDisplay >= 0) && (intStatus >= 0))
                             {
                                 RoomNameSettingModel roomNameModel = lstRoomNameSettingModel[i][intStatus][intDefaultDisplay];
-                                lstRoomNameSettingControl[i].dgvBuildingData.Rows.Add(roomNameModel.IntFloor, roomNameModel.StrBuildingName, roomNameModel.StrRoomName);
+                                CMFunction.AddRow(lstRoomNameSettingControl[i].dgvBuildingData, roomNameModel.IntFloor, roomNameModel.StrBuildingName, roomNameModel.StrRoomName);
                             }
                         }
                     }

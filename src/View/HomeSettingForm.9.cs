@@ -240,7 +240,7 @@ namespace PCtool.View
                     // display the info sorted by alarm number in every gridview
                     AlarmSettingModel alarmSettingModel = lstAlarmSettingModel[index][index1];
 
-                    lstSensorSettingControl[index].dgvBuildingData.Rows.Add(new object[]{                             
+                    CMFunction.AddRow(lstSensorSettingControl[index].dgvBuildingData, new object[]{                             
                                                                      alarmSettingModel.IntAlarmNum,
                                                                      alarmSettingModel.StrTypeSensor,
                                                                      alarmSettingModel.StrType,
@@ -410,7 +410,7 @@ namespace PCtool.View
                 {
                     // fill the info into dgvARMSetting
                     ARMSettingModel armSettingModel = lstARMSettingModel[index][index2];
-                    lstSensorSettingControl[index].dgvARMSetting.Rows.Add(new object[]{
+                    CMFunction.AddRow(lstSensorSettingControl[index].dgvARMSetting, new object[]{
                                                                         armSettingModel.StrARM,
                                                                         armSettingModel.StrUrgency,
                                                                         armSettingModel.StrEmergency,
@@ -861,7 +861,7 @@ namespace PCtool.View
             int index = 0;
             for (; index < lstBuildingSettingModel.Count;index++ )
             {
-                dgvBuildingSetting.Rows.Add(new object[]{
+                CMFunction.AddRow(dgvBuildingSetting, new object[]{
                                                              lstBuildingSettingModel[index].StrBuildingName,
                                                              lstBuildingSettingModel[index].IntNumberOfFloor == 0 ? string.Empty : lstBuildingSettingModel[index].IntNumberOfFloor.ToString(),
                                                              lstBuildingSettingModel[index].IntNumberOfRoom == 0 ? string.Empty : lstBuildingSettingModel[index].IntNumberOfRoom.ToString()

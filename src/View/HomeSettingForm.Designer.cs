@@ -277,6 +277,7 @@ namespace PCtool.View
             // 
             // panel2: progress bar and wizard buttons
             // 
+            this.pgrBarAttached.TopLevel = false;
             this.panel2.Controls.Add(this.pgrBarAttached);
             this.panel2.Controls.Add(this.btnBack);
             this.panel2.Controls.Add(this.btnNext);
@@ -284,7 +285,6 @@ namespace PCtool.View
             this.panel2.Controls.Add(this.btnCancel);
             this.panel2.Dock = DockStyle.Bottom;
             this.panel2.Size = new Size(1147, 64);
-            this.pgrBarAttached.TopLevel = false;
             this.pgrBarAttached.FormBorderStyle = FormBorderStyle.None;
             this.pgrBarAttached.Location = new Point(3, 2);
             this.pgrBarAttached.Size = new Size(259, 60);
