@@ -731,13 +731,17 @@ namespace PCtool.Common
         #region Grid handlers
 
         /// <summary>
-        /// Adds a row of values without raising CellValueChanged, as Rows.Add(values) does on .NET
-        /// (Mono's Rows.Add(values) raises it for every value).
+        /// Adds a row of values as Rows.Add(values) does on .NET: no CellValueChanged, and values
+        /// beyond the last column are left out (Mono raises the event and adds cells for them).
         /// </summary>
         public static int AddRow(DataGridView dgvData, params object[] values)
         {
             DataGridViewRow row = (DataGridViewRow)dgvData.RowTemplate.Clone();
-            row.CreateCells(dgvData, values);
+            row.CreateCells(dgvData);
+            for (int i = 0; i < values.Length && i < row.Cells.Count; i++)
+            {
+                row.Cells[i].Value = values[i];
+            }
             return dgvData.Rows.Add(row);
         }
 

@@ -149,12 +149,12 @@ namespace PCtool.Present
                 // Reset for every folder so a match from the previous folder does not carry over.
                 bUsedFolder = false;
 
-                if (folderDirInfo.ToString() != CMConstant.OPTION_FOLDER)
+                if (folderDirInfo.Name != CMConstant.OPTION_FOLDER)
                 {
                     for (int i = 0; i < nBuildingCnt; i++)
                     {
-                        if (folderDirInfo.ToString() == "Common_Data_of_All_Building" ||
-                            folderDirInfo.ToString() == "Data_of_Building_" + _strBuildingNo[i].ToString("00") + "_" + _strBuildingName[i])
+                        if (folderDirInfo.Name == "Common_Data_of_All_Building" ||
+                            folderDirInfo.Name == "Data_of_Building_" + _strBuildingNo[i].ToString("00") + "_" + _strBuildingName[i])
                         {
                             bUsedFolder = true;
                         }

@@ -529,10 +529,9 @@ namespace PCtool.View
                 if (SettingTabControl.SelectedIndex == 8)
                 {
                     btnNext.Text = "Complete";
-                    // The icon is loaded from a relative path, which depends on the working
-                    // directory. When loading fails, the handler below reports it and sets the
-                    // text only.
-                    btnNext.Image = Image.FromFile("Resource\\star.ico");
+                    // The icon is loaded from the Resource folder beside the program. When loading
+                    // fails, the handler below reports it and sets the text only.
+                    btnNext.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resource", "star.ico"));
                 }
                 else
                 {
