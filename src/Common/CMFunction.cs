@@ -731,6 +731,21 @@ namespace PCtool.Common
         #region Grid handlers
 
         /// <summary>
+        /// Adds a row of values as Rows.Add(values) does on .NET: no CellValueChanged, and values
+        /// beyond the last column are left out (Mono raises the event and adds cells for them).
+        /// </summary>
+        public static int AddRow(DataGridView dgvData, params object[] values)
+        {
+            DataGridViewRow row = (DataGridViewRow)dgvData.RowTemplate.Clone();
+            row.CreateCells(dgvData);
+            for (int i = 0; i < values.Length && i < row.Cells.Count; i++)
+            {
+                row.Cells[i].Value = values[i];
+            }
+            return dgvData.Rows.Add(row);
+        }
+
+        /// <summary>
         /// Leaving the grid removes the highlight.
         /// </summary>
         public static void dgvBuildingData_Leave(object sender, EventArgs e)

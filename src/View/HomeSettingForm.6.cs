@@ -98,7 +98,7 @@ namespace PCtool.View
                                 else
                                 {
                                     RoomNameSettingModel roomNameModel = lstRoomNameSettingModel[i][j][intCount];
-                                    lstRoomNameSettingControl[i].dgvBuildingData.Rows.Add(roomNameModel.IntFloor, roomNameModel.StrBuildingName, roomNameModel.StrRoomName);
+                                    CMFunction.AddRow(lstRoomNameSettingControl[i].dgvBuildingData, roomNameModel.IntFloor, roomNameModel.StrBuildingName, roomNameModel.StrRoomName);
                                     nowCount++;
                                     // The bar is never pushed past 100, so a high row count cannot
                                     // make it throw.
@@ -145,7 +145,7 @@ namespace PCtool.View
                             if ((intDefaultDisplay >= 0) && (intStatus >= 0))
                             {
                                 RoomNameSettingModel roomNameModel = lstRoomNameSettingModel[i][intStatus][intDefaultDisplay];
-                                lstRoomNameSettingControl[i].dgvBuildingData.Rows.Add(roomNameModel.IntFloor, roomNameModel.StrBuildingName, roomNameModel.StrRoomName);
+                                CMFunction.AddRow(lstRoomNameSettingControl[i].dgvBuildingData, roomNameModel.IntFloor, roomNameModel.StrBuildingName, roomNameModel.StrRoomName);
                             }
                         }
                     }
@@ -529,10 +529,9 @@ namespace PCtool.View
                 if (SettingTabControl.SelectedIndex == 8)
                 {
                     btnNext.Text = "Complete";
-                    // The icon is loaded from a relative path, which depends on the working
-                    // directory. When loading fails, the handler below reports it and sets the
-                    // text only.
-                    btnNext.Image = Image.FromFile("Resource\\star.ico");
+                    // The icon is loaded from the Resource folder beside the program. When loading
+                    // fails, the handler below reports it and sets the text only.
+                    btnNext.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resource", "star.ico"));
                 }
                 else
                 {
