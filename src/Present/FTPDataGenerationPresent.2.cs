@@ -2251,7 +2251,7 @@ namespace PCtool.Present
                     // Matching is an exact, case-sensitive string comparison against the names
                     // collected in foldersName. Any project subfolder whose name is not in that
                     // list is deleted, including device folders left from an earlier run.
-                    if (item.ToString() == foldersName[j].ToString())
+                    if (item.Name == foldersName[j].ToString())
                     {
                         booSame = true;
                         break;
