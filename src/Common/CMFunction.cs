@@ -731,6 +731,19 @@ namespace PCtool.Common
         #region Grid handlers
 
         /// <summary>
+        /// Puts cell in place of the grid's cell at (intColumn, intRow). Mono inserts it before the
+        /// old cell instead of replacing it, so the old one is then taken out.
+        /// </summary>
+        public static void ReplaceCell(DataGridView dgvData, int intColumn, int intRow, DataGridViewCell cell)
+        {
+            dgvData[intColumn, intRow] = cell;
+            if (dgvData.Rows[intRow].Cells.Count > dgvData.ColumnCount)
+            {
+                dgvData.Rows[intRow].Cells.RemoveAt(intColumn + 1);
+            }
+        }
+
+        /// <summary>
         /// Adds a row of values as Rows.Add(values) does on .NET: no CellValueChanged, and values
         /// beyond the last column are left out (Mono raises the event and adds cells for them).
         /// </summary>

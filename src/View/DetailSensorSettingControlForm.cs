@@ -259,7 +259,7 @@ namespace PCtool.View
                 else
                 {
                     // Replace cbbType with a textbox cell.
-                    dgvBuildingData[ConstCommon.ONE, i] = new DataGridViewTextBoxCell();
+                    CMFunction.ReplaceCell(dgvBuildingData, ConstCommon.ONE, i, new DataGridViewTextBoxCell());
                     // Lock Textbox Type.
                     dgvBuildingData.Rows[i].Cells[ConstCommon.ONE].ReadOnly = true;
                     // Lock combobox AlarmTiming.

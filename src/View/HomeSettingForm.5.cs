@@ -228,7 +228,7 @@ namespace PCtool.View
 					CMFunction.AddRow(lstDeviceSettingControl[a].dgvBuildingData, "Total: ", string.Empty, lsttemCountDevice[a], false);
 					// Column 3 holds door checkboxes, so the totals cell is swapped for a text
 					// cell to show a door count instead of a tick.
-					lstDeviceSettingControl[a].dgvBuildingData[3, 0] = new DataGridViewTextBoxCell();
+					CMFunction.ReplaceCell(lstDeviceSettingControl[a].dgvBuildingData, 3, 0, new DataGridViewTextBoxCell());
 					lstDeviceSettingControl[a].dgvBuildingData[3, 0].Value = lsttemCountDoor[a];
 					lstDeviceSettingControl[a].dgvBuildingData.Rows[0].ReadOnly = true;
 					intRowCount = 0;

@@ -274,7 +274,7 @@ namespace PCtool.View
                     }
                     else
                     {
-                        lstSensorSettingControl[index].dgvBuildingData[1, index1] = new DataGridViewTextBoxCell();
+                        CMFunction.ReplaceCell(lstSensorSettingControl[index].dgvBuildingData, 1, index1, new DataGridViewTextBoxCell());
                         lstSensorSettingControl[index].dgvBuildingData[1, index1].ReadOnly = true;
 
                         lstSensorSettingControl[index].dgvBuildingData[3, index1].ReadOnly = true;
