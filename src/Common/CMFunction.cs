@@ -188,12 +188,13 @@ namespace PCtool.Common
         }
 
         /// <summary>
-        /// Names (not paths) of the subfolders; empty when the folder does not exist.
+        /// Names (not paths) of the subfolders, in name order as NTFS lists them (callers rely on
+        /// Common_Data_of_All_Building coming first); empty when the folder does not exist.
         /// </summary>
         public static List<string> GetDirectoryNamesFromDirectory(string strFolderPath)
         {
             return Directory.Exists(strFolderPath)
-                ? Directory.GetDirectories(strFolderPath).Select(Path.GetFileName).ToList() : new List<string>();
+                ? Directory.GetDirectories(strFolderPath).Select(Path.GetFileName).OrderBy(s => s, StringComparer.OrdinalIgnoreCase).ToList() : new List<string>();
         }
 
         /// <summary>
