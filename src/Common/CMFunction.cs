@@ -188,7 +188,8 @@ namespace PCtool.Common
         }
 
         /// <summary>
-        /// Names (not paths) of the subfolders, in name order; empty when the folder does not exist.
+        /// Names (not paths) of the subfolders, in name order as NTFS lists them (callers rely on
+        /// Common_Data_of_All_Building coming first); empty when the folder does not exist.
         /// </summary>
         public static List<string> GetDirectoryNamesFromDirectory(string strFolderPath)
         {
@@ -729,6 +730,19 @@ namespace PCtool.Common
         #endregion Validation and search
 
         #region Grid handlers
+
+        /// <summary>
+        /// Puts cell in place of the grid's cell at (intColumn, intRow). Mono inserts it before the
+        /// old cell instead of replacing it, so the old one is then taken out.
+        /// </summary>
+        public static void ReplaceCell(DataGridView dgvData, int intColumn, int intRow, DataGridViewCell cell)
+        {
+            dgvData[intColumn, intRow] = cell;
+            if (dgvData.Rows[intRow].Cells.Count > dgvData.ColumnCount)
+            {
+                dgvData.Rows[intRow].Cells.RemoveAt(intColumn + 1);
+            }
+        }
 
         /// <summary>
         /// Adds a row of values as Rows.Add(values) does on .NET: no CellValueChanged, and values
