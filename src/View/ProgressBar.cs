@@ -12,6 +12,7 @@ namespace PCtool.View
     public class ProgressBar : Form
     {
         private bool _booCompleted;
+        private volatile bool _booCloseCalled;
         private string _caption;
         private IContainer components;
         private System.Windows.Forms.ProgressBar pgrBar1;
@@ -71,6 +72,7 @@ namespace PCtool.View
 
         public void CallClose()
         {
+            _booCloseCalled = true;
             try
             {
                 // BeginInvoke queues Close without waiting, so a worker thread can request closing
@@ -79,6 +81,19 @@ namespace PCtool.View
             }
             catch (Exception)
             {
+            }
+        }
+
+        /// <summary>
+        /// A worker that ends before the dialog has a window cannot queue Close; the dialog then
+        /// closes as soon as it is shown.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (_booCloseCalled)
+            {
+                this.Close();
             }
         }
 
