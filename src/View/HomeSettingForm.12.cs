@@ -919,6 +919,8 @@ namespace PCtool.View
 
                 }
 
+                // Mono leaves SourceControl unset, so the copy/paste items find the grid here.
+                cmtRighClickRS.Tag = dgvBuildingData;
                 cmtRighClickRS.Show(dgvBuildingData, e.Location);
             }
         }
@@ -1112,9 +1114,14 @@ namespace PCtool.View
         /// <param name="e">event</param>
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Sends Ctrl+C to the focused grid, so the grid's own keyboard copy handling is reused
-            // for the menu item.
-            SendKeys.SendWait("^c");
+            // Copies the selected cells of the grid the menu was opened on, as the grid's own
+            // Ctrl+C does. Sent keys would reach it only through an active window, which Mono
+            // finds only under a window manager.
+            DataGridView dgvData = cmtRighClickRS.Tag as DataGridView;
+            if (dgvData != null && dgvData.GetCellCount(DataGridViewElementStates.Selected) > 0)
+            {
+                Clipboard.SetDataObject(dgvData.GetClipboardContent());
+            }
         }
         /// <summary>
         /// Paste Room or Building on Buildingto other data area
@@ -1123,7 +1130,14 @@ namespace PCtool.View
         /// <param name="e">event</param>
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SendKeys.SendWait("^v");
+            // Pastes as the grid's Ctrl+V handler does (see the copy item), after ending an edit
+            // that Mono starts on a right-click of the current cell.
+            DataGridView dgvData = cmtRighClickRS.Tag as DataGridView;
+            if (dgvData != null)
+            {
+                dgvData.EndEdit();
+                CMFunction.dgvBuildingData_KeyDown(dgvData, new KeyEventArgs(Keys.Control | Keys.V));
+            }
         }
 
         /// <summary>
