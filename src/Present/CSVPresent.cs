@@ -3225,6 +3225,8 @@ namespace PCtool.Present
                     saveCSVRoomDevice_Detail = new List<string>();
 
                     string[] allFiles = Directory.GetFiles(_strBuildingFolderPath[t]);
+                    // Rooms and monitors are paired by file order, which is name order on NTFS.
+                    Array.Sort(allFiles, StringComparer.OrdinalIgnoreCase);
 
                     for (m = 0; m < allFiles.Length; m++)
                     {
