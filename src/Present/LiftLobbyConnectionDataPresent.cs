@@ -521,8 +521,12 @@ namespace PCtool.Present
                     }
 
                     // The new row is appended before the old rows are removed. previousCount drops
-                    // to zero after the first lobby, so the old rows are removed only once.
-                    dataGridView.Rows.Add(newLiftList.ToArray());
+                    // to zero after the first lobby, so the old rows are removed only once. Its
+                    // cells are filled before it is added: Mono raises CellValueChanged for the
+                    // values given to Rows.Add, and the lifts counted above would be duplicates.
+                    DataGridViewRow row = new DataGridViewRow();
+                    row.CreateCells(dataGridView, newLiftList.ToArray());
+                    dataGridView.Rows.Add(row);
                     
                     for (; previousCount > 0; previousCount--)
                     {
@@ -744,7 +748,9 @@ namespace PCtool.Present
                                 tableLiftSettingLiftLobby.AddLift(pair3.Value.LobbyName, newLiftList[i]);
                         }
                     
-                        dataGridView.Rows.Add(newLiftList.ToArray());
+                        DataGridViewRow row = new DataGridViewRow();
+                        row.CreateCells(dataGridView, newLiftList.ToArray());
+                        dataGridView.Rows.Add(row);
                     
                         for (; previousCount > 0; previousCount--)
                         {

@@ -184,7 +184,8 @@ namespace PCtool.View
 
         private void dgvLiftDataEachLift_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
+            // Mono raises this for the values of rows added while the grid is filled.
+            if (e.ColumnIndex < 0 || e.RowIndex < 0 || IsReDraw) return;
             if (this.CellValueChanged_Event != null)
             {
                 this.CellValueChanged_Event(this, e);
