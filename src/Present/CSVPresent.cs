@@ -149,12 +149,12 @@ namespace PCtool.Present
                 // Reset for every folder so a match from the previous folder does not carry over.
                 bUsedFolder = false;
 
-                if (folderDirInfo.ToString() != CMConstant.OPTION_FOLDER)
+                if (folderDirInfo.Name != CMConstant.OPTION_FOLDER)
                 {
                     for (int i = 0; i < nBuildingCnt; i++)
                     {
-                        if (folderDirInfo.ToString() == "Common_Data_of_All_Building" ||
-                            folderDirInfo.ToString() == "Data_of_Building_" + _strBuildingNo[i].ToString("00") + "_" + _strBuildingName[i])
+                        if (folderDirInfo.Name == "Common_Data_of_All_Building" ||
+                            folderDirInfo.Name == "Data_of_Building_" + _strBuildingNo[i].ToString("00") + "_" + _strBuildingName[i])
                         {
                             bUsedFolder = true;
                         }
@@ -3225,6 +3225,8 @@ namespace PCtool.Present
                     saveCSVRoomDevice_Detail = new List<string>();
 
                     string[] allFiles = Directory.GetFiles(_strBuildingFolderPath[t]);
+                    // The grouping below needs the files in name order, as NTFS lists them.
+                    Array.Sort(allFiles, StringComparer.OrdinalIgnoreCase);
 
                     for (m = 0; m < allFiles.Length; m++)
                     {
