@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using PCtool.Common;
+using PCtool.Model;
+using PCtool.Present;
+using PCtool.View;
+using Xunit;
+
+namespace PCtool.Tests
+{
+    /// <summary>
+    /// Batch setting (OptionForm) and lift settings (LiftSettingForm), through the forms' own handlers,
+    /// on a project folder of their own.
+    /// </summary>
+    public class OptionsAndLiftTests : IDisposable
+    {
+        private readonly string strProject = Path.Combine(Path.GetTempPath(), "N" + Guid.NewGuid().ToString("N").Substring(0, 8));
+
+        public OptionsAndLiftTests()
+        {
+            Directory.CreateDirectory(Path.Combine(strProject, CMConstant.OPTION_FOLDER));
+            StartApplicationForm.strCurProjectPath = strProject;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(strProject, true);
+        }
+
+        private string Folder(string strName)
+        {
+            return Directory.CreateDirectory(Path.Combine(strProject, strName)).FullName;
+        }
+
+        private static T Field<T>(object obj, string strName)
+        {
+            return (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
+        }
+
+        private static void Call(object obj, string strHandler)
+        {
+            obj.GetType().GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, new object[] { obj, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void BatchOptionsAreSavedOnOkAndLoadedWithTheProject()
+        {
+            using (var form = new OptionForm())
+            {
+                form.txtLightSensitivity.Text = "100";
+                form.txtProjectPassword.Text = "111111";
+                form.txtUnlockPassword.Text = "222222";
+                form.txtMenacePassword.Text = "333333";
+                form.btnOk_Click(null, EventArgs.Empty);
+            }
+            foreach (string strFile in new[] { "CommonOption.bin", "LobbyStationOption.bin", "DoorStationOption.bin", "RoomMonitorOption.bin" })
+                Assert.True(File.Exists(Path.Combine(strProject, CMConstant.OPTION_FOLDER, strFile)), strFile);
+
+            CommonOptionModel common = null;
+            LobbyStationModel lobby = null;
+            DoorStationModel door = null;
+            RoomMonitorModel room = null;
+            OptionFormPresent.LoadOptionData(ref common, ref lobby, ref door, ref room);
+            Assert.True(StartApplicationForm.booLoadOptionData);
+            Assert.Equal(100, lobby.IntSensitivityOfFillLight);
+            using (var form = new OptionForm())
+                Assert.Equal("222222", form.txtUnlockPassword.Text);
+        }
+
+        [Fact]
+        public void OptionPasswordsMustDifferAndHaveOneToSixDigits()
+        {
+            using (var form = new OptionForm())
+            {
+                var present = Field<OptionFormPresent>(form, "_optionFormPresent");
+                form.txtProjectPassword.Text = form.txtUnlockPassword.Text = "123456";
+                Assert.Equal(CMReturnCode.ERR_PROJECT_PASSWORD_UNLOCK_PASSWORD_MANACE_PASSWORD_SAME, present.BtnOK_Click());
+                Assert.Equal(string.Empty, form.txtProjectPassword.Text);
+
+                form.txtProjectPassword.Text = "1234567";
+                form.txtUnlockPassword.Text = "2";
+                form.txtMenacePassword.Text = "3";
+                Assert.Equal(508, present.BtnOK_Click());
+            }
+            Assert.False(File.Exists(Path.Combine(strProject, CMConstant.OPTION_FOLDER, "CommonOption.bin")));
+        }
+
+        [Fact]
+        public void LiftsLobbiesAndRoomsAreSavedPerBuildingAndLoadedAgain()
+        {
+            // Step 1's files: building A (2 floors of 1 room) and B (1 room), one lobby station in
+            // each and one common lobby station.
+            File.WriteAllText(Path.Combine(Folder("Common_Data_of_All_Building"), "Building_Settings.csv"), "Name,Floors,Rooms\nA,2,1\nB,1,1\n");
+            File.WriteAllText(Path.Combine(Folder("Common_Data_of_All_Building"), "Name_Settings_Device_Name.csv"), "Type,Terminal,Name\nLobby Station,1,C1\n");
+            foreach (string strBuilding in new[] { "01_A", "02_B" })
+            {
+                string strRooms = strBuilding == "01_A" ? "1,A,1,1,101,1,0\n1,A,2,1,201,1,0\n" : "2,B,1,1,101,1,0\n";
+                File.WriteAllText(Path.Combine(Folder("Data_of_Building_" + strBuilding), "Device_Settings_Room_Device.csv"), "No,Name,Floor,Room,ID,Monitor,Door\n" + strRooms);
+                File.WriteAllText(Path.Combine(Folder("Data_of_Building_" + strBuilding), "Name_Settings_Device_Name.csv"), "Type,Terminal,Name\nLobby Station,1,L\n");
+            }
+            string strA = Folder("Data_of_Building_01_A");
+
+            using (var form = new LiftSettingForm(null, CMConstant.P_DEFAULT_PROJECT_FOLDER))
+            {
+                form.LoadLiftSettingForCurrentProject();
+                form.StartLiftSettingAtFirstScreen();
+                form.Show();
+                form.lstLiftConfigControl[1].nudLiftNumberSet.Value = 2;
+                Call(form, "btnNext_Click");
+                Call(form, "btnNext_Click");
+                // A lift's own rooms (Lift Detail Setting): the form fills its grid while it is built.
+                using (var individual = new LiftSettingIndividualForm(form, "A", "1#1"))
+                    Assert.Equal(2, individual.arrayOfLiftSettingRoomEachLiftControl[0].dgvLiftDataEachLift.Rows.Count);
+                Call(form, "btnOK_Click");
+            }
+            Assert.True(File.Exists(Path.Combine(strA, CMConstant.LIFTSETTING_DATA_FOLDER, "A.json")));
+
+            using (var form = new LiftSettingForm(null, CMConstant.P_DEFAULT_PROJECT_FOLDER))
+            {
+                form.LoadLiftSettingForCurrentProject();
+                BuildingLiftDataModel buildingA = form.liftSettingDataModel.mapBuildingLiftSettingCurrentProject["A"];
+                Assert.Equal(2, buildingA.MapLift.Count);
+                // The lobby of building A uses both of its lifts by default.
+                Assert.Equal(2, buildingA.MapLiftOfLobbyOfBuilding[1].ListLift.Count);
+            }
+        }
+
+        [Fact]
+        public void LiftTableRefusesAFloorOutOfRangeAndALiftNameTakenOrTooLong()
+        {
+            LiftConfigControl.UniqueLiftMap.Clear();
+            LiftConfigControl.UniqueLiftMap.Add("Lift_1", true);
+            var control = new LiftConfigControl();
+            Assert.Equal(string.Empty, control.GetCellValidationMessage(1, "64"));
+            Assert.Equal("Range of value in [1..64]", control.GetCellValidationMessage(1, "65"));
+            Assert.Equal("Duplicate lift, please change to diferent name!", control.GetCellValidationMessage(0, "Lift_1"));
+            Assert.Equal("Too long, Lift Name is limited to 10 digits.", control.GetCellValidationMessage(0, "Lift_A_1234"));
+            LiftConfigControl.UniqueLiftMap.Clear();
+        }
+    }
+}
