@@ -122,6 +122,8 @@ namespace PCtool.View
                 StartApplicationForm.booAddNewDevice = false;
                 _booGoToResetting = true;
                 Hide();
+                // Mono enables the windows this dialog disabled only when it closes with a result.
+                DialogResult = DialogResult.Cancel;
             }
 
             /// <summary>
@@ -183,6 +185,7 @@ namespace PCtool.View
                 Hide();
 
                 additionDevice.ShowDialog();
+                DialogResult = DialogResult.Cancel;
             }
         #endregion EVENT
 
