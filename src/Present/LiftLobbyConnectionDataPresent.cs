@@ -521,12 +521,8 @@ namespace PCtool.Present
                     }
 
                     // The new row is appended before the old rows are removed. previousCount drops
-                    // to zero after the first lobby, so the old rows are removed only once. Its
-                    // cells are filled before it is added: Mono raises CellValueChanged for the
-                    // values given to Rows.Add, and the lifts counted above would be duplicates.
-                    DataGridViewRow row = new DataGridViewRow();
-                    row.CreateCells(dataGridView, newLiftList.ToArray());
-                    dataGridView.Rows.Add(row);
+                    // to zero after the first lobby, so the old rows are removed only once.
+                    CMFunction.AddRow(dataGridView, newLiftList.ToArray());
                     
                     for (; previousCount > 0; previousCount--)
                     {
@@ -748,9 +744,7 @@ namespace PCtool.Present
                                 tableLiftSettingLiftLobby.AddLift(pair3.Value.LobbyName, newLiftList[i]);
                         }
                     
-                        DataGridViewRow row = new DataGridViewRow();
-                        row.CreateCells(dataGridView, newLiftList.ToArray());
-                        dataGridView.Rows.Add(row);
+                        CMFunction.AddRow(dataGridView, newLiftList.ToArray());
                     
                         for (; previousCount > 0; previousCount--)
                         {
