@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,8 +12,8 @@ using Xunit;
 namespace PCtool.Tests
 {
     /// <summary>
-    /// Batch setting (OptionForm) and lift settings (LiftSettingForm), through the forms' own handlers,
-    /// on a project folder of their own.
+    /// Device addition/re-setting, batch setting (OptionForm) and lift settings (LiftSettingForm),
+    /// through the forms' own handlers and presenters, on a project folder of their own.
     /// </summary>
     public class OptionsAndLiftTests : IDisposable
     {
@@ -42,6 +43,45 @@ namespace PCtool.Tests
         private static void Call(object obj, string strHandler)
         {
             obj.GetType().GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, new object[] { obj, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ReSettingFromTheAddDeleteDialogLeavesTheMainWindowEnabled()
+        {
+            using (var main = new StartApplicationForm())
+            using (var form = new AddDeleteDetailDeviceSettingForm(null, null, null, null, null, null, null, null, null, null, null, null, null))
+            {
+                main.Show();
+                form.Shown += (sender, e) => Call(form, "btnResetting_Click");
+                form.ShowDialog(main);
+                Assert.True(main.Enabled);
+                Assert.True(AddDeleteDetailDeviceSettingForm._booGoToResetting);
+                // The wizard then reopens on the existing data (0: not closed abnormally).
+                Assert.Equal(0, HomeSettingForm.intAbnormalClose);
+                Assert.True(HomeSettingForm.booFromAddDelete);
+                HomeSettingForm.booFromAddDelete = AddDeleteDetailDeviceSettingForm._booGoToResetting = false;
+            }
+        }
+
+        [Fact]
+        public void AnAddedDeviceTakesTheNextFreeNameOfItsBuilding()
+        {
+            StartApplicationForm._lstBuildingEquipInfo = new List<BuildingEquipInfoModel>();
+            var buildingA = new BuildingDeviceSettingModel { StrBuildingName = "A", IntLobbyNumber = 1 };
+            var lstEquipment = new List<List<EquipmentSettingModel>> { new List<EquipmentSettingModel> { new EquipmentSettingModel("Lobby Station", "Lobby", "_A_1") } };
+            var present = new AdditionDevicePresent(new BuildingDeviceSettingModel(), new List<BuildingDeviceSettingModel> { buildingA },
+                new List<EquipmentSettingModel>(), lstEquipment, new List<EquipmentSettingModel>(), new List<List<EquipmentSettingModel>> { new List<EquipmentSettingModel>() },
+                new OtherBuildingDeviceSettingModel(), new List<OtherBuildingDeviceSettingModel> { new OtherBuildingDeviceSettingModel() }, null, null, null, new List<SubMonitorSettingModel>());
+
+            string strName = present.GenerateNameOfDevice("A", "Lobby Station", true);
+            Assert.Equal("Lobby_A_2", strName);
+            Assert.Equal(0, present.SaveDataToModel("A", "Lobby Station", strName));
+            Assert.Equal(2, buildingA.IntLobbyNumber);
+            Assert.Equal("Lobby_A_3", present.GenerateNameOfDevice("A", "Lobby Station", true));
+            // Deleting the row frees its name again; an unknown building is refused.
+            present.RemoveDevice("Lobby Station", "A", strName);
+            Assert.Equal("Lobby_A_2", present.GenerateNameOfDevice("A", "Lobby Station", true));
+            Assert.Equal(-1, present.SaveDataToModel("Z", "Lobby Station", "Lobby_Z_1"));
         }
 
         [Fact]
