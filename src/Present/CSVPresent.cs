@@ -3225,7 +3225,7 @@ namespace PCtool.Present
                     saveCSVRoomDevice_Detail = new List<string>();
 
                     string[] allFiles = Directory.GetFiles(_strBuildingFolderPath[t]);
-                    // Rooms and monitors are paired by file order, which is name order on NTFS.
+                    // The grouping below needs the files in name order, as NTFS lists them.
                     Array.Sort(allFiles, StringComparer.OrdinalIgnoreCase);
 
                     for (m = 0; m < allFiles.Length; m++)

@@ -6,6 +6,9 @@ using PCtool.Common;
 using PCtool.Model;
 using Xunit;
 
+// The program keeps its state in static fields, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PCtool.Tests
 {
     public class BaseLayerTests : IDisposable
@@ -67,8 +70,12 @@ namespace PCtool.Tests
                 {
                     writer.WriteRow(row);
                 }
+                // The control box CSVs quote each field themselves.
+                writer.WriteRow(new List<string> { CMFunction.AddQuoteString("No.") });
             }
+            rows.Add(new List<string> { "No." });
             Assert.Contains("\"A, east\",\"say \"\"hi\"\"\"", File.ReadAllText(strPath));
+            Assert.EndsWith("\n\"No.\"", File.ReadAllText(strPath).TrimEnd('\r', '\n'));
 
             var read = new List<List<string>>();
             using (var reader = new CsvFileReader(strPath, EmptyLineBehavior.NoColumns))
