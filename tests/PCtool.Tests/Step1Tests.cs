@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PCtool.Common;
+using PCtool.Present;
+using PCtool.View;
+using Xunit;
+
+namespace PCtool.Tests
+{
+    /// <summary>
+    /// Step 1 ("Buildings and Rooms Configuration") driven through the wizard's own handlers.
+    /// </summary>
+    public class Step1Tests
+    {
+        private static T Field<T>(object obj, string strName)
+        {
+            return (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
+        }
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Opens the wizard as btnEquipSetting does and waits for its CSV load to finish.
+        /// </summary>
+        private static HomeSettingForm OpenWizard(StartApplicationForm start)
+        {
+            var home = new HomeSettingForm(start, CMConstant.P_DEFAULT_PROJECT_FOLDER);
+            for (int i = 0; i < 300 && Field<BuildingDataPresent>(home, "preBuildingDataPresent") == null; i++)
+            {
+                Pump();
+            }
+            home.Show();
+            Pump();
+            return home;
+        }
+
+        /// <summary>
+        /// A user's cell edit: the grid validates the cell, then takes the value.
+        /// </summary>
+        private static void Edit(HomeSettingForm home, DataGridView dgv, int intRow, int intColumn, string strValue)
+        {
+            var args = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { intColumn, intRow, strValue }, null);
+            typeof(HomeSettingForm).GetMethod("dgvBuildingSetting_CellValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(home, new object[] { dgv, args });
+            dgv.Rows[intRow].Cells[intColumn].Value = strValue;
+        }
+
+        private static void Next(HomeSettingForm home)
+        {
+            typeof(HomeSettingForm).GetMethod("btnNext_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(home, new object[] { null, EventArgs.Empty });
+            Pump();
+        }
+
+        private static string ConfigValue(string strKey)
+        {
+            return File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.ini"))
+                .First(l => l.StartsWith(strKey + "=")).Substring(strKey.Length + 1);
+        }
+
+        [Fact]
+        public void TwoBuildingProjectCompletesStep1AndIsLoadedAgain()
+        {
+            string strName = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string strFolder = Path.Combine(CMConstant.P_DEFAULT_PROJECT_FOLDER, strName);
+            try
+            {
+                string strProject;
+                using (var start = new StartApplicationForm())
+                {
+                    start.Show();
+                    Field<TextBox>(start, "txtProjectName").Text = strName;
+                    Field<Button>(start, "btnCreateProject").PerformClick();
+                    strProject = StartApplicationForm.strCurProjectPath;
+                    var home = OpenWizard(start);
+
+                    // Buildings A (3 floors, 4 rooms a floor) and B (2 floors, 3 rooms a floor).
+                    Field<NumericUpDown>(home, "nudBuildingNumber").Value = 2;
+                    var dgvBuilding = Field<DataGridView>(home, "dgvBuildingSetting");
+                    Edit(home, dgvBuilding, 0, 1, "3");
+                    Edit(home, dgvBuilding, 0, 2, "4");
+                    Edit(home, dgvBuilding, 1, 1, "2");
+                    Edit(home, dgvBuilding, 1, 2, "3");
+                    Next(home);
+                    Next(home);
+                    // One common call centre; the common lobby station is the lobby server.
+                    Field<DataGridView>(home, "dgvCommonDeviceSetting").Rows[0].Cells[1].Value = "1";
+                    Next(home);
+                    HomeSettingForm.lstLobbyServerSettingControl[0].dgvBuildingData.Rows[0].Cells[2].Value = true;
+                    for (int i = 3; i <= 8; i++)
+                    {
+                        Next(home);
+                    }
+
+                    Assert.True(StartApplicationForm.booCompleted);
+                    foreach (string strFile in new[] { @"Setup_data\CommonInfo.bin", @"Setup_data\BuildingInfo.bin", @"Setup_data\DeviceSettingModel.bin",
+                        @"Setup_data\TerminalJSONMonitorSetting.json", @"Common_Data_of_All_Building\Building_Settings.csv",
+                        @"Data_of_Building_01_A\Room_Settings.csv", @"Data_of_Building_02_B\Device_Settings_Room_Device.csv",
+                        @"Generating data\CSV\common_info.csv", "building_info.json", "connect_lobby.json" })
+                    {
+                        Assert.True(File.Exists(Path.Combine(strProject, strFile)), strFile);
+                    }
+                    // Rooms are numbered from the plan's start address; the lobby server takes the SIP server address.
+                    string[] arrIP = File.ReadAllLines(Path.Combine(strProject, @"Setup_data\IP.csv"));
+                    Assert.Contains("RM_A*301_0," + ConfigValue("StartAddress"), arrIP);
+                    Assert.Contains("Lobby_1," + ConfigValue("SipServerAddress"), arrIP);
+                }
+                // Closing the main window saved the status.
+                Assert.Equal("True|False", CMFunction.DeserializeObject(Path.Combine(strProject, @"Setup_data\SettingStatus.bin")));
+
+                StartApplicationForm.booCompleted = false;
+                using (var start = new StartApplicationForm())
+                {
+                    start.Show();
+                    ((Button)start.panelLeft.Controls.Cast<Control>().First(c => c.Text == strName)).PerformClick();
+                    Field<ListView>(start, "listProject").Items[0].Selected = true;
+                    Pump();
+                    Assert.Equal(strProject, StartApplicationForm.strCurProjectPath);
+                    Assert.True(Field<Button>(start, "btnAddDel").Enabled && Field<Button>(start, "btnGenerateData").Enabled
+                        && Field<Button>(start, "buttonLiftSetting").Enabled);
+
+                    using (var home = OpenWizard(start))
+                    {
+                        Assert.Equal(2, Field<NumericUpDown>(home, "nudBuildingNumber").Value);
+                        Assert.Equal(new[] { "A|3|4", "B|2|3" }, Field<DataGridView>(home, "dgvBuildingSetting").Rows.Cast<DataGridViewRow>()
+                            .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+                        Assert.True(HomeSettingForm.lstCommonLobbyServerSettingModel[0].BooSelect);
+                        Assert.False(home.booNewOrImportDetailDeviceSensorSetting);
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(strFolder, true);
+            }
+        }
+
+        [Fact]
+        public void BuildingNamesAreLettersOrDigits()
+        {
+            Assert.True(Validator.CheckBuildingNameValid("A1"));
+            Assert.False(Validator.CheckBuildingNameValid(string.Empty));
+            Assert.False(Validator.CheckBuildingNameValid("A_1"));
+            Assert.Equal(CMReturnCode.DGV_CELL_INVALID_STRING, Validator.CheckDataGridViewCellType(new DataGridViewTextBoxCell { Value = "A_1" }));
+        }
+    }
+}
