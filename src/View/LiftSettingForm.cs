@@ -47,6 +47,13 @@ namespace PCtool.View
         private TabPage tabLiftSetting;
         private Label lblZoom;
         private NumericUpDown nudZoom;
+        private Label lblBuildingSearch;
+        private Label lblFloorSearch;
+        private Label lblRoomSearch;
+        private ComboBox cbbBuildingSearch;
+        private ComboBox cbbFloorSearch;
+        private ComboBox cbbRoomSearch;
+        private Button btnSearch;
         private Button btnLiftDetailSetting;
         private Button btnBack;
         private Button btnNext;
@@ -162,6 +169,13 @@ namespace PCtool.View
                     // Lifts set for the first time get their default rooms here.
                     liftSettingEachRoomDataPresent.UpdateDefaultSetting();
                     liftSettingEachRoomDataPresent.DrawUI(100);
+                    // The search lists the buildings that have a table on this page.
+                    cbbBuildingSearch.Items.Clear();
+                    foreach (KeyValuePair<string, BuildingLiftDataModel> entry in liftSettingDataModel.mapBuildingLiftSettingCurrentProject)
+                        if (entry.Value.NumberOfFloor > 0)
+                            cbbBuildingSearch.Items.Add(entry.Key);
+                    if (cbbBuildingSearch.Items.Count > 0)
+                        cbbBuildingSearch.SelectedIndex = 0;
                     break;
             }
             btnBack.Enabled = intTabIndex != CMConstant.LIFT_CONFIG_TAB_INDEX;
@@ -264,6 +278,42 @@ namespace PCtool.View
                 liftSettingEachRoomDataPresent.OnVerticalScrollMoving(vScrollBarDevicesSetting.Value);
         }
 
+        /// <summary>
+        /// Lists the floors of the chosen building that have rooms.
+        /// </summary>
+        private void cbbBuildingSearch_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cbbFloorSearch.Items.Clear();
+            foreach (LiftSettingRoomPropertiesModel room in liftSettingDataModel.mapBuildingLiftSettingCurrentProject[cbbBuildingSearch.Text].MapRoomProperties.Values)
+                if (!cbbFloorSearch.Items.Contains(room.FloorNumber))
+                    cbbFloorSearch.Items.Add(room.FloorNumber);
+            if (cbbFloorSearch.Items.Count > 0)
+                cbbFloorSearch.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Lists the rooms of the chosen floor; each floor listed has one at least.
+        /// </summary>
+        private void cbbFloorSearch_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cbbRoomSearch.Items.Clear();
+            foreach (LiftSettingRoomPropertiesModel room in liftSettingDataModel.mapBuildingLiftSettingCurrentProject[cbbBuildingSearch.Text].MapRoomProperties.Values)
+                if (room.FloorNumber.Equals(cbbFloorSearch.SelectedItem))
+                    cbbRoomSearch.Items.Add(room.Name);
+            cbbRoomSearch.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Scrolls to the chosen room's table and selects its row. As in LiftSettingIndividualForm,
+        /// the room number is the last two digits of the room name, which the tables match.
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            string strRoomName = cbbRoomSearch.Text;
+            if (cbbRoomSearch.SelectedIndex >= 0)
+                liftSettingEachRoomDataPresent.OnSearch(cbbBuildingSearch.Text, (int)cbbFloorSearch.SelectedItem, Convert.ToInt32(strRoomName.Substring(strRoomName.Length - 2)));
+        }
+
         private void btnBack_Click(object sender, EventArgs e)
         {
             SyncCurrentTab();
@@ -334,6 +384,13 @@ namespace PCtool.View
             this.pnlLiftSettingEachFloor = new System.Windows.Forms.Panel();
             this.hScrollBarLiftSettingEachRoom = new System.Windows.Forms.HScrollBar();
             this.vScrollBarDevicesSetting = new System.Windows.Forms.VScrollBar();
+            this.lblBuildingSearch = new System.Windows.Forms.Label();
+            this.lblFloorSearch = new System.Windows.Forms.Label();
+            this.lblRoomSearch = new System.Windows.Forms.Label();
+            this.cbbBuildingSearch = new System.Windows.Forms.ComboBox();
+            this.cbbFloorSearch = new System.Windows.Forms.ComboBox();
+            this.cbbRoomSearch = new System.Windows.Forms.ComboBox();
+            this.btnSearch = new System.Windows.Forms.Button();
             this.lblZoom = new System.Windows.Forms.Label();
             this.nudZoom = new System.Windows.Forms.NumericUpDown();
             this.btnLiftDetailSetting = new System.Windows.Forms.Button();
@@ -353,6 +410,21 @@ namespace PCtool.View
             this.vScrollBar1.ValueChanged += new System.EventHandler(this.vScrollBar1_ValueChanged);
             this.hScrollBarLiftSettingEachRoom.ValueChanged += new System.EventHandler(this.hScrollBarLiftSettingEachRoom_ValueChanged);
             this.vScrollBarDevicesSetting.ValueChanged += new System.EventHandler(this.vScrollBarDevicesSetting_ValueChanged);
+            // 
+            // search of page 3: building, floor and room name above the room tables
+            // 
+            InitializeSearch(this.lblBuildingSearch, "Building:", this.cbbBuildingSearch, 3);
+            InitializeSearch(this.lblFloorSearch, "Floor:", this.cbbFloorSearch, 183);
+            InitializeSearch(this.lblRoomSearch, "Room Name:", this.cbbRoomSearch, 363);
+            this.cbbBuildingSearch.SelectedIndexChanged += new System.EventHandler(this.cbbBuildingSearch_SelectedIndexChanged);
+            this.cbbFloorSearch.SelectedIndexChanged += new System.EventHandler(this.cbbFloorSearch_SelectedIndexChanged);
+            this.btnSearch.Location = new System.Drawing.Point(543, 4);
+            this.btnSearch.Size = new System.Drawing.Size(75, 23);
+            this.btnSearch.Text = "Search";
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            this.tabLiftSetting.Controls.Add(this.btnSearch);
+            this.pnlLiftSettingEachFloor.Bounds = new System.Drawing.Rectangle(3, 32, 1098, 511);
+            this.vScrollBarDevicesSetting.Bounds = new System.Drawing.Rectangle(1104, 32, 17, 511);
             // The lobby tables are stacked downwards, so that panel scrolls by itself.
             this.pnlLiftSettingLiftLobby.AutoScroll = true;
             this.hScrollBarLiftLobby.Visible = false;
@@ -452,6 +524,9 @@ namespace PCtool.View
 
         private static void InitializePage(TabPage tabPage, string strText, Panel pnlPage, VScrollBar vScrollBar, HScrollBar hScrollBar)
         {
+            // The page is sized first: the anchors keep the distances to its edges as they are
+            // when the controls are added.
+            tabPage.Size = new Size(1124, 564);
             pnlPage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             pnlPage.Location = new Point(3, 3);
             pnlPage.Size = new Size(1098, 540);
@@ -464,8 +539,19 @@ namespace PCtool.View
             tabPage.Controls.Add(pnlPage);
             tabPage.Controls.Add(vScrollBar);
             tabPage.Controls.Add(hScrollBar);
-            tabPage.Size = new Size(1124, 564);
             tabPage.Text = strText;
+        }
+
+        private void InitializeSearch(Label lblSearch, string strText, ComboBox cbbSearch, int intX)
+        {
+            lblSearch.AutoSize = true;
+            lblSearch.Location = new Point(intX, 9);
+            lblSearch.Text = strText;
+            cbbSearch.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbbSearch.Location = new Point(intX + 70, 5);
+            cbbSearch.Size = new Size(100, 21);
+            tabLiftSetting.Controls.Add(lblSearch);
+            tabLiftSetting.Controls.Add(cbbSearch);
         }
 
         #endregion

@@ -150,6 +150,10 @@ namespace PCtool.Tests
                 form.lstLiftConfigControl[1].nudLiftNumberSet.Value = 2;
                 Call(form, "btnNext_Click");
                 Call(form, "btnNext_Click");
+                // The search of page 3 selects the room's row in its building's table.
+                Field<ComboBox>(form, "cbbBuildingSearch").SelectedItem = "B";
+                Call(form, "btnSearch_Click");
+                Assert.True(form.arrayOfLiftSettingRoomAllLiftControl[1].dgvLiftData.Rows[0].Cells[0].Selected);
                 // A lift's own rooms (Lift Detail Setting): the form fills its grid while it is built.
                 using (var individual = new LiftSettingIndividualForm(form, "A", "1#1"))
                     Assert.Equal(2, individual.arrayOfLiftSettingRoomEachLiftControl[0].dgvLiftDataEachLift.Rows.Count);
