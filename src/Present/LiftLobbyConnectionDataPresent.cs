@@ -522,7 +522,7 @@ namespace PCtool.Present
 
                     // The new row is appended before the old rows are removed. previousCount drops
                     // to zero after the first lobby, so the old rows are removed only once.
-                    dataGridView.Rows.Add(newLiftList.ToArray());
+                    CMFunction.AddRow(dataGridView, newLiftList.ToArray());
                     
                     for (; previousCount > 0; previousCount--)
                     {
@@ -744,7 +744,7 @@ namespace PCtool.Present
                                 tableLiftSettingLiftLobby.AddLift(pair3.Value.LobbyName, newLiftList[i]);
                         }
                     
-                        dataGridView.Rows.Add(newLiftList.ToArray());
+                        CMFunction.AddRow(dataGridView, newLiftList.ToArray());
                     
                         for (; previousCount > 0; previousCount--)
                         {
