@@ -233,8 +233,8 @@ namespace PCtool.Common
 
         /// <summary>
         /// Writes the helper files held by Datadll into the program folder. Empty entries and files
-        /// already there are skipped; a file that cannot be written is left out, and its user
-        /// reports it as missing.
+        /// already there are skipped; a file that cannot be written is skipped without a message,
+        /// and nothing checks for it later (FtpIf.InstallToGAC does not look for gacutil.exe).
         /// </summary>
         public static void CreateFileDll()
         {

@@ -24,26 +24,44 @@ namespace PCtool.Present
         /// <summary>
         /// Digits only. The value is not range-checked, so it can still be too large for an int.
         /// </summary>
-        public static bool IsValidIntegerFormat(TextBox txtNumber) => Regex.IsMatch(txtNumber.Text, "^[0-9]+$");
+        public static bool IsValidIntegerFormat(TextBox txtNumber)
+        {
+            return Regex.IsMatch(txtNumber.Text, "^[0-9]+$");
+        }
 
-        public static bool IsInRange(int intValue, int intMin, int intMax) => intValue >= intMin && intValue <= intMax;
+        public static bool IsInRange(int intValue, int intMin, int intMax)
+        {
+            return intValue >= intMin && intValue <= intMax;
+        }
 
         /// <summary>
         /// One to six digits.
         /// </summary>
-        public static bool IsSixDigitsOrLess(TextBox txtPassword) => Regex.IsMatch(txtPassword.Text, "^[0-9]{1,6}$");
+        public static bool IsSixDigitsOrLess(TextBox txtPassword)
+        {
+            return Regex.IsMatch(txtPassword.Text, "^[0-9]{1,6}$");
+        }
 
         /// <summary>
         /// Zero to six digits, so an empty box passes.
         /// </summary>
-        public static bool IsSixDigitstoZero(TextBox txtPassword) => Regex.IsMatch(txtPassword.Text, "^[0-9]{0,6}$");
+        public static bool IsSixDigitstoZero(TextBox txtPassword)
+        {
+            return Regex.IsMatch(txtPassword.Text, "^[0-9]{0,6}$");
+        }
 
         /// <summary>
         /// Four or five digits.
         /// </summary>
-        public static bool IsValidVoiceMailNo(TextBox txtVoiceMailNo) => Regex.IsMatch(txtVoiceMailNo.Text, "^[0-9]{4,5}$");
+        public static bool IsValidVoiceMailNo(TextBox txtVoiceMailNo)
+        {
+            return Regex.IsMatch(txtVoiceMailNo.Text, "^[0-9]{4,5}$");
+        }
 
-        public static bool IsValidTextBox(TextBox txtText) => !string.IsNullOrWhiteSpace(txtText.Text);
+        public static bool IsValidTextBox(TextBox txtText)
+        {
+            return !string.IsNullOrWhiteSpace(txtText.Text);
+        }
 
         /// <summary>
         /// Four dot-separated numbers from 0 to 255, for example 0.0.0.0.
@@ -57,7 +75,10 @@ namespace PCtool.Present
         /// <summary>
         /// Six hex pairs joined by colons, the form of MAC_ADDR_DEFAULT.
         /// </summary>
-        public static bool IsValidMACAddress(string strMacAddr) => strMacAddr != null && Regex.IsMatch(strMacAddr, "^([0-9A-Fa-f]{2}:){5}[0-9A-Fa-f]{2}$");
+        public static bool IsValidMACAddress(string strMacAddr)
+        {
+            return strMacAddr != null && Regex.IsMatch(strMacAddr, "^([0-9A-Fa-f]{2}:){5}[0-9A-Fa-f]{2}$");
+        }
 
         #endregion
 
@@ -69,19 +90,32 @@ namespace PCtool.Present
         /// </summary>
         public static int CheckDataGridViewCellType(DataGridViewCell cell)
         {
-            string strValue = Convert.ToString(cell?.Value);
+            object objValue = null;
+            string strValue;
+            int intValue;
+            if (cell != null)
+            {
+                objValue = cell.Value;
+            }
+            strValue = Convert.ToString(objValue);
             if (strValue.Trim().Length == 0)
+            {
                 return DGV_CELL_EMPTY;
-            if (int.TryParse(strValue, out int intValue))
+            }
+            if (int.TryParse(strValue, out intValue))
+            {
                 return intValue > 0 ? DGV_CELL_POSITIVE_NUMBER : intValue == 0 ? DGV_CELL_NUMBER_ZERO : DGV_CELL_NEGATIVE_NUMBER;
+            }
             return strValue.All(ALPHANUMBERIC_CHARACTER.Contains) ? DGV_CELL_VALID_STRING : DGV_CELL_INVALID_STRING;
         }
 
         /// <summary>
         /// One to MAXIMUM_BUILDING_NAME_LENGTH letters or digits.
         /// </summary>
-        public static bool CheckBuildingNameValid(string strBuildingName) =>
-            !string.IsNullOrEmpty(strBuildingName) && strBuildingName.Length <= MAXIMUM_BUILDING_NAME_LENGTH && strBuildingName.All(ALPHANUMBERIC_CHARACTER.Contains);
+        public static bool CheckBuildingNameValid(string strBuildingName)
+        {
+            return !string.IsNullOrEmpty(strBuildingName) && strBuildingName.Length <= MAXIMUM_BUILDING_NAME_LENGTH && strBuildingName.All(ALPHANUMBERIC_CHARACTER.Contains);
+        }
 
         #endregion
 
@@ -104,18 +138,30 @@ namespace PCtool.Present
                 int intFloor = NumberOf(cells[1]);
                 int intRoom = NumberOf(cells[2]);
                 if (intCount > 1 && !CheckBuildingNameValid(strName))
+                {
                     return Show(ERR_DGV_COLUMN_WRONG_FORMAT, STRING_INPUT_BUILDING_ROW + strRow);
+                }
                 if (lstName.Contains(strName))
+                {
                     return Show(ERR_DUPLICATE_BUILDING_NAME, STRING_INPUT_BUILDING_ROW + strRow);
+                }
                 if (intFloor < 0)
+                {
                     return Show(ERR_DGV_COLUMN_WRONG_FORMAT, STRING_NUMBER_OF_FLOOR + strRow);
+                }
                 int intResult = FloorError(intCount, intFloor);
                 if (intResult != SUCCESS)
+                {
                     return Show(intResult, STRING_NUMBER_OF_FLOOR + strRow);
+                }
                 if (intRoom < 0)
+                {
                     return Show(ERR_DGV_COLUMN_WRONG_FORMAT, STRING_NUMBER_OF_ROOM + "in Building " + strRow);
+                }
                 if (intRoom < MIN_NUMBER_ROOM || intRoom > MAX_NUMBER_ROOM)
+                {
                     return Show(ERR_DGV_COLUMN_OUT_OF_RANGE_ROOM, STRING_NUMBER_OF_ROOM + "in Building " + strRow);
+                }
                 lstName.Add(strName);
             }
             return SUCCESS;
@@ -132,10 +178,14 @@ namespace PCtool.Present
                 string strTitle = lstTitle[i].label1.Text;
                 int intMaxRoom = lstBuilding[i].IntNumberOfRoom;
                 if (!lstRoomSetting[i].Any(r => r.BooCheck))
+                {
                     return Show(ERR_NO_CHECK_ROOM, strTitle);
+                }
                 RoomSettingModel room = lstRoomSetting[i].FirstOrDefault(r => r.BooCheck && (r.IntRoom < MIN_NUMBER_ROOM || r.IntRoom > intMaxRoom));
                 if (room != null)
+                {
                     return Show(ERR_DGV_COLUMN_OUT_OF_RANGE, strTitle + STRING_FLOOR_COLON + room.IntFloor + STRING_MAXIMUM_ROOM_COLON + intMaxRoom);
+                }
             }
             return SUCCESS;
         }
@@ -155,21 +205,31 @@ namespace PCtool.Present
             List<DeviceSettingModel> lstRoom = lstDevice.SelectMany((b, i) => b.Where((f, j) => lstRoomSetting[i][j].BooCheck).SelectMany(f => f)).ToList();
             DeviceSettingModel room = lstRoom.FirstOrDefault(d => d.IntMonitor < INPUT_MINIMUM_MONITOR || d.IntMonitor > INPUT_MAXIMUM_MONITOR);
             if (!booAddition && room != null)
+            {
                 return Show(ERR_DGV_COLUMN_OUT_OF_RANGE_MONITOR, RoomText(room));
+            }
             int intGroup = lstRoom.Count(d => d.IntMonitor > 1);
             if (intGroup > INPUT_MAXIMUM_ICDG)
+            {
                 return Show(ERR_ADDITION_ICDG_OUT_OF_RANGE, STRING_CURRENT_GROUP_NUMBER + intGroup);
+            }
 
             List<BuildingDeviceSettingModel> lstAll = lstBuildingDevice.Concat(new[] { commonDevice }).ToList();
             int intLobby = lstAll.Sum(b => b.IntLobbyNumber);
             int intCall = lstAll.Sum(b => b.IntCallCenterNumber);
             int intIpc = lstAll.Sum(b => b.IntIPCNumber);
             if (intLobby > MAXIMUM_LOBBY_TOTAL)
+            {
                 return Show(ERR_DGV_COLUMN_OUT_OF_MAX_LOBBY, STRING_CURRENT_TOTAL + intLobby);
+            }
             if (intCall > MAXIMUM_TERMINAL_TOTAL)
+            {
                 return Show(ERR_DGV_COLUMN_OUT_OF_MAX_TERMINAL, STRING_CURRENT_TOTAL + intCall);
+            }
             if (intIpc > MAXIMUM_IPC_TOTAL)
+            {
                 return Show(ERR_DGV_COLUMN_OUT_OF_MAX_IPC, STRING_CURRENT_TOTAL + intIpc);
+            }
 
             for (int i = 0; i < lstBuildingDevice.Count; i++)
             {
@@ -178,14 +238,18 @@ namespace PCtool.Present
                     commonDevice.IntLobbyNumber + otherCommon.IntDoorStationNumber + building.IntLobbyNumber + lstOther[i].IntDoorStationNumber,
                     commonDevice.IntIPCNumber + building.IntIPCNumber, HasRoomDoor(lstDevice[i]), booAddition, building.StrBuildingName);
                 if (intResult != SUCCESS)
+                {
                     return intResult;
+                }
             }
 
             int intTotal = lstRoom.Sum(d => d.IntMonitor + d.IntDoor)
                 + lstAll.Sum(b => b.IntLobbyNumber + b.IntCallCenterNumber + b.IntIPCNumber + (b.BooNVRNumber ? 1 : 0))
                 + lstOther.Concat(new[] { otherCommon }).Sum(o => o.IntDoorStationNumber + o.IntSIPPhoneNumber);
             if (intTotal > (booControlBox ? MAXIMUM_DEVICE_TOTAL_CONTROLBOX : MAXIMUM_DEVICE_TOTAL_NO_CONTROLBOX))
+            {
                 return Show(booControlBox ? ERR_OUT_OF_MAX_OF_DEVIEC_CONTROLBOX : ERR_OUT_OF_MAX_OF_DEVIEC_NO_CONTROLBOX, STRING_TOTAL_DEVICE + intTotal);
+            }
             return SUCCESS;
         }
 
@@ -196,15 +260,23 @@ namespace PCtool.Present
         public static int CheckErrConnectedDevices(List<List<List<DeviceSettingModel>>> lstDevice, List<List<List<DetailDeviceSettingModel>>> lstDetail)
         {
             for (int i = 0; i < lstDevice.Count; i++)
+            {
                 for (int j = 0; j < lstDevice[i].Count; j++)
+                {
                     for (int k = 0; k < lstDevice[i][j].Count; k++)
                     {
                         DeviceSettingModel room = lstDevice[i][j][k];
                         if (room.IntMonitor > lstDetail[i][j][k].ManagementSensorSettingModel.Count)
+                        {
                             return Show(ERR_ADDITION_MONITOR_OUT_OF_RANGE, RoomText(room));
+                        }
                         if (room.IntDoor > INPUT_MAXIMUM_DOOR)
+                        {
                             return Show(ERR_ADDITION_DOOR_STATION_OUT_OF_RANGE, RoomText(room));
+                        }
                     }
+                }
+            }
             return SUCCESS;
         }
 
@@ -217,9 +289,13 @@ namespace PCtool.Present
             List<LobbyServerSettingModel> lstAll = lstCommonServer.Concat(lstServer.SelectMany(l => l)).ToList();
             int intSelect = lstAll.Count(l => l.BooSelect);
             if (intSelect > 1)
+            {
                 return Show(ERR_LOBBY_SERVER_OUT_OF_RANGE, STRING_CURRENT_TOTAL + intSelect);
+            }
             if (intSelect == 0 && lstAll.Count > 0)
+            {
                 return Show(ERR_LOBBY_SERVER_NOT_SET, string.Empty);
+            }
             return SUCCESS;
         }
 
@@ -234,11 +310,20 @@ namespace PCtool.Present
                 HashSet<string> setName = new HashSet<string>();
                 foreach (RoomNameSettingModel room in lstBuilding.SelectMany(f => f))
                 {
-                    string strRoom = STRING_BUILDING_COLON + room.StrBuildingName?.TrimEnd('*') + STRING_FLOOR_COLON + room.IntFloor + STRING_ROOM_COLON + room.StrRoomName;
+                    string strBuilding = string.Empty;
+                    if (room.StrBuildingName != null)
+                    {
+                        strBuilding = room.StrBuildingName.TrimEnd('*');
+                    }
+                    string strRoom = STRING_BUILDING_COLON + strBuilding + STRING_FLOOR_COLON + room.IntFloor + STRING_ROOM_COLON + room.StrRoomName;
                     if (string.IsNullOrEmpty(room.StrRoomName) || (room.StrBuildingName + room.StrRoomName).Length > MAXIMUM_ROOM_NAME_LENGTH)
+                    {
                         return Show(ERR_DGV_COLUMN_WRONG_FORMAT, strRoom);
+                    }
                     if (!setName.Add(room.StrRoomName))
+                    {
                         return Show(ERR_DUPLICATE_ROOM_NAME, strRoom);
+                    }
                 }
             }
             return SUCCESS;
@@ -251,15 +336,21 @@ namespace PCtool.Present
         public static int CheckErrdgvEquipmentSetting(List<List<EquipmentSettingModel>> lstEquip, List<BuildingSettingModel> lstBuilding)
         {
             for (int i = 0; i < lstEquip.Count; i++)
+            {
                 foreach (EquipmentSettingModel equipment in lstEquip[i])
                 {
                     string strName = equipment.StrTerminal + equipment.StrName;
                     string strDetail = STRING_BUILDING_COLON + lstBuilding[i].StrBuildingName + STRING_EQUIPMENT_COLON + strName;
                     if (strName.Length == 0)
+                    {
                         return Show(ERR_DGV_COLUMN_WRONG_FORMAT, strDetail);
+                    }
                     if (strName.Length > MAXIMUM_DEVICE_NAME_LENGTH)
+                    {
                         return Show(ERR_OVER_LENGTH_DEVIECE_NAME, strDetail);
+                    }
                 }
+            }
             return SUCCESS;
         }
 
@@ -278,7 +369,9 @@ namespace PCtool.Present
                     lstLobbyDoor[i].Count(l => l.BooRoomMonitorMain), lstIPC[i].Count(c => c.BooRoomMonitorMain),
                     lstDevice != null && i < lstDevice.Count && HasRoomDoor(lstDevice[i]), false, lstTitle[i].label1.Text);
                 if (intResult != SUCCESS)
+                {
                     return intResult;
+                }
             }
             return SUCCESS;
         }
@@ -290,13 +383,17 @@ namespace PCtool.Present
         public static int CheckErrLobbySetting(List<CallCenterRegisterLobbySettingModel> lstRegister)
         {
             if (lstRegister.Count == 0)
+            {
                 return SUCCESS;
+            }
             List<string> lstLobby = lstRegister[0].lstStrLobby;
             for (int j = 0; j < lstLobby.Count; j++)
             {
                 int intCall = lstRegister.Count(c => c.lstBooLobby.Count > j && c.lstBooLobby[j]);
                 if (intCall > MAXIMUM_CALLCENTER_EACH_BUILDING)
+                {
                     return Show(ERR_OUT_OF_MAX_CALLCENTER_BUILDING, STRING_CURRENT_TOTAL + intCall + STRING_IN_CALL_CENTER_OF + lstLobby[j]);
+                }
             }
             return SUCCESS;
         }
@@ -321,114 +418,146 @@ namespace PCtool.Present
         /// <summary>
         /// One room list per building, one entry per floor, none above the building's room count.
         /// </summary>
-        public static int CheckMatchedRoomSettingData(List<BuildingSettingModel> lstBuilding, List<List<RoomSettingModel>> lstRoomSetting) =>
-            Matched(lstRoomSetting.Count == lstBuilding.Count
+        public static int CheckMatchedRoomSettingData(List<BuildingSettingModel> lstBuilding, List<List<RoomSettingModel>> lstRoomSetting)
+        {
+            return Matched(lstRoomSetting.Count == lstBuilding.Count
                 && lstBuilding.Zip(lstRoomSetting, (b, f) => f.Count == b.IntNumberOfFloor && f.All(r => r.IntRoom <= b.IntNumberOfRoom)).All(x => x));
+        }
 
         /// <summary>
         /// Devices per building and floor, with one device entry per room of the floor.
         /// </summary>
-        public static int CheckMatchedDeviceSettingData(List<BuildingSettingModel> lstBuilding, List<List<RoomSettingModel>> lstRoomSetting, List<List<List<DeviceSettingModel>>> lstDevice) =>
-            Matched(lstRoomSetting.Count == lstBuilding.Count && lstDevice.Count == lstRoomSetting.Count
+        public static int CheckMatchedDeviceSettingData(List<BuildingSettingModel> lstBuilding, List<List<RoomSettingModel>> lstRoomSetting, List<List<List<DeviceSettingModel>>> lstDevice)
+        {
+            return Matched(lstRoomSetting.Count == lstBuilding.Count && lstDevice.Count == lstRoomSetting.Count
                 && lstRoomSetting.Zip(lstDevice, (r, d) => d.Count == r.Count && r.Zip(d, (rf, df) => df.Count == rf.IntRoom).All(x => x)).All(x => x));
+        }
 
         /// <summary>
         /// One detail entry per device, building by building and floor by floor.
         /// </summary>
-        public static int CheckMatchedDetailDeviceSettingData(List<List<List<DeviceSettingModel>>> lstDevice, List<List<List<DetailDeviceSettingModel>>> lstDetail) =>
-            Matched(lstDetail.Count == lstDevice.Count
+        public static int CheckMatchedDetailDeviceSettingData(List<List<List<DeviceSettingModel>>> lstDevice, List<List<List<DetailDeviceSettingModel>>> lstDetail)
+        {
+            return Matched(lstDetail.Count == lstDevice.Count
                 && lstDevice.Zip(lstDetail, (d, e) => e.Count == d.Count && d.Zip(e, (df, ef) => ef.Count == df.Count).All(x => x)).All(x => x));
+        }
 
         /// <summary>
         /// A common entry and one entry per building, with the building's name.
         /// </summary>
-        public static int CheckMatchedBuildingDeviceSettingData(List<BuildingSettingModel> lstBuilding, List<BuildingDeviceSettingModel> lstBuildingDevice, BuildingDeviceSettingModel commonDevice) =>
-            Matched(commonDevice != null && lstBuildingDevice.Count == lstBuilding.Count
+        public static int CheckMatchedBuildingDeviceSettingData(List<BuildingSettingModel> lstBuilding, List<BuildingDeviceSettingModel> lstBuildingDevice, BuildingDeviceSettingModel commonDevice)
+        {
+            return Matched(commonDevice != null && lstBuildingDevice.Count == lstBuilding.Count
                 && lstBuilding.Zip(lstBuildingDevice, (b, d) => (b.StrBuildingName ?? string.Empty) == (d.StrBuildingName ?? string.Empty)).All(x => x));
+        }
 
         /// <summary>
         /// A common entry and one entry per building.
         /// </summary>
-        public static int CheckMatchedOtherBuildingDeviceSettingData(List<BuildingSettingModel> lstBuilding, List<OtherBuildingDeviceSettingModel> lstOther, OtherBuildingDeviceSettingModel otherCommon) =>
-            Matched(otherCommon != null && lstOther.Count == lstBuilding.Count);
+        public static int CheckMatchedOtherBuildingDeviceSettingData(List<BuildingSettingModel> lstBuilding, List<OtherBuildingDeviceSettingModel> lstOther, OtherBuildingDeviceSettingModel otherCommon)
+        {
+            return Matched(otherCommon != null && lstOther.Count == lstBuilding.Count);
+        }
 
         /// <summary>
         /// One lobby server entry per lobby station, common and per building.
         /// </summary>
         public static int CheckMatchedLobbyServerSettingData(BuildingDeviceSettingModel commonDevice, List<BuildingDeviceSettingModel> lstBuildingDevice,
-            List<LobbyServerSettingModel> lstCommonServer, List<List<LobbyServerSettingModel>> lstServer) =>
-            Matched(lstCommonServer.Count == commonDevice.IntLobbyNumber && lstServer.Count == lstBuildingDevice.Count
+            List<LobbyServerSettingModel> lstCommonServer, List<List<LobbyServerSettingModel>> lstServer)
+        {
+            return Matched(lstCommonServer.Count == commonDevice.IntLobbyNumber && lstServer.Count == lstBuildingDevice.Count
                 && lstBuildingDevice.Zip(lstServer, (d, l) => l.Count == d.IntLobbyNumber).All(x => x));
+        }
 
         /// <summary>
         /// Equipment of each type, common and per building, as many as the device counts give.
         /// </summary>
         public static int CheckMatchedEquipmentSettingData(BuildingDeviceSettingModel commonDevice, List<BuildingDeviceSettingModel> lstBuildingDevice,
             OtherBuildingDeviceSettingModel otherCommon, List<OtherBuildingDeviceSettingModel> lstOther,
-            List<EquipmentSettingModel> lstCommonEquip, List<List<EquipmentSettingModel>> lstEquip) =>
-            Matched(lstEquip.Count == lstBuildingDevice.Count && lstOther.Count == lstBuildingDevice.Count
+            List<EquipmentSettingModel> lstCommonEquip, List<List<EquipmentSettingModel>> lstEquip)
+        {
+            return Matched(lstEquip.Count == lstBuildingDevice.Count && lstOther.Count == lstBuildingDevice.Count
                 && EquipmentMatched(lstCommonEquip, commonDevice, otherCommon)
                 && lstEquip.Select((e, i) => EquipmentMatched(e, lstBuildingDevice[i], lstOther[i])).All(x => x));
+        }
 
         /// <summary>
         /// One alarm list per building.
         /// </summary>
-        public static int CheckMatchedAlarmSettingData(List<List<EquipmentSettingModel>> lstEquip, List<List<AlarmSettingModel>> lstAlarm) =>
-            Matched(lstAlarm.Count == lstEquip.Count);
+        public static int CheckMatchedAlarmSettingData(List<List<EquipmentSettingModel>> lstEquip, List<List<AlarmSettingModel>> lstAlarm)
+        {
+            return Matched(lstAlarm.Count == lstEquip.Count);
+        }
 
         /// <summary>
         /// One ARM list per building.
         /// </summary>
-        public static int CheckMatchedARMSettingData(List<List<EquipmentSettingModel>> lstEquip, List<List<ARMSettingModel>> lstARM) =>
-            Matched(lstARM.Count == lstEquip.Count);
+        public static int CheckMatchedARMSettingData(List<List<EquipmentSettingModel>> lstEquip, List<List<ARMSettingModel>> lstARM)
+        {
+            return Matched(lstARM.Count == lstEquip.Count);
+        }
 
         /// <summary>
         /// Per building, one entry for every call center, common and of all buildings.
         /// </summary>
         public static int CheckMatchedCallSensorSettingData(List<EquipmentSettingModel> lstCommonEquip, List<List<EquipmentSettingModel>> lstEquip,
-            List<List<CallOfSensorReactionAheadSettingModel>> lstCallSensor) =>
-            PerBuilding(lstCallSensor, lstEquip.Count, CountOf(lstCommonEquip, lstEquip, NAME_CALL_CENTER));
+            List<List<CallOfSensorReactionAheadSettingModel>> lstCallSensor)
+        {
+            return PerBuilding(lstCallSensor, lstEquip.Count, CountOf(lstCommonEquip, lstEquip, NAME_CALL_CENTER));
+        }
 
         /// <summary>
         /// Per building, one entry for every call center, common and of all buildings.
         /// </summary>
         public static int CheckMatchedCallCenterSettingData(List<EquipmentSettingModel> lstCommonEquip, List<List<EquipmentSettingModel>> lstEquip,
-            List<List<CallCenterSettingModel>> lstCallCenter) =>
-            PerBuilding(lstCallCenter, lstEquip.Count, CountOf(lstCommonEquip, lstEquip, NAME_CALL_CENTER));
+            List<List<CallCenterSettingModel>> lstCallCenter)
+        {
+            return PerBuilding(lstCallCenter, lstEquip.Count, CountOf(lstCommonEquip, lstEquip, NAME_CALL_CENTER));
+        }
 
         /// <summary>
         /// Per building, one entry for every lobby and door station, common and of all buildings.
         /// </summary>
         public static int CheckMatchedLobbyDoorSettingData(List<EquipmentSettingModel> lstCommonEquip, List<List<EquipmentSettingModel>> lstEquip,
-            List<List<LobbyDoorSettingModel>> lstLobbyDoor) =>
-            PerBuilding(lstLobbyDoor, lstEquip.Count, CountOf(lstCommonEquip, lstEquip, NAME_LOBBY, NAME_DOOR));
+            List<List<LobbyDoorSettingModel>> lstLobbyDoor)
+        {
+            return PerBuilding(lstLobbyDoor, lstEquip.Count, CountOf(lstCommonEquip, lstEquip, NAME_LOBBY, NAME_DOOR));
+        }
 
         /// <summary>
         /// Per building, one entry for every IP camera, common and of all buildings.
         /// </summary>
         public static int CheckMatchedIPCSettingData(List<EquipmentSettingModel> lstCommonEquip, List<List<EquipmentSettingModel>> lstEquip,
-            List<List<IPCSettingModel>> lstIPC) =>
-            PerBuilding(lstIPC, lstEquip.Count, CountOf(lstCommonEquip, lstEquip, NAME_IPC));
+            List<List<IPCSettingModel>> lstIPC)
+        {
+            return PerBuilding(lstIPC, lstEquip.Count, CountOf(lstCommonEquip, lstEquip, NAME_IPC));
+        }
 
         /// <summary>
         /// Per building, one entry for every building.
         /// </summary>
-        public static int CheckMatchedRoomMonitorSettingData(List<BuildingSettingModel> lstBuilding, List<List<RoomMonitorSettingModel>> lstRoomMonitor) =>
-            PerBuilding(lstRoomMonitor, lstBuilding.Count, lstBuilding.Count);
+        public static int CheckMatchedRoomMonitorSettingData(List<BuildingSettingModel> lstBuilding, List<List<RoomMonitorSettingModel>> lstRoomMonitor)
+        {
+            return PerBuilding(lstRoomMonitor, lstBuilding.Count, lstBuilding.Count);
+        }
 
         /// <summary>
         /// One row per call center, each with a flag for every lobby station.
         /// </summary>
         public static int CheckMatchedReceptionCallLobbySettingData(List<EquipmentSettingModel> lstCommonEquip, List<List<EquipmentSettingModel>> lstEquip,
-            List<ReceptionCallLobbySettingModel> lstReception) =>
-            CallRows(lstReception.Select(r => Tuple.Create(r.StrCallCenter, r.lstBooLobby)), lstCommonEquip, lstEquip);
+            List<ReceptionCallLobbySettingModel> lstReception)
+        {
+            return CallRows(lstReception.Select(r => Tuple.Create(r.StrCallCenter, r.lstBooLobby)), lstCommonEquip, lstEquip);
+        }
 
         /// <summary>
         /// One row per call center, each with a flag for every lobby station.
         /// </summary>
         public static int CheckMatchedCallCenterRegisterLobbySettingData(List<EquipmentSettingModel> lstCommonEquip, List<List<EquipmentSettingModel>> lstEquip,
-            List<CallCenterRegisterLobbySettingModel> lstRegister) =>
-            CallRows(lstRegister.Select(r => Tuple.Create(r.StrCallCenter, r.lstBooLobby)), lstCommonEquip, lstEquip);
+            List<CallCenterRegisterLobbySettingModel> lstRegister)
+        {
+            return CallRows(lstRegister.Select(r => Tuple.Create(r.StrCallCenter, r.lstBooLobby)), lstCommonEquip, lstEquip);
+        }
 
         /// <summary>
         /// One row per building, each with a flag for every lobby station.
@@ -450,7 +579,10 @@ namespace PCtool.Present
             return intCode;
         }
 
-        private static int Matched(bool booMatched) => booMatched ? SUCCESS : ERR_COMMON;
+        private static int Matched(bool booMatched)
+        {
+            return booMatched ? SUCCESS : ERR_COMMON;
+        }
 
         /// <summary>
         /// The value of a cell holding a number of zero or more, otherwise -1.
@@ -469,7 +601,9 @@ namespace PCtool.Present
         {
             int intMax = intBuildings >= 10 ? INPUT_MAXIMUM_FLOOR_EACH_BUILDING : intBuildings == 9 ? MAX_NUMBER_FLOOR_CASE_2_9_BUILDING : MAX_NUMBER_FLOOR;
             if (intFloor >= MIN_NUMBER_FLOOR && intFloor <= intMax)
+            {
                 return SUCCESS;
+            }
             return intBuildings >= 10 ? ERR_DGV_COLUMN_OUT_OF_RANGE_FLOOR_CASE_10_96_BUILDING : intBuildings == 9 ? ERR_DGV_COLUMN_OUT_OF_RANGE_FLOOR_CASE_2_9_BUILDING : ERR_DGV_COLUMN_OUT_OF_RANGE_FLOOR;
         }
 
@@ -482,30 +616,46 @@ namespace PCtool.Present
         private static int CheckBuildingTotals(int intCall, int intLobbyDoor, int intIpc, bool booRoomDoor, bool booAddition, string strBuilding)
         {
             if (intCall > MAXIMUM_CALLCENTER_EACH_BUILDING)
+            {
                 return Show(ERR_OUT_OF_MAX_CALLCENTER_BUILDING, STRING_CURRENT_TOTAL + intCall + STRING_IN_CALL_CENTER_OF + strBuilding);
+            }
             if (intLobbyDoor > (booRoomDoor ? MAXIMUM_LOBBY_DOOR_EACH_BUILDING_SEVEN : MAXIMUM_LOBBY_DOOR_EACH_BUILDING))
+            {
                 return Show(booAddition ? ERR_ADDITION_LOBBYDOOR_OUT_OF_RANGE : booRoomDoor ? ERR_OUT_OF_MAX_LOBBYDOOR_BUILDING_SEVEN : ERR_OUT_OF_MAX_LOBBYDOOR_BUILDING,
                     STRING_CURRENT_TOTAL + intLobbyDoor + STRING_IN_LOBBY_OF + strBuilding);
+            }
             if (intIpc > MAXIMUM_IPC_EACH_BUILDING)
+            {
                 return Show(ERR_OUT_OF_MAX_IPC_BUILDING, STRING_CURRENT_TOTAL + intIpc + STRING_IN_IPC_OF + strBuilding);
+            }
             return SUCCESS;
         }
 
-        private static bool HasRoomDoor(List<List<DeviceSettingModel>> lstBuilding) => lstBuilding.Any(f => f.Any(d => d.IntDoor > 0));
+        private static bool HasRoomDoor(List<List<DeviceSettingModel>> lstBuilding)
+        {
+            return lstBuilding.Any(f => f.Any(d => d.IntDoor > 0));
+        }
 
-        private static string RoomText(DeviceSettingModel room) =>
-            STRING_BUILDING_COLON + room.StrBuildingName + STRING_FLOOR_COLON + room.IntFloorNumber + STRING_ROOM_COLON + room.StrRoomName;
+        private static string RoomText(DeviceSettingModel room)
+        {
+            return STRING_BUILDING_COLON + room.StrBuildingName + STRING_FLOOR_COLON + room.IntFloorNumber + STRING_ROOM_COLON + room.StrRoomName;
+        }
 
         /// <summary>
         /// Common and building equipment whose equipment name is one of strNames.
         /// </summary>
-        private static int CountOf(List<EquipmentSettingModel> lstCommon, List<List<EquipmentSettingModel>> lstEquipment, params string[] strNames) =>
-            lstCommon.Concat(lstEquipment.SelectMany(e => e)).Count(e => strNames.Contains(e.StrEquipmentName));
+        private static int CountOf(List<EquipmentSettingModel> lstCommon, List<List<EquipmentSettingModel>> lstEquipment, params string[] strNames)
+        {
+            return lstCommon.Concat(lstEquipment.SelectMany(e => e)).Count(e => strNames.Contains(e.StrEquipmentName));
+        }
 
         /// <summary>
         /// One inner list per building, each with intCount entries.
         /// </summary>
-        private static int PerBuilding<T>(List<List<T>> lst, int intBuildings, int intCount) => Matched(lst.Count == intBuildings && lst.All(l => l.Count == intCount));
+        private static int PerBuilding<T>(List<List<T>> lst, int intBuildings, int intCount)
+        {
+            return Matched(lst.Count == intBuildings && lst.All(l => l.Count == intCount));
+        }
 
         /// <summary>
         /// Rows naming a call center must be one per call center, each with a flag per lobby

@@ -1,23 +1,23 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
-using PCtool.Common;
 
 namespace PCtool.View
 {
     /// <summary>
-    /// About box of Help > About: the tool's name and its version from the config file.
+    /// About box of Help > About: the main window's title, which holds the tool's name and its
+    /// version from the config file.
     /// </summary>
     public class AboutForm : Form
     {
         private Label lblTitle;
-        private Label lblVersion;
         private Button btnOK;
 
         public AboutForm()
         {
             InitializeComponent();
-            lblVersion.Text = "Ver. " + CMFunction.GetAppVersionFromConfigFile();
+            lblTitle.Text = Application.OpenForms.OfType<StartApplicationForm>().First().Text;
         }
 
         /// <summary>
@@ -44,7 +44,6 @@ namespace PCtool.View
         private void InitializeComponent()
         {
             this.lblTitle = new System.Windows.Forms.Label();
-            this.lblVersion = new System.Windows.Forms.Label();
             this.btnOK = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -52,16 +51,10 @@ namespace PCtool.View
             // 
             this.lblTitle.AutoSize = true;
             this.lblTitle.Location = new System.Drawing.Point(12, 15);
-            this.lblTitle.Text = "IP Video Intercom System Setup Tool";
-            // 
-            // lblVersion
-            // 
-            this.lblVersion.AutoSize = true;
-            this.lblVersion.Location = new System.Drawing.Point(12, 40);
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(197, 76);
+            this.btnOK.Location = new System.Drawing.Point(267, 76);
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.Text = "OK";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
@@ -72,9 +65,8 @@ namespace PCtool.View
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnOK;
-            this.ClientSize = new System.Drawing.Size(284, 111);
+            this.ClientSize = new System.Drawing.Size(354, 111);
             this.Controls.Add(this.lblTitle);
-            this.Controls.Add(this.lblVersion);
             this.Controls.Add(this.btnOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

@@ -43,7 +43,7 @@ namespace PCtool.View
             this.lblNext8 = new Label();
             this.lblNext9 = new Label();
             this.panel2 = new Panel();
-            this.pgrBarAttached = new ProgressBar();
+            this.pgrBarAttached = new ProgressBar(CMConstant.LOADING_DATA_CAPTION);
             this.btnBack = new Button();
             this.btnNext = new Button();
             this.btnSave = new Button();

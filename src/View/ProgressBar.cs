@@ -39,13 +39,6 @@ namespace PCtool.View
             set { this.pgrBar1.Value = value; }
         }
 
-        /// <summary>
-        /// The bar the wizard keeps on its own window while a tab's data loads.
-        /// </summary>
-        public ProgressBar() : this(PCtool.Common.CMConstant.LOADING_DATA_CAPTION)
-        {
-        }
-
         public ProgressBar(string caption)
         {
             this.InitializeComponent();

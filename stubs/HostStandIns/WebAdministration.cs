@@ -219,11 +219,8 @@ namespace Microsoft.Web.Administration
 
     public enum ObjectState
     {
-        Starting,
         Started,
-        Stopping,
         Stopped,
-        Unknown,
     }
 
     public class SiteCollection : List<Site>

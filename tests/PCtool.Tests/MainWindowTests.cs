@@ -1,21 +1,16 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PCtool.Common;
 using PCtool.Present;
 using PCtool.View;
 using Xunit;
+using static PCtool.Tests.TestHelpers;
 
 namespace PCtool.Tests
 {
     public class MainWindowTests
     {
-        private static T Field<T>(object obj, string strName)
-        {
-            return (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
-        }
-
         [Fact]
         public void NewProjectIsCreatedFromTheMainWindowAndListedAgain()
         {

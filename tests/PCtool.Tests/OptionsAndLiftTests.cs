@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using PCtool.Common;
 using PCtool.Model;
 using PCtool.Present;
 using PCtool.View;
 using Xunit;
+using static PCtool.Tests.TestHelpers;
 
 namespace PCtool.Tests
 {
@@ -33,16 +33,6 @@ namespace PCtool.Tests
         private string Folder(string strName)
         {
             return Directory.CreateDirectory(Path.Combine(strProject, strName)).FullName;
-        }
-
-        private static T Field<T>(object obj, string strName)
-        {
-            return (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
-        }
-
-        private static void Call(object obj, string strHandler)
-        {
-            obj.GetType().GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, new object[] { obj, EventArgs.Empty });
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using PCtool.Common;
 using PCtool.Present;
 using PCtool.View;
 using Xunit;
+using static PCtool.Tests.TestHelpers;
 
 namespace PCtool.Tests
 {
@@ -15,11 +16,6 @@ namespace PCtool.Tests
     /// </summary>
     public class Step1Tests
     {
-        private static T Field<T>(object obj, string strName)
-        {
-            return (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
-        }
-
         private static void Pump()
         {
             for (int i = 0; i < 20; i++)
@@ -57,7 +53,7 @@ namespace PCtool.Tests
 
         private static void Next(HomeSettingForm home)
         {
-            typeof(HomeSettingForm).GetMethod("btnNext_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(home, new object[] { null, EventArgs.Empty });
+            Call(home, "btnNext_Click");
             Pump();
         }
 

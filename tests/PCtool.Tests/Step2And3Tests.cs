@@ -12,6 +12,7 @@ using PCtool.Model;
 using PCtool.Present;
 using PCtool.View;
 using Xunit;
+using static PCtool.Tests.TestHelpers;
 
 namespace PCtool.Tests
 {
@@ -74,16 +75,6 @@ namespace PCtool.Tests
             }
         }
 
-        private static T Field<T>(object obj, string strName)
-        {
-            return (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
-        }
-
-        private static void Call(object obj, string strHandler)
-        {
-            obj.GetType().GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, new object[] { null, EventArgs.Empty });
-        }
-
         private static void Pump(Func<bool> done)
         {
             for (int i = 0; i < 100 && !done(); i++)
@@ -96,56 +87,6 @@ namespace PCtool.Tests
         private static string Msg(int intCode)
         {
             return CMReturnCode.MESSAGE_TABLE[intCode].strMsg;
-        }
-
-        /// <summary>
-        /// Runs action while, as the user would, each message box gets strButton and each other
-        /// form named in dicForms is handled once; returns the message boxes' texts.
-        /// </summary>
-        private static List<string> Answer(string strButton, Action action, Dictionary<string, Action<Form>> dicForms = null)
-        {
-            var lstTexts = new List<string>();
-            var setSeen = new HashSet<Form>();
-            bool booDone = false;
-            var answerer = new Thread(() =>
-            {
-                while (!booDone)
-                {
-                    Thread.Sleep(100);
-                    try
-                    {
-                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.Visible && !setSeen.Contains(f)))
-                        {
-                            Action<Form> handle = null;
-                            if (form.GetType().Name == "MessageBoxForm")
-                            {
-                                handle = box => { lstTexts.Add(Field<string>(box, "msgbox_text")); box.Controls.OfType<Button>().First(b => b.Text == strButton).PerformClick(); };
-                            }
-                            else if (dicForms == null || !dicForms.TryGetValue(form.GetType().Name, out handle))
-                            {
-                                continue;
-                            }
-                            setSeen.Add(form);
-                            form.BeginInvoke(new Action(() => handle(form)));
-                        }
-                    }
-                    catch (InvalidOperationException)
-                    {
-                        // The list of open forms changed while it was read: read it again.
-                    }
-                }
-            });
-            answerer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                booDone = true;
-                answerer.Join();
-            }
-            return lstTexts;
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Management;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Web.Administration;
 using NetFwTypeLib;
@@ -14,6 +13,7 @@ using PCtool.Model;
 using PCtool.Present;
 using PCtool.View;
 using Xunit;
+using static PCtool.Tests.TestHelpers;
 
 namespace PCtool.Tests
 {
@@ -25,60 +25,6 @@ namespace PCtool.Tests
         private static readonly string CONFIG_FTP_SUCCESS = CMReturnCode.MESSAGE_TABLE[CMReturnCode.INF_CONFIG_FTP_SEVER_SUCCESS].strMsg;
         private const string STOP_PROMPT = "FTP server will be stopped! OK?";
         private const string NO_RESULT_FILE = "Result file of this device doesn't exist!";
-
-        private static T Field<T>(object obj, string strName)
-        {
-            return (T)obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
-        }
-
-        private static void Call(object obj, string strHandler, EventArgs e = null)
-        {
-            obj.GetType().GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, new object[] { obj, e ?? EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs action and answers, as the user would, each message box it shows (on any thread) by
-        /// pressing strButton, up to the box saying strLastText; returns the boxes' texts. An adapter
-        /// dialog is answered with its first adapter.
-        /// </summary>
-        private static List<string> Answer(string strButton, string strLastText, Action action)
-        {
-            var lstTexts = new List<string>();
-            var setAnswered = new HashSet<Form>();
-            var answerer = new Thread(() =>
-            {
-                for (int i = 0; i < 300 && !lstTexts.Contains(strLastText); i++)
-                {
-                    Thread.Sleep(100);
-                    try
-                    {
-                        foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray().Where(f => f.Visible && setAnswered.Add(f)))
-                        {
-                            if (box is NetworkAdapterSelectionForm)
-                            {
-                                box.Invoke(new Action(() => { box.Controls.Find("pnlControls", true)[0].Controls.OfType<RadioButton>().First().Checked = true; Call(box, "btnOK_Click"); }));
-                            }
-                            else if (box.GetType().Name == "MessageBoxForm")
-                            {
-                                box.Invoke(new Action(() => { lstTexts.Add(Field<string>(box, "msgbox_text")); box.Controls.OfType<Button>().First(b => b.Text == strButton).PerformClick(); }));
-                            }
-                            else
-                            {
-                                setAnswered.Remove(box);
-                            }
-                        }
-                    }
-                    catch (InvalidOperationException)
-                    {
-                        // The list of open forms changed while it was read: read it again.
-                    }
-                }
-            });
-            answerer.Start();
-            action();
-            answerer.Join();
-            return lstTexts;
-        }
 
         private static ObjectState SiteState()
         {
@@ -96,7 +42,10 @@ namespace PCtool.Tests
         private static void StartStepFour(StartApplicationForm form, string strProject)
         {
             typeof(StartApplicationForm).GetField("_strCurFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, strProject);
-            Assert.Contains(CONFIG_FTP_SUCCESS, Answer("OK", CONFIG_FTP_SUCCESS, () => Call(form, "btnEquipDownload_Click")));
+            Assert.Contains(CONFIG_FTP_SUCCESS, Answer("OK", () => Call(form, "btnEquipDownload_Click"), new Dictionary<string, Action<Form>>
+            {
+                { "NetworkAdapterSelectionForm", f => { f.Controls.Find("pnlControls", true)[0].Controls.OfType<RadioButton>().First().Checked = true; Call(f, "btnOK_Click"); } },
+            }, CONFIG_FTP_SUCCESS));
         }
 
         [Fact]
@@ -116,7 +65,7 @@ namespace PCtool.Tests
                     Assert.Equal(lstIds.DefaultIfEmpty("-1").First(), FtpIf.strFtpAdapterId);
                     return;
                 }
-                Assert.Equal(new[] { "Please select a Network Adapter!" }, Answer("OK", "Please select a Network Adapter!", () => Call(form, "btnOK_Click")));
+                Assert.Equal(new[] { "Please select a Network Adapter!" }, Answer("OK", () => Call(form, "btnOK_Click")));
                 Assert.False(StartApplicationForm.isAdapterSelected);
                 lstRadios[0].Checked = true;
                 Call(form, "btnOK_Click");
@@ -159,12 +108,12 @@ namespace PCtool.Tests
             StartApplicationForm.strCurProjectPath = null;
             form.Show();
 
-            Assert.Equal(new[] { STOP_PROMPT }, Answer("Cancel", STOP_PROMPT, form.Close));
+            Assert.Equal(new[] { STOP_PROMPT }, Answer("Cancel", form.Close));
             Assert.False(form.IsDisposed);
             Assert.Equal(ObjectState.Started, SiteState());
             Assert.True(FirewallRuleEnabled());
 
-            Assert.Equal(new[] { STOP_PROMPT }, Answer("OK", STOP_PROMPT, form.Close));
+            Assert.Equal(new[] { STOP_PROMPT }, Answer("OK", form.Close));
             Assert.True(form.IsDisposed);
             Assert.Equal(ObjectState.Stopped, SiteState());
             Assert.False(FirewallRuleEnabled());
@@ -233,8 +182,8 @@ namespace PCtool.Tests
 
                     // Double-clicking a device shows its result file, or says there is none.
                     string strContent = File.ReadAllText(Path.Combine(strResults, "LS_00_11_22_33_44_03.txt"));
-                    Assert.Equal(new[] { strContent }, Answer("OK", strContent, () => Call(lobby, "dgvLobbyStation_CellDoubleClick", new DataGridViewCellEventArgs(1, 0))));
-                    Assert.Equal(new[] { NO_RESULT_FILE }, Answer("OK", NO_RESULT_FILE, () => Call(lobby, "dgvLobbyStation_CellDoubleClick", new DataGridViewCellEventArgs(1, 1))));
+                    Assert.Equal(new[] { strContent }, Answer("OK", () => Call(lobby, "dgvLobbyStation_CellDoubleClick", new DataGridViewCellEventArgs(1, 0))));
+                    Assert.Equal(new[] { NO_RESULT_FILE }, Answer("OK", () => Call(lobby, "dgvLobbyStation_CellDoubleClick", new DataGridViewCellEventArgs(1, 1))));
 
                     WriteResult(strResults, "RM_00_11_22_33_44_05.txt", "A*201", "OK", "");
                     Call(form, "btnRefresh_Click");
