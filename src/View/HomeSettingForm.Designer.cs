@@ -23,6 +23,7 @@ namespace PCtool.View
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.editToolStripMenuItem = new ToolStripMenuItem();
             this.editNumberToolStripMenuItem = new ToolStripMenuItem();
+            this.buildingNumberSettingToolStripMenuItem = new ToolStripMenuItem();
             this.helpToolStripMenuItem = new ToolStripMenuItem();
             this.helpHToolStripMenuItem = new ToolStripMenuItem();
             this.aboutAToolStripMenuItem = new ToolStripMenuItem();
@@ -202,10 +203,12 @@ namespace PCtool.View
             this.fileToolStripMenuItem.Text = "File(&F)";
             this.exitToolStripMenuItem.Text = "Exit(&X)";
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
-            this.editToolStripMenuItem.DropDownItems.Add(this.editNumberToolStripMenuItem);
+            this.editToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.editNumberToolStripMenuItem, this.buildingNumberSettingToolStripMenuItem });
             this.editToolStripMenuItem.Text = "Edit(&E)";
             this.editNumberToolStripMenuItem.Text = "Edit Number of Building";
             this.editNumberToolStripMenuItem.Click += new System.EventHandler(this.editNumberOfBuildingToolStripMenuItem_Click);
+            this.buildingNumberSettingToolStripMenuItem.Text = "Building Number Setting";
+            this.buildingNumberSettingToolStripMenuItem.Click += new System.EventHandler(this.buildingNumberSettingToolStripMenuItem_Click);
             this.helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.helpHToolStripMenuItem, this.aboutAToolStripMenuItem });
             this.helpToolStripMenuItem.Text = "Help(&H)";
             this.helpHToolStripMenuItem.Text = "Help(&H)";

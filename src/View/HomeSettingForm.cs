@@ -332,6 +332,7 @@ namespace PCtool.View
         public GroupBox groupBox4;
         private ToolStripMenuItem editToolStripMenuItem;
         private ToolStripMenuItem editNumberToolStripMenuItem;
+        private ToolStripMenuItem buildingNumberSettingToolStripMenuItem;
         private ToolStripMenuItem editFloorToolStripMenuItem;
         private ToolStripMenuItem editRoomToolStripMenuItem;
         private ToolStripMenuItem editDeviceToolStripMenuItem;

@@ -131,6 +131,13 @@ namespace PCtool.Tests
                             .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
                         Assert.True(HomeSettingForm.lstCommonLobbyServerSettingModel[0].BooSelect);
                         Assert.False(home.booNewOrImportDetailDeviceSensorSetting);
+
+                        // Edit > Building Number Setting: back to the Building tab with one building, every step to be set again.
+                        Next(home);
+                        Field<ToolStripMenuItem>(home, "buildingNumberSettingToolStripMenuItem").PerformClick();
+                        Assert.Equal(0, Field<TabControl>(home, "SettingTabControl").SelectedIndex);
+                        Assert.Equal(1, Field<DataGridView>(home, "dgvBuildingSetting").Rows.Count);
+                        Assert.True(home.booNewOrImportDetailDeviceSensorSetting);
                     }
                 }
             }
