@@ -66,10 +66,17 @@ namespace PCtool.Common
         /// <summary>
         /// Shows the MESSAGE_TABLE text of intCode with strExtra added. SUCCESS shows nothing and a
         /// code without an entry shows ERR_UNKNOWN. A WARN code asks Yes/No and returns DIALOG_YES
-        /// or DIALOG_NO; every other case returns SUCCESS.
+        /// or DIALOG_NO; every other case returns SUCCESS. Called from a worker thread, the box is
+        /// shown on the main window's thread: under Mono a box of another thread cannot be answered
+        /// while that window's modal dialog is open.
         /// </summary>
         public static int HandleResult(int intCode, string strExtra = default)
         {
+            Form frmMain = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (frmMain != null && frmMain.InvokeRequired)
+            {
+                return (int)frmMain.Invoke(new Func<int>(() => HandleResult(intCode, strExtra)));
+            }
             if (intCode == CMReturnCode.SUCCESS)
             {
                 return CMReturnCode.SUCCESS;

@@ -98,8 +98,10 @@ namespace PCtool.Present
                 {
                     ReSettingDataForMonitorDataPresent();
                 }
-                else
+                else if (StartApplicationForm.booAddNewDevice || _frmHomeSettingForm.booNewOrImportCallCenterSetting || _frmHomeSettingForm.booNewOrImportLobbyDoorSetting || _frmHomeSettingForm.booNewOrImportIPCSetting)
                 {
+                    // The building lists replace the monitors' own lists only when they were made
+                    // again or took added devices; lists read from the individual CSVs are kept.
                     UpdateDataForMonitorDataPresent();
                 }
             }

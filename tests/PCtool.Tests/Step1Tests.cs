@@ -99,6 +99,16 @@ namespace PCtool.Tests
                     for (int i = 3; i <= 8; i++)
                     {
                         Next(home);
+                        if (i == 5)
+                        {
+                            // Monitor tab, Individual Setting: room A*301's main monitor is not
+                            // called by the common lobby station.
+                            using (var frmMonitor = new DetailMonitorSettingControlForm(1, "A", 3, "A*301", 0, home.lstDetailDeviceSettingModel, home.lstIPCSettingModel))
+                            {
+                                Field<MonitorSettingControl>(frmMonitor, "ctlMonitorSetting").dgvLobbyDoor.Rows[0].Cells[1].Value = false;
+                                typeof(DetailMonitorSettingControlForm).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMonitor, new object[] { null, EventArgs.Empty });
+                            }
+                        }
                     }
 
                     Assert.True(StartApplicationForm.booCompleted);
@@ -135,6 +145,13 @@ namespace PCtool.Tests
                             .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
                         Assert.True(HomeSettingForm.lstCommonLobbyServerSettingModel[0].BooSelect);
                         Assert.False(home.booNewOrImportDetailDeviceSensorSetting);
+                        // The monitor tab keeps the individual setting read back from the project.
+                        for (int i = 0; i < 6; i++)
+                        {
+                            Next(home);
+                        }
+                        Assert.Equal(new[] { false, true }, home.lstDetailDeviceSettingModel[0][2].Where(r => r.StrRoomName == "301" || r.StrRoomName == "302")
+                            .Select(r => r.ManagementSensorSettingModel[0].lstLobbyDoorSettingModel[0].BooRoomMonitorMain));
                     }
                 }
             }

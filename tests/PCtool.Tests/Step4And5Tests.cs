@@ -23,6 +23,7 @@ namespace PCtool.Tests
     public class Step4And5Tests
     {
         private static readonly string CONFIG_FTP_SUCCESS = CMReturnCode.MESSAGE_TABLE[CMReturnCode.INF_CONFIG_FTP_SEVER_SUCCESS].strMsg;
+        private static readonly string USER_EXISTS = CMReturnCode.MESSAGE_TABLE[CMReturnCode.INF_FTP_USER_FTP_HAS_EXIST].strMsg;
         private const string STOP_PROMPT = "FTP server will be stopped! OK?";
         private const string NO_RESULT_FILE = "Result file of this device doesn't exist!";
 
@@ -142,6 +143,16 @@ namespace PCtool.Tests
                     Assert.Equal(ObjectState.Started, SiteState());
                     Assert.True(FirewallRuleEnabled());
                     Assert.True(Field<Button>(form, "btnConfirm").Enabled);
+
+                    // Pressed again, the FTP user exists (235): its box is shown on the main window's
+                    // thread, the only one Mono lets the user answer under the progress dialog.
+                    bool booMainThreadBox = false;
+                    using (var tmrCheck = new System.Windows.Forms.Timer { Interval = 20, Enabled = true })
+                    {
+                        tmrCheck.Tick += (s, e) => booMainThreadBox |= System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && !f.InvokeRequired);
+                        Assert.Equal(new[] { USER_EXISTS, CONFIG_FTP_SUCCESS }, Answer("OK", CONFIG_FTP_SUCCESS, () => Call(form, "btnEquipDownload_Click")));
+                    }
+                    Assert.True(booMainThreadBox);
                 }
                 finally
                 {
