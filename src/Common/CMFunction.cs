@@ -965,9 +965,11 @@ namespace PCtool.Common
         /// Scales the content panel (and the title panel when it is not inside it) from the last
         /// zoom to intZoom percent: sizes and positions, grid rows, fixed-width columns, grid and
         /// label fonts. intZoomOld, fltZoom (intZoom / 100), fltPreZoom (the zoom before) and booUp
-        /// (zoomed in) are updated. objReserved is not used; callers pass null.
+        /// (zoomed in) are updated. arrLstControl lists the tab's building controls (may be null):
+        /// those a search or the scroll bar took off the panels are scaled too, so that every
+        /// building keeps the tab's zoom.
         /// </summary>
-        public static void ZoomInZoomOut(Panel pnlConfig, Panel pnlContainer, Panel pnlTitle, int intZoom, ref int intZoomOld, ref float fltZoom, ref float fltPreZoom, ref bool booUp, object objReserved)
+        public static void ZoomInZoomOut(Panel pnlConfig, Panel pnlContainer, Panel pnlTitle, int intZoom, ref int intZoomOld, ref float fltZoom, ref float fltPreZoom, ref bool booUp, params IEnumerable<Control>[] arrLstControl)
         {
             if (intZoom == intZoomOld)
             {
@@ -979,12 +981,13 @@ namespace PCtool.Common
             fltZoom = intZoom / 100f;
             float fltScale = fltZoom / fltPreZoom;
             pnlConfig.SuspendLayout();
-            foreach (Panel pnlZoom in new[] { pnlContainer, pnlTitle })
+            IEnumerable<Control> lstOffPanel = (arrLstControl ?? new IEnumerable<Control>[0]).SelectMany(l => l).Where(c => c.Parent == null);
+            foreach (Control ctlZoom in new Control[] { pnlContainer, pnlTitle }.Concat(lstOffPanel))
             {
-                if (pnlZoom != null && (pnlZoom == pnlContainer || !pnlContainer.Contains(pnlZoom)))
+                if (ctlZoom != null && (ctlZoom == pnlContainer || !pnlContainer.Contains(ctlZoom)))
                 {
-                    pnlZoom.Scale(new SizeF(fltScale, fltScale));
-                    ZoomChildControls(pnlZoom, fltScale);
+                    ctlZoom.Scale(new SizeF(fltScale, fltScale));
+                    ZoomChildControls(ctlZoom, fltScale);
                 }
             }
             pnlConfig.ResumeLayout();

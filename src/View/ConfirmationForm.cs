@@ -1522,11 +1522,11 @@ namespace PCtool.View
             }
             // Each panel keeps its own zoom state, passed by ref, so the four tabs scale
             // separately from the same percentage.
-            CMFunction.ZoomInZoomOut(this.pnlRoomConfig, this.pnlRoom, null, intRatioZoom, ref _intZoomOld, ref _fltZoom, ref _fltPreZoom, ref _booUp, null);
+            CMFunction.ZoomInZoomOut(this.pnlRoomConfig, this.pnlRoom, null, intRatioZoom, ref _intZoomOld, ref _fltZoom, ref _fltPreZoom, ref _booUp, lstConfirmationRoomControl);
 
-            CMFunction.ZoomInZoomOut(this.pnlDoorConfig, this.pnlDoor, null, intRatioZoom, ref _intZoomOld2, ref _fltZoom2, ref _fltPreZoom2, ref _booUp2, null);
+            CMFunction.ZoomInZoomOut(this.pnlDoorConfig, this.pnlDoor, null, intRatioZoom, ref _intZoomOld2, ref _fltZoom2, ref _fltPreZoom2, ref _booUp2, lstConfirmationDoorControl);
 
-            CMFunction.ZoomInZoomOut(this.pnlLobbyConfig, this.pnlLobby, null, intRatioZoom, ref _intZoomOld3, ref _fltZoom3, ref _fltPreZoom3, ref _booUp3, null);
+            CMFunction.ZoomInZoomOut(this.pnlLobbyConfig, this.pnlLobby, null, intRatioZoom, ref _intZoomOld3, ref _fltZoom3, ref _fltPreZoom3, ref _booUp3, lstConfirmationLobbyControl);
 
             CMFunction.ZoomInZoomOut(this.pnlUnknownConfig, this.pnlUnknown, null, intRatioZoom, ref _intZoomOld4, ref _fltZoom4, ref _fltPreZoom4, ref _booUp4, null);
 

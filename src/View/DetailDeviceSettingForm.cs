@@ -805,7 +805,7 @@ namespace PCtool.View
                                  , ref _fltZoomDD
                                  , ref _fltPreZoomDD
                                  , ref _booUp
-                                 , null);
+                                 , lstDetailDeviceSettingControl, lstDetailDeviceSettingTitleControl);
 
             // Nudges the horizontal bar up and back so ValueChanged fires. That fires
             // RePaintDetailDeviceSetting, which lays the controls out again at the new size.

@@ -936,7 +936,7 @@ namespace PCtool.View
             // decimal.ToInt16 throws if the zoom value is outside the Int16 range; the control's
             // limits keep it in range.
             int intSizeChange = decimal.ToInt16(nudZoomRS.Value);
-            CMFunction.ZoomInZoomOut(pnlRoomSettingConfig, pnlRoomSetting, pnlRoomSettingTitle, intSizeChange, ref _intZoomOldRS, ref _fltZoomRS, ref _fltPreZoomRS, ref _booUp, null);
+            CMFunction.ZoomInZoomOut(pnlRoomSettingConfig, pnlRoomSetting, pnlRoomSettingTitle, intSizeChange, ref _intZoomOldRS, ref _fltZoomRS, ref _fltPreZoomRS, ref _booUp, lstRoomSettingControl, lstRoomSettingTitleControl);
             if (hScrollBarRoomSetting.Visible)
             {
                 // Moving the scroll bar one step and back forces its scroll handlers to run again
@@ -978,7 +978,7 @@ namespace PCtool.View
                 return;
             }
             int intSizeChange = decimal.ToInt16(nudZoomDS.Value);
-            CMFunction.ZoomInZoomOut(pnlDeviceSettingConfig, pnlDeviceSetting, pnlDeviceSettingTitle, intSizeChange, ref _intZoomOldDS, ref _fltZoomDS, ref _fltPreZoomDS, ref _booUp, null);
+            CMFunction.ZoomInZoomOut(pnlDeviceSettingConfig, pnlDeviceSetting, pnlDeviceSettingTitle, intSizeChange, ref _intZoomOldDS, ref _fltZoomDS, ref _fltPreZoomDS, ref _booUp, lstDeviceSettingControl, lstDeviceSettingTitleControl);
             // Set size of last Row
             if (hScrollBarDevicesSetting.Visible)
             {
@@ -1010,7 +1010,7 @@ namespace PCtool.View
         {
             if (booCreateEquipmentSetting) return;
             int intSizeChange = decimal.ToInt16(nudZoomEQ.Value);
-            CMFunction.ZoomInZoomOut(pnlEquipmentSettingConfig, pnlEquipmentSetting, pnlEquipmentSettingTitle, intSizeChange, ref _intZoomOldEQ, ref _fltZoomEQ, ref _fltPreZoomEQ, ref _booUp, null);
+            CMFunction.ZoomInZoomOut(pnlEquipmentSettingConfig, pnlEquipmentSetting, pnlEquipmentSettingTitle, intSizeChange, ref _intZoomOldEQ, ref _fltZoomEQ, ref _fltPreZoomEQ, ref _booUp, lstEquipmentSettingControl, lstEquipmentSettingTitleControl);
             // Set size of last Row
             if (hScrollBarNameSettingTerminal.Visible)
             {
@@ -1039,7 +1039,7 @@ namespace PCtool.View
         {
             if (booCreateMonitorSetting) return;
             int intSizeChange = decimal.ToInt16(nudZoomMS.Value);
-            CMFunction.ZoomInZoomOut(pnlMonitorSettingConfig, pnlMonitorSetting, pnlMonitorSettingTitle, intSizeChange, ref _intZoomOldMS, ref _fltZoomMS, ref _fltPreZoomMS, ref _booUp, null);
+            CMFunction.ZoomInZoomOut(pnlMonitorSettingConfig, pnlMonitorSetting, pnlMonitorSettingTitle, intSizeChange, ref _intZoomOldMS, ref _fltZoomMS, ref _fltPreZoomMS, ref _booUp, lstMonitorSettingControl, lstMonitorSettingTitleControl);
             if (hScrollBarMonitorSetting.Visible)
             {
                 RePaintSRoomMonitorSetting(hScrollBarMonitorSetting.Value);
@@ -1058,7 +1058,7 @@ namespace PCtool.View
         private void nudZoomBNS_ValueChanged(object sender, EventArgs e)
         {
             int intSizeChange = decimal.ToInt16(nudZoomRNS.Value);
-            CMFunction.ZoomInZoomOut(pnlRoomNameSettingConfig, pnlRoomNameSetting, pnlRoomNameSettingTitle, intSizeChange, ref _intZoomOldRNS, ref _fltZoomRNS, ref _fltPreZoomRNS, ref _booUp, null);
+            CMFunction.ZoomInZoomOut(pnlRoomNameSettingConfig, pnlRoomNameSetting, pnlRoomNameSettingTitle, intSizeChange, ref _intZoomOldRNS, ref _fltZoomRNS, ref _fltPreZoomRNS, ref _booUp, lstRoomNameSettingControl, lstRoomNameSettingTitleControl);
             if (hScrollBarNamSettingRoom.Visible)
             {
                 RePaintNameSettingRoom(hScrollBarNamSettingRoom.Value);
@@ -1085,7 +1085,7 @@ namespace PCtool.View
         private void nudZoomSS_ValueChanged(object sender, EventArgs e)
         {
             int intSizeChange = decimal.ToInt16(nudZoomSS.Value);
-            CMFunction.ZoomInZoomOut(pnlSensorSettingConfig, pnlSensorSetting, pnlSensorSettingTitle, intSizeChange, ref _intZoomOldSS, ref _fltZoomSS, ref _fltPreZoomSS, ref _booUp, null);
+            CMFunction.ZoomInZoomOut(pnlSensorSettingConfig, pnlSensorSetting, pnlSensorSettingTitle, intSizeChange, ref _intZoomOldSS, ref _fltZoomSS, ref _fltPreZoomSS, ref _booUp, lstSensorSettingControl, lstSensorSettingTitleControl);
             if (hScrollBarSensorSetting.Visible)
             {
                 RePaintSensorSetting(hScrollBarSensorSetting.Value);

@@ -152,7 +152,7 @@ namespace PCtool.View
                 return;
             }
             var nValueZoom = Decimal.ToInt16(nudZoomLSS.Value);
-            CMFunction.ZoomInZoomOut(pnlLobbyServerSettingConfig, pnlLobbyServerSetting, pnlLobbyServerSettingTitle, nValueZoom, ref _intZoomOldLSS, ref _fltZoomLSS, ref _fltPreZoomLSS, ref _booUp, null);
+            CMFunction.ZoomInZoomOut(pnlLobbyServerSettingConfig, pnlLobbyServerSetting, pnlLobbyServerSettingTitle, nValueZoom, ref _intZoomOldLSS, ref _fltZoomLSS, ref _fltPreZoomLSS, ref _booUp, lstLobbyServerSettingControl, lstLobbyServerSettingTitleControl);
 
             // Repainting starts at the current scroll position only when a scroll bar is shown.
             // Otherwise it starts from the first panel.

@@ -136,10 +136,10 @@ namespace PCtool.View
                 lstRoomSettingControl[i].Height = lstRoomSettingControl[i].grbBuildingName.Height + 15 + (int)(lstRoomSettingControl[i].grbBuildingName.Height * fScale);
             }
 
-            // Panel size comes from the first control. The width assumes the controls are spaced
-            // evenly, each one step of control 1's X offset apart.
+            // Panel size comes from the first control. The width holds every control, 30 px apart
+            // as RePaintRoomSetting lays them out, whichever building is shown first.
             pnlRoomSetting.Height = lstRoomSettingControl[0].Height + 55;
-            pnlRoomSetting.Width = lstRoomSettingControl[0].Width + (lstRoomSettingControl.Count - 1) * (lstRoomSettingControl.Count > 1 ? lstRoomSettingControl[1].Location.X : 0) + 5;
+            pnlRoomSetting.Width = lstRoomSettingControl[0].Width + (lstRoomSettingControl.Count - 1) * (lstRoomSettingControl.Count > 1 ? lstRoomSettingControl[1].Width + 30 : 0) + 5;
 
             // First build only. It fills the search lists, resets the scroll bars and records the
             // baseline geometry that later zooming scales from.

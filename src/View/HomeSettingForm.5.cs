@@ -408,12 +408,12 @@ namespace PCtool.View
 					lstDeviceSettingControl[i].grbBuildingName.Height = lstDeviceSettingControl[i].dgvBuildingData.Location.Y + lstDeviceSettingControl[i].dgvBuildingData.Height + 10;
 					lstDeviceSettingControl[i].Height = lstDeviceSettingControl[i].grbBuildingName.Location.Y + lstDeviceSettingControl[i].grbBuildingName.Height + 20;
 				}
-				// The panel width assumes the building controls are evenly spaced at the X offset
-				// of the second control. With one building it is just the first control's width
-				// plus 5.
+				// The panel width holds every building control, 30 px apart as RePaintDeviceSetting
+				// lays them out, whichever building is shown first. With one building it is just
+				// the first control's width plus 5.
 				pnlDeviceSetting.Height = lstDeviceSettingControl[0].Height + 55;
 				pnlDeviceSetting.Width = lstDeviceSettingControl[0].Width + (lstDeviceSettingModel.Count - 1) *
-					(lstDeviceSettingModel.Count > 1 ? lstDeviceSettingControl[1].Location.X : 0) + 5;
+					(lstDeviceSettingModel.Count > 1 ? lstDeviceSettingControl[1].Width + 30 : 0) + 5;
 				// The search list, scroll ranges and zoom base sizes are set up only while the
 				// page is first being created, not on later refills.
 				if (booCreateDeviceSetting)

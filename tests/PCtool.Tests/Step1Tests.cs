@@ -145,6 +145,50 @@ namespace PCtool.Tests
         }
 
         [Fact]
+        public void SearchBringsTheBuildingIntoViewAndZoomScalesEveryBuilding()
+        {
+            string strName = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                using (var start = new StartApplicationForm())
+                {
+                    start.Show();
+                    Field<TextBox>(start, "txtProjectName").Text = strName;
+                    Field<Button>(start, "btnCreateProject").PerformClick();
+                    var home = OpenWizard(start);
+                    // Buildings A, B (4 floors, 3 rooms a floor) and C (1 floor, 1 room).
+                    Field<NumericUpDown>(home, "nudBuildingNumber").Value = 3;
+                    var dgvBuilding = Field<DataGridView>(home, "dgvBuildingSetting");
+                    for (int i = 0; i < 3; i++)
+                    {
+                        Edit(home, dgvBuilding, i, 1, i == 1 ? "4" : "1");
+                        Edit(home, dgvBuilding, i, 2, i == 1 ? "3" : "1");
+                    }
+                    Next(home);
+                    Field<ComboBox>(home, "cbbBuildingSearchRS").Text = "B";
+                    Field<ComboBox>(home, "cbbFloorSearchRS").Text = "2";
+                    Field<Button>(home, "btnSearchRS").PerformClick();
+                    Field<NumericUpDown>(home, "nudZoomRS").Value = 150;
+                    Assert.Equal(1, Field<HScrollBar>(home, "hScrollBarRoomSetting").Value);
+                    Assert.Single(HomeSettingForm.lstRoomSettingControl.Select(c => c.Width).Distinct());
+
+                    Next(home);
+                    Field<ComboBox>(home, "cbbBuildingSearchDS").Text = "B";
+                    Field<ComboBox>(home, "cbbFloorSearchDS").Text = "3";
+                    Field<ComboBox>(home, "cbbRoomSearchDS").Text = "B*302";
+                    Field<Button>(home, "btnSearchDS").PerformClick();
+                    Assert.Same(HomeSettingForm.lstDeviceSettingControl[1], Field<Panel>(home, "pnlDeviceSetting").Controls[0]);
+                    Assert.Equal(new object[] { "B*302" }, HomeSettingForm.lstDeviceSettingControl[1].dgvBuildingData.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                    home.Close();
+                }
+            }
+            finally
+            {
+                Directory.Delete(Path.Combine(CMConstant.P_DEFAULT_PROJECT_FOLDER, strName), true);
+            }
+        }
+
+        [Fact]
         public void BuildingNamesAreLettersOrDigits()
         {
             Assert.True(Validator.CheckBuildingNameValid("A1"));

@@ -249,5 +249,44 @@ namespace PCtool.Tests
                 Directory.Delete(Path.Combine(CMConstant.ROOT_FOLDER_PATH, strProject), true);
             }
         }
+
+        [Fact]
+        public void RefreshAfterASearchZoomsEveryBuildingBack()
+        {
+            string strProject = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string strProjectPath = Path.Combine(Path.GetTempPath(), strProject);
+            string[] arrBuilding = { "A", "B" };
+            try
+            {
+                // Buildings A and B, each with a room and lobby station Lobby_<building>_1.
+                StartApplicationForm.strCurProjectPath = strProjectPath;
+                foreach (string strFolder in new[] { "Common_Data_of_All_Building", "Data_of_Building_01_A", "Data_of_Building_02_B" })
+                {
+                    Directory.CreateDirectory(Path.Combine(strProjectPath, strFolder));
+                }
+                var csv = new CSVPresent();
+                Assert.Equal(0, csv.WriteAllDetailDeviceSettingData(arrBuilding.Select(b => new List<List<DetailDeviceSettingModel>> { new List<DetailDeviceSettingModel> { Room(1, "101", false) } }).ToList()));
+                Assert.Equal(0, csv.WriteLobbyDoorSettingData(arrBuilding.Select(b => new List<LobbyDoorSettingModel> { new LobbyDoorSettingModel { StrLobbyDoor = "Lobby_" + b + "_1", StrMacAddress = "" } }).ToList()));
+                Assert.Equal(0, csv.WriteEquipmentSettingData(arrBuilding.Select(b => new List<EquipmentSettingModel> { new EquipmentSettingModel("Lobby Station", "Lobby_" + b + "_", "1") }).ToList()));
+                Assert.Equal(0, csv.WriteCommonEquipmentSettingData(new List<EquipmentSettingModel>()));
+                StartApplicationForm._lstBuildingInfo = arrBuilding.Select((b, i) => new BuildingInfoModel { IntBuildingNo = i + 1, StrBuildingName = b }).ToList();
+
+                using (var form = new ConfirmationForm(new List<List<List<DetailDeviceSettingModel>>>(), new List<List<LobbyDoorSettingModel>>(), new List<List<LobbyDoorSettingModel>>(), strProject))
+                {
+                    form.Show();
+                    Field<NumericUpDown>(form, "nudZoomBuilding").Value = 200;
+                    Field<ComboBox>(form, "cboIdentity").Text = "Lobby_B_1";
+                    Call(form, "btnSearch_Click");
+                    Assert.Same(ConfirmationForm.lstConfirmationLobbyControl[2], Field<Panel>(form, "pnlLobby").Controls[0]);
+                    Call(form, "btnRefresh_Click");
+                    Assert.Single(ConfirmationForm.lstConfirmationLobbyControl.Select(c => c.Width).Distinct());
+                }
+            }
+            finally
+            {
+                StartApplicationForm._lstBuildingInfo = null;
+                Directory.Delete(strProjectPath, true);
+            }
+        }
     }
 }
