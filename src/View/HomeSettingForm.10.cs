@@ -402,7 +402,8 @@ namespace PCtool.View
                 return;
             }
 
-            if (dataGridView.Rows[intChangeDataIndex].Cells[2].Value != null)
+            // Mono gives "" where .NET gives null for an emptied cell.
+            if (dataGridView.Rows[intChangeDataIndex].Cells[2].Value != null && dataGridView.Rows[intChangeDataIndex].Cells[2].Value.ToString() != string.Empty)
             {
                 temp = dataGridView.Rows[intChangeDataIndex].Cells[2].Value.ToString();
             }
@@ -433,9 +434,16 @@ namespace PCtool.View
             if (count > 1)
             {
                 // All three cells are restored from the snapshot, so a rejected edit leaves the
-                // row exactly as it was before editing began.
-                dataGridView.Rows[intChangeDataIndex].Cells[0].Value = intFloorPre;
-                dataGridView.Rows[intChangeDataIndex].Cells[1].Value = strBuildingName;
+                // row exactly as it was before editing began. Only a changed cell is set, as Mono
+                // raises CellValueChanged again for an equal value.
+                if (!intFloorPre.Equals(dataGridView.Rows[intChangeDataIndex].Cells[0].Value))
+                {
+                    dataGridView.Rows[intChangeDataIndex].Cells[0].Value = intFloorPre;
+                }
+                if (!strBuildingName.Equals(dataGridView.Rows[intChangeDataIndex].Cells[1].Value))
+                {
+                    dataGridView.Rows[intChangeDataIndex].Cells[1].Value = strBuildingName;
+                }
                 dataGridView.Rows[intChangeDataIndex].Cells[2].Value = strRoomNamePre;
                 CMFunction.HandleResult(32, string.Empty);
                 return;

@@ -775,8 +775,9 @@ namespace PCtool.View
                     {
                         bool boo = dgvReceptionCallDoorStationSetting.Rows[rowIndex].Cells[i].ReadOnly;
                         // Read-only cells are always allowed, so they are forced to checked before
-                        // being read.
-                        if (boo)
+                        // being read; only when not yet checked, as Mono raises CellValueChanged
+                        // again for an equal value.
+                        if (boo && !true.Equals(dgvReceptionCallDoorStationSetting.Rows[rowIndex].Cells[i].Value))
                         {
                             dgvReceptionCallDoorStationSetting.Rows[rowIndex].Cells[i].Value = true;
                         }
@@ -837,10 +838,11 @@ namespace PCtool.View
                     try
                     {
                         bool boo = dgvRoomLSCallOfLobbySetting.Rows[rowIndex].Cells[i].ReadOnly;
-                        if (boo)
+                        if (boo && !true.Equals(dgvRoomLSCallOfLobbySetting.Rows[rowIndex].Cells[i].Value))
                         {
                             // Read-only cells are forced to checked, so those calls always stay
-                            // allowed.
+                            // allowed; only when not yet checked, as Mono raises CellValueChanged
+                            // again for an equal value.
                             dgvRoomLSCallOfLobbySetting.Rows[rowIndex].Cells[i].Value = true;
                         }
                         recModel.AddValue(bool.Parse(dgvRoomLSCallOfLobbySetting.Rows[rowIndex].Cells[i].Value.ToString()));

@@ -729,7 +729,9 @@ namespace PCtool.View
             // passed to the presenter.
             if (!booFloorValueCheck)
             {
+                booRoomSettingGridViewSelfChange = true;
                 dgvBRS.Rows[rowIndex].Cells[2].Value = 0;
+                booRoomSettingGridViewSelfChange = false;
                 roomValueCheck = 0;
             }
             preRoomDataPresent.dgvBuildingDataOfRoomSettingControl_CellValueChanged(buildingIndex,

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -141,6 +142,53 @@ namespace PCtool.Tests
             finally
             {
                 Directory.Delete(strFolder, true);
+            }
+        }
+
+        [Fact]
+        public void UntickedFloorIsSavedWithoutRoomsAndDuplicateOrEmptyRoomNameIsRefused()
+        {
+            string strName = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var lstTexts = new List<string>();
+            try
+            {
+                using (var timer = new Timer { Interval = 100 })
+                using (var start = new StartApplicationForm())
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
+                        .ForEach(f => { lstTexts.Add(Field<string>(f, "msgbox_text")); f.Close(); });
+                    timer.Start();
+                    start.Show();
+                    Field<TextBox>(start, "txtProjectName").Text = strName;
+                    Field<Button>(start, "btnCreateProject").PerformClick();
+                    var home = OpenWizard(start);
+                    Edit(home, Field<DataGridView>(home, "dgvBuildingSetting"), 0, 1, "2");
+                    Edit(home, Field<DataGridView>(home, "dgvBuildingSetting"), 0, 2, "2");
+                    Next(home);
+                    // Rows run from the top floor down: row 1 is floor 1.
+                    HomeSettingForm.lstRoomSettingControl[0].dgvBuildingData.Rows[1].Cells[0].Value = false;
+                    Next(home);
+                    Assert.Contains(",False,1,0", File.ReadAllLines(Directory.GetFiles(StartApplicationForm.strCurProjectPath, "Room_Settings.csv", SearchOption.AllDirectories).Single()));
+                    Field<DataGridView>(home, "dgvCommonDeviceSetting").Rows[0].Cells[1].Value = "1";
+                    Next(home);
+                    HomeSettingForm.lstLobbyServerSettingControl[0].dgvBuildingData.Rows[0].Cells[2].Value = true;
+                    Next(home);
+
+                    // Room 202 renamed to 201, then emptied: each is refused and the name stays.
+                    var dgvName = HomeSettingForm.lstRoomNameSettingControl[0].dgvBuildingData;
+                    foreach (string strValue in new[] { "201", string.Empty })
+                    {
+                        typeof(HomeSettingForm).GetMethod("dgvBuildingDataOfRoomNameSettingControl_CellBeginEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(home, new object[] { dgvName, new DataGridViewCellCancelEventArgs(2, 1) });
+                        dgvName.Rows[1].Cells[2].Value = strValue;
+                        Assert.Equal("202", dgvName.Rows[1].Cells[2].Value);
+                    }
+                    Assert.Equal(new[] { CMReturnCode.ERR_DUPLICATE_ROOM_NAME, CMReturnCode.ERR_DGV_COLUMN_WRONG_FORMAT }.Select(i => CMReturnCode.MESSAGE_TABLE[i].strMsg), lstTexts);
+                }
+            }
+            finally
+            {
+                Directory.Delete(Path.Combine(CMConstant.P_DEFAULT_PROJECT_FOLDER, strName), true);
             }
         }
 
