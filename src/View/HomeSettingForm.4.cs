@@ -389,7 +389,7 @@ namespace PCtool.View
             }
 
             pnlEquipmentSetting.Height = lstEquipmentSettingControl[0].Height + 55;
-            pnlEquipmentSetting.Width = lstEquipmentSettingControl[0].Width + (iTotalRow - 1) * (iTotalRow > 1 ? lstEquipmentSettingControl[1].Location.X : 0) + 5;
+            pnlEquipmentSetting.Width = lstEquipmentSettingControl[0].Width + (iTotalRow - 1) * (iTotalRow > 1 ? lstEquipmentSettingControl[1].Width + 30 : 0) + 5;
 
             if (booCreateEquipmentSetting == true)
             {

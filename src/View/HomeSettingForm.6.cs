@@ -217,10 +217,9 @@ namespace PCtool.View
                 }
 
                 pnlRoomNameSetting.Height = lstRoomNameSettingControl[0].Height + 55;
-                // The panel width is the first control's width plus the X position of the second
-                // control, counted once for each extra building. This assumes equal spacing, which
-                // the (Width + 30) * index placement gives.
-                pnlRoomNameSetting.Width = lstRoomNameSettingControl[0].Width + (lstDeviceSettingModel.Count - 1) * (lstDeviceSettingModel.Count > 1 ? lstRoomNameSettingControl[1].Location.X : 0) + 5;
+                // The panel width holds every control, 30 px apart as RePaintNameSettingRoom lays
+                // them out, whichever building is shown first.
+                pnlRoomNameSetting.Width = lstRoomNameSettingControl[0].Width + (lstDeviceSettingModel.Count - 1) * (lstDeviceSettingModel.Count > 1 ? lstRoomNameSettingControl[1].Width + 30 : 0) + 5;
 
                 // Init buildingSearch
                 if (booCreateRoomNameSetting)

@@ -198,6 +198,19 @@ namespace PCtool.Tests
                     Field<Button>(home, "btnSearchDS").PerformClick();
                     Assert.Same(HomeSettingForm.lstDeviceSettingControl[1], Field<Panel>(home, "pnlDeviceSetting").Controls[0]);
                     Assert.Equal(new object[] { "B*302" }, HomeSettingForm.lstDeviceSettingControl[1].dgvBuildingData.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+
+                    // Name tab: a zoom keeps the second column in view, scrolled to (room names) or searched (device names).
+                    Next(home);
+                    HomeSettingForm.lstLobbyServerSettingControl[0].dgvBuildingData.Rows[0].Cells[2].Value = true;
+                    Next(home);
+                    Field<NumericUpDown>(home, "nudZoomRNS").Value = 150;
+                    Field<HScrollBar>(home, "hScrollBarNamSettingRoom").Value = 1;
+                    Field<NumericUpDown>(home, "nudZoomRNS").Value = 200;
+                    Field<TabControl>(home, "tctEquipmentSetting").SelectedIndex = 1;
+                    Field<ComboBox>(home, "cbbBuildingSearchEQ").Text = "A";
+                    Field<Button>(home, "btnSearchEQ").PerformClick();
+                    Field<NumericUpDown>(home, "nudZoomEQ").Value = 150;
+                    Assert.Equal(new[] { 1, 1 }, new[] { Field<HScrollBar>(home, "hScrollBarNamSettingRoom").Value, Field<HScrollBar>(home, "hScrollBarNameSettingTerminal").Value });
                     home.Close();
                 }
             }
