@@ -41,10 +41,10 @@ namespace PCtool.Model
 			int j = 1;
 			this.mapBuildingLiftSettingCurrentProject.Clear();
 			List<string> listLifterData = CMFunction.GetDirectoryNamesFromDirectory(StartApplicationForm.strCurProjectPath);
-			// Divides by the folder count minus one; with fewer than two folders in the project
-			// path this divides by zero. Example: 5 folders give perSize 25 and perSizeRemain 0.
-			int perSize = 100 / (listLifterData.Count - 1);
-			int perSizeRemain = 100 % (listLifterData.Count - 1);
+			// Divides by the folder count minus one, but never by less than 1.
+			// Example: 5 folders give perSize 25 and perSizeRemain 0.
+			int perSize = 100 / Math.Max(1, listLifterData.Count - 1);
+			int perSizeRemain = 100 % Math.Max(1, listLifterData.Count - 1);
 			string buldingFindingOrCommon;
 			foreach (string data in listLifterData)
 			{
@@ -357,12 +357,10 @@ namespace PCtool.Model
 			pgrBar.UpdateProgress(0);
 			pgrBar.Show();
 			List<string> listLifterData = CMFunction.GetDirectoryNamesFromDirectory(StartApplicationForm.strCurProjectPath);
-			int numerator = this.mapBuildingLiftSettingCurrentProject.Count;
-			// An empty Common is not counted, so progress steps match the number of files actually
-			// written.
-			if (this.mapBuildingLiftSettingCurrentProject["Common"].NumberOfFloor <= 0) numerator--;
-			int perSize = 100 / (numerator);
-			int perSizeRemain = 100 % (listLifterData.Count - 1);
+			// Progress steps follow the folder count that the loop below walks, as in
+			// LoadStoredData, but never divide by less than 1.
+			int perSize = 100 / Math.Max(1, listLifterData.Count - 1);
+			int perSizeRemain = 100 % Math.Max(1, listLifterData.Count - 1);
 			int j = 1;
 			foreach (string data in listLifterData)
 			{
