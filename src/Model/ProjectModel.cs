@@ -41,6 +41,14 @@ namespace PCtool.Model
         /// <summary>
         /// name of project as unique identifier.
         /// </summary>
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as ProjectModel);
+        }
+
+        /// <summary>
+        /// name of project as unique identifier.
+        /// </summary>
         public override int GetHashCode()
         {
             int intHashCode = this.strName != null ? this.strName.GetHashCode() : 0;
