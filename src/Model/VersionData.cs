@@ -150,19 +150,19 @@ namespace PCtool.Model
             string data = string.Empty;
             if (IntVerIcdGroupMember > 0)
             {
-                data += "15" + IntVerIcdGroupMember.ToString("000") + ",";
+                data += "15" + IntVerIcdGroupMember.ToString("000");
             }
             if (IntVerNumberingPlane > 0)
             {
-                data += "16" + IntVerNumberingPlane.ToString("000");
+                data += (data.Length > 0 ? "," : "") + "16" + IntVerNumberingPlane.ToString("000");
             }
             if (IntVerSipExtension > 0)
             {
-                data += ",17" + IntVerSipExtension.ToString("000");
+                data += (data.Length > 0 ? "," : "") + "17" + IntVerSipExtension.ToString("000");
             }
             if (IntVerUserContainer > 0)
             {
-                data += ",18" + IntVerUserContainer.ToString("000");
+                data += (data.Length > 0 ? "," : "") + "18" + IntVerUserContainer.ToString("000");
             }
             return data;
         }
