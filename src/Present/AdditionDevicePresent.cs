@@ -273,15 +273,17 @@ namespace PCtool.Present
         public int UpdateDataToModel_ChangeType(string strBuilding, String strNewDeviceType, String strDeviceName, TextBox txtName)
         {
             int maxCount = 0;
+            EquipmentSettingModel addModel = null;
             if (strBuilding.Equals("Common"))
             {
                 for (int i = 0; i < _lstAddCommonEquipmentSettingModel.Count; i++)
                 {
                     if (strDeviceName.Equals(_lstAddCommonEquipmentSettingModel[i].StrTerminal))
                     {
-                        // In the added list only the type changes. The name there keeps the old
-                        // value, while the full list gets a new name below.
+                        // In the added list the type changes here. The name there is set below,
+                        // once the full list gets its new name.
                         _lstAddCommonEquipmentSettingModel[i].StrEquipmentName = strNewDeviceType;
+                        addModel = _lstAddCommonEquipmentSettingModel[i];
                         maxCount++;
                         break;
                     }
@@ -361,6 +363,8 @@ namespace PCtool.Present
                         // "IPC_3".
                         txtName.Text = GetValidName(strNewDeviceType, string.Empty, GetCountDevice(0, strNewDeviceType) + 1);
                         _lstCommonEquipmentSettingModel[i].StrTerminal = txtName.Text.ToString();
+                        if (addModel != null)
+                            addModel.StrTerminal = txtName.Text.ToString();
                         maxCount++;
                         break;
                     }
@@ -380,6 +384,7 @@ namespace PCtool.Present
                     if (strDeviceName.Equals(_lstAddEquipmentSettingModel[intBuildingIndex][i].StrTerminal))
                     {
                         _lstAddEquipmentSettingModel[intBuildingIndex][i].StrEquipmentName = strNewDeviceType;
+                        addModel = _lstAddEquipmentSettingModel[intBuildingIndex][i];
                         maxCount++;
                         break;
                     }
@@ -454,6 +459,8 @@ namespace PCtool.Present
                         // unique.
                         txtName.Text = GetValidName(strNewDeviceType, strBuilding, GetCountDevice(0, strNewDeviceType) + 1);
                         _lstEquipmentSettingModel[intBuildingIndex][i].StrTerminal = txtName.Text.ToString();
+                        if (addModel != null)
+                            addModel.StrTerminal = txtName.Text.ToString();
                         maxCount++;
                         break;
                     }
