@@ -1112,7 +1112,11 @@ namespace PCtool.Present
                                     if( _dicExtension7X.ContainsKey("RM_" + room.StrOldRoomName + "_" + index.ToString()))
                                     {
                                         monitor.StrDeviceCode = _dicExtension7X["RM_" + room.StrOldRoomName + "_" + index.ToString()];
-                                        intLastCode = Math.Max(intLastCode, int.Parse(monitor.StrDeviceCode));
+                                        int intStoredCode;
+                                        if (int.TryParse(monitor.StrDeviceCode, out intStoredCode))
+                                        {
+                                            intLastCode = Math.Max(intLastCode, intStoredCode);
+                                        }
                                     }
                                     index++;
                                 }
@@ -3049,6 +3053,7 @@ namespace PCtool.Present
 
                 foreach (var buildingEqiuInfo in lstBuildingEquiInfo)
                 {
+                    lstTerminalJSONMonitorSetting = new List<TerminalJSONMonitorSetting>();
                     lstSIPPhone = new List<SIPPhone>();
                     lstLobbyNameReceptionMode = new List<LobbyNameReceptionMode>();
                     if (buildingEqiuInfo.LstEquipInfo != null)
