@@ -255,13 +255,13 @@ namespace PCtool.Present
             }
 
             // The old table is flattened into (door, call center, checked) triples. A previous row
-            // with an empty checkbox list contributes nothing. A shorter list throws on indexing
-            // j.
+            // with an empty checkbox list contributes nothing. A shorter list contributes only the
+            // entries it has.
             for (int i = 0; i < _lstCallCenterForDoorStationModelPre.Count; i++)
             {
                 for (int j = 0; j < _lstCallCenterForDoorStationModelPre[0].LstStrDoorName.Count; j++)
                 {
-                    if (_lstCallCenterForDoorStationModelPre[i].LstBooDoor.Count > 0)
+                    if (_lstCallCenterForDoorStationModelPre[i].LstBooDoor.Count > j)
                     {
                         CallCenterForDoor callCenterForDoor = new CallCenterForDoor();
                         if (_lstCallCenterForDoorStationModelPre[i].LstBooDoor[j] == true)
