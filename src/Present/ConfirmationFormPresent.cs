@@ -31,6 +31,11 @@ namespace PCtool.Present
         private CSVPresent _csvPresent;
         private string strTerminalSettingStatusFolder;
         public bool booInitOK;
+        /// <summary>
+        /// The worker changes the shared lists only under this lock, after checking for
+        /// cancellation; once the constructor has cancelled under it, the lists stay as they are.
+        /// </summary>
+        private readonly object _objDataLock = new object();
 
         public ConfirmationFormPresent(ConfirmationForm frmConfirmation,
            List<List<List<DetailDeviceSettingModel>>> lstRoomDevices, List<List<LobbyDoorSettingModel>> lstLobbyDevices,
@@ -58,9 +63,12 @@ namespace PCtool.Present
 
             // Check interrupt files reading
             _frmConfirmation.IsCancelDisplay = !progess.BooCompleted;
-            if (bworkFileOpening.IsBusy)
+            lock (_objDataLock)
             {
-                bworkFileOpening.CancelAsync();
+                if (bworkFileOpening.IsBusy)
+                {
+                    bworkFileOpening.CancelAsync();
+                }
             }
 
             int intRows = _lstDoorDevices.Count;
@@ -119,9 +127,17 @@ namespace PCtool.Present
             List<List<EquipmentSettingModel>> lstBuildingEquipment = new List<List<EquipmentSettingModel>>();
             lstEquipCommon = new List<EquipmentSettingModel>();
             _lstLobbyDoorBackup = new List<List<LobbyDoorSettingModel>>();
-            _lstRoomDevices.Clear();
-            _lstDoorDevices.Clear();
-            _lstLobbyDevices.Clear();
+            lock (_objDataLock)
+            {
+                if (worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                _lstRoomDevices.Clear();
+                _lstDoorDevices.Clear();
+                _lstLobbyDevices.Clear();
+            }
             // On any read error the chain stops and the dialog closes with BooCompleted still
             // false, so booInitOK stays false.
             if (intResult != 0)
@@ -152,7 +168,15 @@ namespace PCtool.Present
                     else
                     {
                         // Detail Device Setting Data
-                        intResult = this._csvPresent.ReadAllDetailDeviceSettingData(ref _lstRoomDevices);
+                        lock (_objDataLock)
+                        {
+                            if (worker.CancellationPending)
+                            {
+                                e.Cancel = true;
+                                return;
+                            }
+                            intResult = this._csvPresent.ReadAllDetailDeviceSettingData(ref _lstRoomDevices);
+                        }
                         progess.UpdateProgress(80);
                         if (intResult != 0)
                         {
@@ -164,66 +188,74 @@ namespace PCtool.Present
 
                             // Assumes the equipment file has at least as many buildings as the
                             // lobby/door file.
-                            for (int i = 0; i < lstBuildingLobbyDoor.Count; i++)
+                            lock (_objDataLock)
                             {
-                                List<EquipmentSettingModel> lstCurrentEquipmentSettingModel = lstBuildingEquipment[i];
-                                _lstLobbyDevices.Add(new List<LobbyDoorSettingModel>());
-                                _lstDoorDevices.Add(new List<LobbyDoorSettingModel>());
-                                _lstLobbyDoorBackup.Add(new List<LobbyDoorSettingModel>());
-                                for (int j = 0; j < lstBuildingLobbyDoor[i].Count; j++)
+                                if (worker.CancellationPending)
                                 {
-                                    booResultA = false;
-                                    booResultB = true;
-                                    lobbyDoor_ = lstBuildingLobbyDoor[i][j];
-                                    foreach (EquipmentSettingModel equipment in lstCurrentEquipmentSettingModel)
+                                    e.Cancel = true;
+                                    return;
+                                }
+                                for (int i = 0; i < lstBuildingLobbyDoor.Count; i++)
+                                {
+                                    List<EquipmentSettingModel> lstCurrentEquipmentSettingModel = lstBuildingEquipment[i];
+                                    _lstLobbyDevices.Add(new List<LobbyDoorSettingModel>());
+                                    _lstDoorDevices.Add(new List<LobbyDoorSettingModel>());
+                                    _lstLobbyDoorBackup.Add(new List<LobbyDoorSettingModel>());
+                                    for (int j = 0; j < lstBuildingLobbyDoor[i].Count; j++)
                                     {
-                                        // An entry matches equipment whose terminal plus name
-                                        // equals its name. If any match is a Lobby Station it goes
-                                        // to the lobby list, otherwise to the door list. With no
-                                        // match at all it goes to the backup list.
-                                        if (lobbyDoor_.StrLobbyDoor.Equals(equipment.StrTerminal + equipment.StrName))
+                                        booResultA = false;
+                                        booResultB = true;
+                                        lobbyDoor_ = lstBuildingLobbyDoor[i][j];
+                                        foreach (EquipmentSettingModel equipment in lstCurrentEquipmentSettingModel)
                                         {
-                                            booResultA = true;
-                                            if (equipment.StrEquipmentName.Equals("Lobby Station"))
+                                            // An entry matches equipment whose terminal plus name
+                                            // equals its name. If any match is a Lobby Station it goes
+                                            // to the lobby list, otherwise to the door list. With no
+                                            // match at all it goes to the backup list.
+                                            if (lobbyDoor_.StrLobbyDoor.Equals(equipment.StrTerminal + equipment.StrName))
                                             {
-                                                booResultB = false;
+                                                booResultA = true;
+                                                if (equipment.StrEquipmentName.Equals("Lobby Station"))
+                                                {
+                                                    booResultB = false;
+                                                }
                                             }
                                         }
-                                    }
-                                    foreach (EquipmentSettingModel equipmentCommon in lstEquipCommon)
-                                    {
-                                        if (lobbyDoor_.StrLobbyDoor.Equals(equipmentCommon.StrTerminal + equipmentCommon.StrName))
+                                        foreach (EquipmentSettingModel equipmentCommon in lstEquipCommon)
                                         {
-                                            booResultA = true;
+                                            if (lobbyDoor_.StrLobbyDoor.Equals(equipmentCommon.StrTerminal + equipmentCommon.StrName))
+                                            {
+                                                booResultA = true;
 
-                                            if (equipmentCommon.StrEquipmentName.Equals("Lobby Station"))
-                                            {
-                                                booResultB = false;
+                                                if (equipmentCommon.StrEquipmentName.Equals("Lobby Station"))
+                                                {
+                                                    booResultB = false;
+                                                }
                                             }
                                         }
-                                    }
-                                    if (booResultA)
-                                    {
-                                        if (booResultB == false)
+                                        if (booResultA)
                                         {
-                                            this._lstLobbyDevices[i].Add(lobbyDoor_);
+                                            if (booResultB == false)
+                                            {
+                                                this._lstLobbyDevices[i].Add(lobbyDoor_);
+                                            }
+                                            else
+                                            {
+                                                this._lstDoorDevices[i].Add(lobbyDoor_);
+                                            }
                                         }
                                         else
                                         {
-                                            this._lstDoorDevices[i].Add(lobbyDoor_);
+                                            _lstLobbyDoorBackup[i].Add(lobbyDoor_);
                                         }
-                                    }
-                                    else
-                                    {
-                                        _lstLobbyDoorBackup[i].Add(lobbyDoor_);
+
                                     }
 
                                 }
-
+                                this.booInitOK = true;
                             }
                             progess.UpdateProgress(100);
                             progess.BooCompleted = true;
-                            this.booInitOK = true;
                             // The short pause leaves 100% visible before the dialog closes.
                             Thread.Sleep(500);
                             progess.CallClose();
