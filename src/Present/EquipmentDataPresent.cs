@@ -394,7 +394,8 @@ namespace PCtool.Present
 		}
 
 		/// <summary>
-		/// The camera count goes up, and the new count becomes the unit number.
+		/// The camera count goes up, and the new count becomes the unit number. A number already
+		/// taken by a camera in the same area is skipped.
 		/// </summary>
 		public void btnAddIPC_Click(int intBuilding)
 		{
@@ -409,7 +410,10 @@ namespace PCtool.Present
 				EquipmentSettingModel = new EquipmentSettingModel();
 				EquipmentSettingModel.StrEquipmentName = "IP Camera";
 				EquipmentSettingModel.StrTerminal = "IPC";
-				EquipmentSettingModel.StrName = "_" + _CommonDeviceSettingModel.IntIPCNumber.ToString();
+				int intIPCNumber = _CommonDeviceSettingModel.IntIPCNumber;
+				while(_lstCommonEquipmentSettingModel.Exists(m => m.StrTerminal + m.StrName == "IPC_" + intIPCNumber.ToString()))
+					intIPCNumber++;
+				EquipmentSettingModel.StrName = "_" + intIPCNumber.ToString();
 				_lstCommonEquipmentSettingModel.Add(EquipmentSettingModel);
 			}
 			else
@@ -418,8 +422,11 @@ namespace PCtool.Present
 				EquipmentSettingModel = new EquipmentSettingModel();
 				EquipmentSettingModel.StrEquipmentName = "IP Camera";
 				EquipmentSettingModel.StrTerminal = "IPC";
+				int intIPCNumber = _lstBuildingDeviceSettingModel[intBuilding-1].IntIPCNumber;
+				while(_lstEquipmentSettingModel[intBuilding-1].Exists(m => m.StrTerminal + m.StrName == "IPC_" + _lstBuildingDeviceSettingModel[intBuilding - 1].StrBuildingName + "_" + intIPCNumber.ToString()))
+					intIPCNumber++;
 				EquipmentSettingModel.StrName = "_" + _lstBuildingDeviceSettingModel[intBuilding - 1].StrBuildingName + "_" +
-					_lstBuildingDeviceSettingModel[intBuilding-1].IntIPCNumber.ToString();
+					intIPCNumber.ToString();
 				_lstEquipmentSettingModel[intBuilding-1].Add(EquipmentSettingModel);
 			}
 		}
