@@ -261,7 +261,7 @@ namespace PCtool.Present
                             for (int j = 0; j < _lstBuildingInfo.Count; j++)
                             {
                                 // A building with an empty name matches the generic "Room in
-                                // Building" label. The per-building lobby loop below has no such
+                                // Building" label. The per-building lobby loop below uses the same
                                 // fallback.
                                 if (buildingsLst.Contains("Room in " + _lstBuildingInfo[j].StrBuildingName) || (_lstBuildingInfo[j].StrBuildingName.Equals(string.Empty) && buildingsLst.Contains("Room in Building")))
                                 {
@@ -663,7 +663,7 @@ namespace PCtool.Present
                             }
                             for (int k = 0; k < _lstBuildingInfo.Count; k++)
                             {
-                                if (buildingsLst.Contains("Room in " + _lstBuildingInfo[k].StrBuildingName))
+                                if (buildingsLst.Contains("Room in " + _lstBuildingInfo[k].StrBuildingName) || (_lstBuildingInfo[k].StrBuildingName.Equals(string.Empty) && buildingsLst.Contains("Room in Building")))
                                 {
                                     BuildingLst.Add(_lstBuildingInfo[k]);
                                 }
@@ -1707,16 +1707,15 @@ namespace PCtool.Present
                             }
                         }
 
-                        // The fallback loop walks the length of the building's equipment list but
-                        // reads the common equipment at the same index, guarded only by the Count
-                        // check.
-                        if (reactionCallBuildingEmergency.Equals(string.Empty) && _lstBuildingEquipInfo.Count > i)
+                        // The fallback loop searches the building's own equipment list for a
+                        // flagged row.
+                        if (reactionCallBuildingEmergency.Equals(string.Empty) && _lstCallOfSensorReactionAheadSettingModel[i][j].BooEmergency && _lstBuildingEquipInfo.Count > i)
                         {
                             for (int k = 0; k < _lstBuildingEquipInfo[i].LstEquipInfo.Count; k++)
                             {
-                                if (_commonInfo.LstEquipInfo.Count > k && (_commonInfo.LstEquipInfo[k].StrName + _commonInfo.LstEquipInfo[k].StrEquipName).Equals(_lstCallOfSensorReactionAheadSettingModel[i][j].StrCall))
+                                if ((_lstBuildingEquipInfo[i].LstEquipInfo[k].StrName + _lstBuildingEquipInfo[i].LstEquipInfo[k].StrEquipName).Equals(_lstCallOfSensorReactionAheadSettingModel[i][j].StrCall))
                                 {
-                                    reactionCallBuildingEmergency = _commonInfo.LstEquipInfo[k].StrCode;
+                                    reactionCallBuildingEmergency = _lstBuildingEquipInfo[i].LstEquipInfo[k].StrCode;
                                     break;
                                 }
                             }
@@ -1736,13 +1735,13 @@ namespace PCtool.Present
                                 }
                             }
 
-                            if (reactionCallBuildingUrgency.Equals(string.Empty) && _lstBuildingEquipInfo.Count > i)
+                            if (reactionCallBuildingUrgency.Equals(string.Empty) && _lstCallOfSensorReactionAheadSettingModel[i][j].BooUrgencySensor && _lstBuildingEquipInfo.Count > i)
                             {
                                 for (int k = 0; k < _lstBuildingEquipInfo[i].LstEquipInfo.Count; k++)
                                 {
-                                    if (_commonInfo.LstEquipInfo.Count > k && (_commonInfo.LstEquipInfo[k].StrName + _commonInfo.LstEquipInfo[k].StrEquipName).Equals(_lstCallOfSensorReactionAheadSettingModel[i][j].StrCall))
+                                    if ((_lstBuildingEquipInfo[i].LstEquipInfo[k].StrName + _lstBuildingEquipInfo[i].LstEquipInfo[k].StrEquipName).Equals(_lstCallOfSensorReactionAheadSettingModel[i][j].StrCall))
                                     {
-                                        reactionCallBuildingUrgency = _commonInfo.LstEquipInfo[k].StrCode;
+                                        reactionCallBuildingUrgency = _lstBuildingEquipInfo[i].LstEquipInfo[k].StrCode;
                                         break;
                                     }
                                 }
@@ -1808,8 +1807,8 @@ namespace PCtool.Present
                             #region レコードを設定してデータ生成
 
                             // When this building has no lobby door settings, or the device has
-                            // none, lobbyDoorSettings keeps the list from the previous device that
-                            // had one, and stays empty until then.
+                            // none, an empty list is passed.
+                            lobbyDoorSettings = new List<LobbyDoorSettingModel>();
                             if (
                                 _lstLobbyDoorSettingModel != null
                                 &&
