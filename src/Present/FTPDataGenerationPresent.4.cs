@@ -117,17 +117,17 @@ namespace PCtool.Present
                     }
 
                 }
-                // The generated account is inserted at index 1, so at least one named user must
-                // have been collected above. With an empty list, List.Insert(1, ...) throws
-                // ArgumentOutOfRangeException. It is added only when LstUser is non-null, so a
+                // The generated account is inserted at index 1, or at index 0 when no named user
+                // was collected above. It is added only when LstUser is non-null, so a
                 // null user list yields no accounts and no stored stream password.
-                jsonConfigFileModel.Account.Insert(1, CreateAccount888888(false, strDoorName));
-                // Index 1 is read back because that is where the generated account was inserted.
+                int intGeneratedIndex = Math.Min(1, jsonConfigFileModel.Account.Count);
+                jsonConfigFileModel.Account.Insert(intGeneratedIndex, CreateAccount888888(false, strDoorName));
+                // That index is read back because that is where the generated account was inserted.
                 // Only the first password stored for a door name is kept, so a later run with the
                 // same strDoorName does not overwrite it.
                 if (!_dicLobbyDoorRtspPassword.ContainsKey(strDoorName))
                 {
-                    _dicLobbyDoorRtspPassword.Add(strDoorName, jsonConfigFileModel.Account[1].Password);
+                    _dicLobbyDoorRtspPassword.Add(strDoorName, jsonConfigFileModel.Account[intGeneratedIndex].Password);
                 }
             }
             #endregion
