@@ -141,7 +141,7 @@ namespace PCtool.Present
                 }
 
                 //888888
-                jsonRoomMonitorConfigModel.Account.Insert(1, this.CreateAccount888888(true, string.Empty));
+                jsonRoomMonitorConfigModel.Account.Insert(Math.Min(1, jsonRoomMonitorConfigModel.Account.Count), this.CreateAccount888888(true, string.Empty));
             }
             #endregion
 
