@@ -813,10 +813,9 @@ namespace PCtool.Present
             // since row 0 sets the column count.
             if (intBuildingIndex >= 0 && intBuildingIndex < lstbuildingInfo.Count && lstbuildingInfo[intBuildingIndex].LstFloorInfo != null)
             {
-                // Only intBuildingIndex is checked against the door count, while index is the one
-                // used below. This branch and the else branch produce the same rooms, and differ
-                // only in which bound is tested.
-                if (intBuildingIndex < lstRoomCallingForDoorStationModel[0].lstBooDoor.Count)
+                // index is checked against the door count before it is used below. This branch and
+                // the else branch produce the same rooms.
+                if (index < lstRoomCallingForDoorStationModel[0].lstBooDoor.Count)
                 {
                     for (int i = 0; i < lstRoomCallingForDoorStationModel.Count; i++)
                     {
