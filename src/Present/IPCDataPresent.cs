@@ -143,8 +143,9 @@ namespace PCtool.Present
                     this._lstIPCSettingModel[i][j].StrType = lstIPCSettingModelPre[i][j].StrType;
                     this._lstIPCSettingModel[i][j].StrOldName = lstIPCSettingModelPre[i][j].StrOldName;
 
-                    // Common equipment is checked first. The building equipment loop below still
-                    // runs, so a second match there would rename again.
+                    // Common equipment is checked first. Once a camera has been renamed, no
+                    // further match is applied to it.
+                    bool booRenamed = false;
                     for (var k = 0; k < this._lstCommonEquipmentSettingModel.Count; k++)
                     {
 
@@ -159,6 +160,7 @@ namespace PCtool.Present
                                 this._lstIPCSettingModel[i][j].BooRoomMonitorMain = lstIPCSettingModelPre[i][j].BooRoomMonitorMain;
                                 this._lstIPCSettingModel[i][j].StrType = lstIPCSettingModelPre[i][j].StrType;
                                 this._lstIPCSettingModel[i][j].StrOldName = this._lstCommonEquipmentSettingModel[k].StrOldName;
+                                booRenamed = true;
 
                                 break;
                             }
@@ -166,7 +168,7 @@ namespace PCtool.Present
 
                     }
 
-                    for (var k = 0; k < this._lstEquipmentSettingModel.Count; k++)
+                    for (var k = 0; k < this._lstEquipmentSettingModel.Count && !booRenamed; k++)
                     {
                         for (var m = 0; m < this._lstEquipmentSettingModel[k].Count; m++)
                         {
@@ -181,9 +183,10 @@ namespace PCtool.Present
                                     this._lstIPCSettingModel[i][j].BooRoomMonitorMain = lstIPCSettingModelPre[i][j].BooRoomMonitorMain;
                                     this._lstIPCSettingModel[i][j].StrType = lstIPCSettingModelPre[i][j].StrType;
                                     this._lstIPCSettingModel[i][j].StrOldName = this._lstEquipmentSettingModel[k][m].StrOldName;
+                                    booRenamed = true;
 
-                                    // This break leaves only the inner loop; the other buildings
-                                    // are still scanned.
+                                    // This break leaves the inner loop; the flag stops the scan of
+                                    // the other buildings.
                                     break;
                                 }
                             }
