@@ -146,9 +146,10 @@ namespace PCtool.Present
                 {
                     var found = mapBuildingLiftSettingCurrentProject[liftConfigControl.BuildingName];
 
-                    // Convert.ToInt32 throws a FormatException on non-numeric text, and the
-                    // exception is not caught here.
-                    found.LiftSignalTime = Convert.ToInt32(liftConfigControl.textBoxLiftSignalTime.Text);
+                    // Text that is not a whole number leaves the previous signal time in place.
+                    int signalTime;
+                    if (int.TryParse(liftConfigControl.textBoxLiftSignalTime.Text, out signalTime))
+                        found.LiftSignalTime = signalTime;
 
                     for (int h = 0; h < dataGridViewLift.RowCount; h++)
                     {
@@ -346,9 +347,8 @@ namespace PCtool.Present
                 indentX += 360 * percentZoom / 100;
                 NumberOfVisibleTablePerScreen++;
             }
-            // This divides by the unzoomed row height, so at 200% a 440 px grid gives 20 rows, not
-            // 10.
-            rowPerDataGrid = visibleDataGridHeight / this.rowDataHeight;          
+            // This divides by the zoomed row height, so at 200% a 440 px grid gives 10 rows.
+            rowPerDataGrid = rowHeightDataGrid > 0 ? visibleDataGridHeight / rowHeightDataGrid : 0;          
 
             if (maxRow > rowPerDataGrid)
             {
@@ -450,7 +450,7 @@ namespace PCtool.Present
             // just redraws over them.
             if (percentZoom > currentPercent)
             {
-                for (int i = 0; i < NumberOfVisibleTablePerScreen; i++)
+                for (int i = currentControl; i < currentControl + NumberOfVisibleTablePerScreen; i++)
                 {
                     LiftConfigControl liftConfigControl = this.liftSettingForm.lstLiftConfigControl[i];
                     Label lbl = this.liftSettingForm.lstBuildingName[i];
