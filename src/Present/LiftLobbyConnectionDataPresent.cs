@@ -233,12 +233,12 @@ namespace PCtool.Present
         }
 
         /// <summary>
-        /// Redraws at 100 percent without storing the grids first, so edits not yet stored are
-        /// rebuilt from the working copy.
+        /// Stores the grids first, then redraws at the current zoom.
         /// </summary>
         public void OnResizeEvent()
         {
-            DrawUI(columnDataWidth);
+            StoreToTempMemory();
+            DrawUI(currentPercent);
         }
         /// <summary>
         /// Grid edits are stored before redrawing, because DrawUI rebuilds every row from the
@@ -246,6 +246,7 @@ namespace PCtool.Present
         /// </summary>
         public void Zoom(int percent)
         {
+            currentPercent = percent;
             StoreToTempMemory();
             DrawUI(percent);
         }
