@@ -98,7 +98,12 @@ namespace PCtool.Present
             }
             else if(e.ColumnIndex == (int)RoomSettingGridCommon.GridColumnIndex.RESIDENT_FLOOR)
             {
-                int residentFloorNumber = System.Convert.ToInt32(currentRow.Cells[2].Value.ToString());
+                object residentCell = currentRow.Cells[2].Value;
+                if (residentCell == null || CMFunction.ResidentFloorNumberValidation(residentCell.ToString()) != CMReturnCode.ValidationErrorCode.RC_SUCCESS)
+                {
+                    return;
+                }
+                int residentFloorNumber = System.Convert.ToInt32(residentCell.ToString());
 
                 foreach (KeyValuePair<string, LiftIndividualModelInternal> entry in targetBuilding.MapLift)
                 {
@@ -316,8 +321,8 @@ namespace PCtool.Present
                 {
                     continue;
                 }
-                // The index stops only when the buildings run out. It assumes there are no more
-                // shown buildings than entries in the control array.
+                // The index stops at the visible tables or at the end of the control array.
+                if (index >= NumberOfVisibleTablePerScreen || index >= NUM_CONTROL_TO_DRAW) break;
                 LiftSettingRoomAllLiftControl control = liftSettingForm.arrayOfLiftSettingRoomAllLiftControl[index++];
 
                 if (control.BuildingName != LiftSettingRoomAllLiftControl.LastBuildingName)
@@ -848,7 +853,7 @@ namespace PCtool.Present
             {
                 hScrollbar.Maximum = mapBuildingLiftSettingCurrentProject.Count - NumberOfTablePerScreen - 1;
                 hScrollbar.LargeChange = 1;
-                hScrollbar.Value = currentBuildingNumber-1;
+                hScrollbar.Value = currentHScrollBarValue;
                 hScrollbar.Show();
             }
 
@@ -962,7 +967,7 @@ namespace PCtool.Present
 
                 // The break comes after the counting, so the table that crosses the right edge, or
                 // the last slot of the control array, is still counted as visible.
-                if (posiX > liftSettingForm.pnlLiftSettingEachFloor.Width || index >= NUM_CONTROL_TO_DRAW)
+                if (posiX > liftSettingForm.pnlLiftSettingEachFloor.Width || index >= NUM_CONTROL_TO_DRAW - 1)
                 {
                     break;
                 }
