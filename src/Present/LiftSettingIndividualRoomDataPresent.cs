@@ -373,11 +373,19 @@ namespace PCtool.Present
                 {
                     continue;
                 }
+                if (buildingLiftData.Value.NumberOfFloor <= 0)
+                {
+                    continue;
+                }
 
                 LiftSettingRoomEachLiftControl control = liftSettingIndividualForm.arrayOfLiftSettingRoomEachLiftControl[countNumberOfTableDrawed];
                 DataGridView dgvLiftDataEachLift = control.dgvLiftDataEachLift;
                 foreach (DataGridViewRow rowOfDataGrid in dgvLiftDataEachLift.Rows)
                 {
+                    if (rowOfDataGrid.Cells[2].Value == null)
+                    {
+                        continue;
+                    }
                     string residentFloorNumberAsString = rowOfDataGrid.Cells[2].Value.ToString();
                     // Rows with an invalid resident or common floor are left out, so the lift
                     // keeps its previous values for that room.
@@ -623,7 +631,7 @@ namespace PCtool.Present
                 HScrollBar hScrollBarLiftSetting = liftSettingIndividualForm.hScrollBarLiftSettingEachLift;
                 hScrollBarLiftSetting.Maximum = mapBuildingLiftSettingCurrentProject.Count - NumberOfTablePerScreen - 1;
                 hScrollBarLiftSetting.LargeChange = 1;
-                hScrollBarLiftSetting.Value = currentBuildingNumber - 1;
+                hScrollBarLiftSetting.Value = currentHScrollBarValue;
                 hScrollBarLiftSetting.Show();
             }
 
