@@ -64,6 +64,7 @@ namespace PCtool.Present
             {
                 panel = liftSettingLiftDetailSettingForm.arrayPanel[i];
                 panel.Hide();
+                panel.Controls.Clear();
             }
 
             /** take all building  and lobby of common */
