@@ -71,6 +71,15 @@ namespace PCtool.Present
                 // cancellation.
                 frmMenuMacSetting.IsCancelDisplay = !frmProgressBar.BooCompleted;
             }
+            else
+            {
+                // Waits for the worker so the lists are complete before they are read below.
+                while (bwPresent.IsBusy)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
 
             if (bwPresent.IsBusy)
             {
@@ -426,21 +435,27 @@ namespace PCtool.Present
                 }
             }
 
-            string strOptionFolderPath = Path.Combine(StartApplicationForm.strCurProjectPath, CMConstant.OPTION_FOLDER);
-            CMFunction.SerializeObject(_lstLobbyDevices, Path.Combine(strOptionFolderPath, "LobbyDevices.bin"));
-            CMFunction.SerializeObject(_lstDoorDevices, Path.Combine(strOptionFolderPath, "DoorDevices.bin"));
-            _csvPresent.WriteLobbyDoorSettingData(lstSettingModel);
-            
-            frmProgressBar.UpdateProgress(20);
-            _csvPresent.WriteWrittenMacData(lstWrittenMac);
-            frmProgressBar.UpdateProgress(40);
-            _csvPresent.WriteAllDetailDeviceSettingData(_lstRoomDevices);
+            try
+            {
+                string strOptionFolderPath = Path.Combine(StartApplicationForm.strCurProjectPath, CMConstant.OPTION_FOLDER);
+                CMFunction.SerializeObject(_lstLobbyDevices, Path.Combine(strOptionFolderPath, "LobbyDevices.bin"));
+                CMFunction.SerializeObject(_lstDoorDevices, Path.Combine(strOptionFolderPath, "DoorDevices.bin"));
+                _csvPresent.WriteLobbyDoorSettingData(lstSettingModel);
 
-            frmProgressBar.UpdateProgress(100);
-            frmProgressBar.BooCompleted = true;
+                frmProgressBar.UpdateProgress(20);
+                _csvPresent.WriteWrittenMacData(lstWrittenMac);
+                frmProgressBar.UpdateProgress(40);
+                _csvPresent.WriteAllDetailDeviceSettingData(_lstRoomDevices);
 
-            Thread.Sleep(500);
-            frmProgressBar.CallClose();
+                frmProgressBar.UpdateProgress(100);
+                frmProgressBar.BooCompleted = true;
+
+                Thread.Sleep(500);
+            }
+            finally
+            {
+                frmProgressBar.CallClose();
+            }
         }
 
         public void RoomMonitor_CellEdit(int intBuildingIndex, DataGridView dgvDataGridView)
@@ -633,7 +648,7 @@ namespace PCtool.Present
                                         bool rearrange = false)
         {
             
-            for (int i = 0; i < lstLobbyDoor.Count; i++)
+            for (int i = 0; i < lstLobbyDoor.Count && i < lstLobbyDoor2.Count; i++)
             {
                 int intLookingIndex = FindLobbyDoor(lstLobbyDoor2, lstLobbyDoor[i]);
                 if (i != intLookingIndex && intLookingIndex != -1)
@@ -644,12 +659,12 @@ namespace PCtool.Present
                     lstLobbyDoor2[i] = lstLobbyDoor2[intLookingIndex];
                     lstLobbyDoor2[intLookingIndex] = lobbyDoorSettingModel;
                 }
-                // This indexes lstLobbyDoor2[i], so lstLobbyDoor2 must be at least as long as
-                // lstLobbyDoor.
+                // This indexes lstLobbyDoor2[i], so the loop stops at the shorter list.
                 if(rearrange == false)
                 {
                     // Synchronize two list of Mac setting
-                    if (!string.IsNullOrEmpty(lstLobbyDoor[i].StrMacAddress) && string.IsNullOrEmpty(lstLobbyDoor2[i].StrMacAddress))
+                    if (!string.IsNullOrEmpty(lstLobbyDoor[i].StrMacAddress) && string.IsNullOrEmpty(lstLobbyDoor2[i].StrMacAddress)
+                        && lstLobbyDoor[i].StrLobbyDoor.Equals(lstLobbyDoor2[i].StrLobbyDoor))
                     {
                         lstLobbyDoor2[i].StrMacAddress = lstLobbyDoor[i].StrMacAddress;
                     }
