@@ -25,8 +25,8 @@ namespace PCtool.Present
     public class PdfCreatorPresent
     {
         /// <summary>
-        /// A single renderer is shared by every print method. Each save replaces its Document
-        /// before rendering.
+        /// A fresh renderer is created for each save, which then sets its Document before
+        /// rendering.
         /// </summary>
         private MigraDoc.Rendering.PdfDocumentRenderer _pdfRenderer;
 
@@ -86,6 +86,7 @@ namespace PCtool.Present
                 document.UseCmykColor = true;
                 // PdfDocument only exists after RenderDocument, so the assignment, the render and
                 // the save must stay in this order.
+                _pdfRenderer = new MigraDoc.Rendering.PdfDocumentRenderer(true);
                 _pdfRenderer.Document = document;
                 _pdfRenderer.RenderDocument();
                 _pdfRenderer.PdfDocument.Save(strFileName);
