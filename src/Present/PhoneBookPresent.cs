@@ -287,15 +287,16 @@ namespace PCtool.Present
 
                         // The same variable is reused for the call-centre file path.
                         string_cal_center_PhoneBook_file_path = Path.Combine(strLobbyDir, CMConstant.JSON_FILE_CALL_CENTER_PHONE_BOOK);
+                        strJSONCallCenter = string.Empty;
                         GenerateDataCallCenter(lobby,
                                                StartApplicationForm._lstCallCenterSettingModel,
                                                StartApplicationForm._commonInfo,
                                                StartApplicationForm._lstBuildingEquipInfo,
                                                StartApplicationForm._lstCallCenterRegisterLobbySettingModel,
                                                ref strJSONCallCenter);
-                        // strJSONCallCenter is declared outside the loop. For a lobby that is not
-                        // registered to any call centre, the text from the previous lobby is
-                        // written again.
+                        // strJSONCallCenter is declared outside the loop and cleared for each
+                        // lobby. For a lobby that is not registered to any call centre, an empty
+                        // text is written.
                         File.WriteAllText(string_cal_center_PhoneBook_file_path, strJSONCallCenter);
                     }
                     catch (Exception ex)
