@@ -226,7 +226,7 @@ namespace PCtool.Present
                 // check states are skipped.
                 for (int j = 0; j < lstRoomCallingForDoorStationModelPre[0].lstStrDoorName.Count; j++)
                 {
-                    if (lstRoomCallingForDoorStationModelPre[i].lstBooDoor.Count > 0)
+                    if (lstRoomCallingForDoorStationModelPre[i].lstBooDoor.Count > j)
                     {
                         RoomBuildingForDoor rbc = new RoomBuildingForDoor();
                         if (lstRoomCallingForDoorStationModelPre[i].lstBooDoor[j])
