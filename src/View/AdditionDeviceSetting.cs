@@ -173,7 +173,7 @@ namespace PCtool.View
             // match. The type handler then treats that selection as no change and does not run
             // again.
             device.cbbDeviceType.SelectedValue = type;
-            device.intOldDeviceIndex = device.cbbDeviceType.Items.IndexOf(type);
+            device.intOldDeviceIndex = device.cbbDeviceType.SelectedIndex;
 
             device.cbbDeviceType.SelectedValueChanged += new System.EventHandler(cbbDeviceType_SelectedValueChanged);
             device.cbbBuilding.SelectedValueChanged += new System.EventHandler(cbbBuilding_SelectedValueChanged);
@@ -286,8 +286,9 @@ namespace PCtool.View
             AddDeviceControl temp = s.Parent as AddDeviceControl;
             // Removal goes through the presenter first, while the row's combo values can still be
             // read. Only then is the row disposed.
-            _additionDevicePresent.RemoveDevice(temp.cbbDeviceType.SelectedValue.ToString(), temp.cbbBuilding.SelectedItem.ToString(),
-                temp.txtName.Text);
+            if (temp.intCurrentState == 3)
+                _additionDevicePresent.RemoveDevice(temp.cbbDeviceType.SelectedValue.ToString(), temp.cbbBuilding.SelectedItem.ToString(),
+                    temp.txtName.Text);
             _lstAddDeviceControl.Remove(temp);
             temp.Dispose();
 
@@ -695,8 +696,9 @@ namespace PCtool.View
             AddDeviceControlSubRM temp = s.Parent as AddDeviceControlSubRM;
             // This removes the sub device while the row's building, floor and room can still be
             // read, then disposes the row and repacks the rows.
-            _additionDevicePresent.RemoveDeviceSubRM(temp.cbbDeviceType.SelectedValue.ToString(), temp.cbbBuilding.SelectedItem.ToString(),
-                temp.cbbFloor.SelectedItem.ToString(), temp.cbbName.SelectedItem.ToString());
+            if (temp.intCurrentState == 4)
+                _additionDevicePresent.RemoveDeviceSubRM(temp.cbbDeviceType.SelectedValue.ToString(), temp.cbbBuilding.SelectedItem.ToString(),
+                    temp.cbbFloor.SelectedItem.ToString(), temp.cbbName.SelectedItem.ToString());
             _lstAddDeviceControl.Remove(temp);
             temp.Dispose();
 
