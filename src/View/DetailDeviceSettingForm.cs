@@ -371,7 +371,7 @@ namespace PCtool.View
             {
                 // At 120 DPI the fixed-width slot and label columns are widened by fScale, while
                 // the main monitor column sizes itself to its cells.
-                if (logpixels == 120)
+                if (logpixels == 120 && this.booCreateDetailDeviceSetting)
                 {
                     lstDetailDeviceSettingControl[intBuildingIndex].FloorNoRe.Width = lstDetailDeviceSettingControl[intBuildingIndex].FloorNoRe.Width + (int)(lstDetailDeviceSettingControl[intBuildingIndex].FloorNoRe.Width * fScale);
                     lstDetailDeviceSettingControl[intBuildingIndex].RoomNoRe.Width = lstDetailDeviceSettingControl[intBuildingIndex].RoomNoRe.Width + (int)(lstDetailDeviceSettingControl[intBuildingIndex].RoomNoRe.Width * fScale);
@@ -862,8 +862,8 @@ namespace PCtool.View
                             lstDetailDeviceSettingControl[_intBuildingIndex].dgvBuildingData.ClearSelection();
                             lstDetailDeviceSettingControl[_intBuildingIndex].dgvBuildingData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                             // Without a vertical bar, the grid holds rows from the top.
-                            // intDisplayIndex counts rooms on unchecked floors too, so the row
-                            // matches only when every floor above is shown.
+                            // intDisplayIndex counts only rooms on checked floors, so it
+                            // matches the grid row.
                             lstDetailDeviceSettingControl[_intBuildingIndex].dgvBuildingData.Rows[intDisplayIndex].Selected = true;
                         }
 
@@ -874,7 +874,10 @@ namespace PCtool.View
                         break;
                     }
 
-                    intDisplayIndex++;
+                    if (_lstRoomSettingModel[_intBuildingIndex][intFloorIndex].BooCheck)
+                    {
+                        intDisplayIndex++;
+                    }
                 }
             }
         }
