@@ -477,6 +477,8 @@ namespace PCtool.View
                 {
                     AlarmSettingModel model;
                     ARMSettingModel data;
+                    List<AlarmSettingModel> lstAlarmRead = new List<AlarmSettingModel>();
+                    List<ARMSettingModel> lstARMRead = new List<ARMSettingModel>();
 
                     string strSensorName;
 
@@ -512,12 +514,8 @@ namespace PCtool.View
                             StrDelay = dgvBuildingData.Rows[i].Cells[ConstCommon.FOUR].Value.ToString()
                         };
 
-                        // Each row is handed to the presenter one at a time, in grid order.
-                        _preAlarmDataPresent.btnOK_Click(model);
-                        // The same local list is assigned on every pass, so assigning it once
-                        // after the loop has the same effect.
-                        _lstDetailDeviceSettingModel[_intBuilding - 1][_intFloor][_intRoom]
-                            .ManagementSensorSettingModel[_intMonitor].lstAlarmSettingModel = lstAlarmSettingModel;
+                        // Rows are collected first and handed to the presenter after all are read.
+                        lstAlarmRead.Add(model);
                     }
 
                     // Get data from dgvARMSetting.
@@ -547,21 +545,34 @@ namespace PCtool.View
                             StrAlarm6 = dgvARMSetting.Rows[i].Cells[ConstCommon.SIX].Value.ToString(),
                         };
 
-                        // Each mode row is handed to the presenter in grid order.
-                        _preARMDataPresent.btnOK_Click(data);
+                        lstARMRead.Add(data);
+                    }
+
+                    // Each row is handed to the presenter one at a time, in grid order.
+                    foreach (AlarmSettingModel item in lstAlarmRead)
+                    {
+                        _preAlarmDataPresent.btnOK_Click(item);
+                        _lstDetailDeviceSettingModel[_intBuilding - 1][_intFloor][_intRoom]
+                            .ManagementSensorSettingModel[_intMonitor].lstAlarmSettingModel = lstAlarmSettingModel;
+                    }
+
+                    // Each mode row is handed to the presenter in grid order.
+                    foreach (ARMSettingModel item in lstARMRead)
+                    {
+                        _preARMDataPresent.btnOK_Click(item);
                         _lstDetailDeviceSettingModel[_intBuilding - 1][_intFloor][_intRoom]
                             .ManagementSensorSettingModel[_intMonitor].lstARMSettingModel = lstARMSettingModel;
                     }
                 }
 
                 // Close is reached only if every row was read without an exception. On any
-                // exception the catch below swallows it, and the form stays open with no message.
-                // Rows already passed to the presenters keep their edits.
+                // exception the catch below shows the wrong-format message and the form stays
+                // open. Rows are handed to the presenters only after all rows were read.
                 this.Close();
             }
             catch (Exception)
             {
-                // Do not something.
+                CMFunction.HandleResult((int)ProcessResult.ERROR_MESSAGE.DataError, string.Empty);
             }
         }
 
