@@ -541,6 +541,7 @@ namespace PCtool.View
                 if (!AddDeleteDetailDeviceSettingForm._booGoToResetting && intAbnormalClose == -1)
                 {
                     this.Close();
+                    return;
                 }
                 // The wizard returns to the first tab. If no tab was opened before, that is the
                 // end of the wizard, so it closes.
@@ -710,7 +711,7 @@ namespace PCtool.View
                         {
                             if (rowIndex == i)
                             {
-                                recModel.LstBooDoor.Add(bool.Parse(dgvReceptionCallDoorStationSetting.Rows[i].Cells[j].Value.ToString()));
+                                recModel.LstBooDoor.Add(ParseDoorCell(dgvReceptionCallDoorStationSetting.Rows[i].Cells[j].Value));
                             }
                             else
                             {
@@ -720,14 +721,21 @@ namespace PCtool.View
                         else
                         {
                             // The other columns are parsed from the cell text. A null or
-                            // non-boolean cell there throws.
-                            recModel.LstBooDoor.Add(bool.Parse(dgvReceptionCallDoorStationSetting.Rows[i].Cells[j].Value.ToString()));
+                            // non-boolean cell there counts as false.
+                            recModel.LstBooDoor.Add(ParseDoorCell(dgvReceptionCallDoorStationSetting.Rows[i].Cells[j].Value));
                         }
                     }
                 }
                 preCallCenterForDoor.dgvDoorCallCenterSettingControl_CellValueChanged(strName, recModel);
             }
             booWriteCSVCallCenterForDoorSetting = true;
+        }
+
+        private static bool ParseDoorCell(object objValue)
+        {
+            bool booResult;
+            bool.TryParse(Convert.ToString(objValue), out booResult);
+            return booResult;
         }
         #endregion
 
