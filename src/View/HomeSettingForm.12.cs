@@ -97,9 +97,12 @@ namespace PCtool.View
             if (data.Rows[intRow].Cells.Count > 0 && data.Rows[intRow].Cells[0].Value != null)
             {
                 strRowkey = data.Rows[intRow].Cells[0].Value.ToString();
-                // Throws if the edited cell is null or is not "True"/"False"; the other rows are
-                // parsed with TryParse, but this one is not.
-                booCheck = bool.Parse(data.Rows[intRow].Cells[e.ColumnIndex].Value.ToString());
+                // An edited cell that is null or is not "True"/"False" is ignored.
+                object objCheck = data.Rows[intRow].Cells[e.ColumnIndex].Value;
+                if (objCheck == null || !bool.TryParse(objCheck.ToString(), out booCheck))
+                {
+                    return;
+                }
             }
             else
             {
@@ -389,12 +392,17 @@ namespace PCtool.View
             {
                 boolMainIPC = true;
             }
+            int intStream;
+            if (dgvIPCOfMonitorSetting.Rows[intRow].Cells[2].Value == null || !int.TryParse(dgvIPCOfMonitorSetting.Rows[intRow].Cells[2].Value.ToString(), out intStream))
+            {
+                return;
+            }
             IPCSettingModel iPCSettingModel = new IPCSettingModel()
             {
                 StrIPC = strIpc,
                 BooRoomMonitorMain = boolMainIPC,
-                IntStream = int.Parse(dgvIPCOfMonitorSetting.Rows[intRow].Cells[2].Value.ToString()),
-                StrType = dgvIPCOfMonitorSetting.Rows[intRow].Cells[3].Value.ToString()
+                IntStream = intStream,
+                StrType = dgvIPCOfMonitorSetting.Rows[intRow].Cells[3].Value != null ? dgvIPCOfMonitorSetting.Rows[intRow].Cells[3].Value.ToString() : string.Empty
             };
             #endregion
 
@@ -407,8 +415,9 @@ namespace PCtool.View
             int intContinuousLinkRoom = 0;
             for (int row = 0; row < dgvIPCOfMonitorSetting.Rows.Count; row++)
             {
-                // bool.Parse throws if any row's main cell is null or not a boolean.
-                int intBool = bool.Parse(dgvIPCOfMonitorSetting.Rows[row].Cells[1].Value.ToString()) ? 1 : 0;
+                // A row whose main cell is null or not a boolean counts as not main.
+                bool booRowMain;
+                int intBool = dgvIPCOfMonitorSetting.Rows[row].Cells[1].Value != null && bool.TryParse(dgvIPCOfMonitorSetting.Rows[row].Cells[1].Value.ToString(), out booRowMain) && booRowMain ? 1 : 0;
                 intContinuousLinkRoom += intBool;
             }
             // change value relate
@@ -556,7 +565,8 @@ namespace PCtool.View
             int intContinuousLinkRoom = 0;
             for (int row = 0; row < dgvLobbyDoorOfMonitorSetting.Rows.Count; row++)
             {
-                int intBool = bool.Parse(dgvLobbyDoorOfMonitorSetting.Rows[row].Cells[1].Value.ToString()) ? 1 : 0;
+                bool booRowMain;
+                int intBool = dgvLobbyDoorOfMonitorSetting.Rows[row].Cells[1].Value != null && bool.TryParse(dgvLobbyDoorOfMonitorSetting.Rows[row].Cells[1].Value.ToString(), out booRowMain) && booRowMain ? 1 : 0;
                 intContinuousLinkRoom += intBool;
             }
             // change value relate
