@@ -279,9 +279,9 @@ namespace PCtool.View
                     _LobbySettingControl.gridViewModels[4].FltColumnWidth[j] = _LobbySettingControl.dgvRoomDSCall.Columns[j].Width;
                 }
 
-                // The box height is the grid height plus 30 and does not include the grid's offset
-                // inside the box.
-                _LobbySettingControl.grbDoorStation.Height = _LobbySettingControl.dgvRoomDSCall.Height + 30;
+                // The box height is the grid's offset inside the box plus the grid height plus 30.
+                _LobbySettingControl.grbDoorStation.Height = _LobbySettingControl.dgvRoomDSCall.Location.Y +
+                                                               _LobbySettingControl.dgvRoomDSCall.Height + 30;
                 //When delete 1 ls or dsst number is 3 , gpMonitor width would be bigger suddenly.
                 _LobbySettingControl.grbDoorStation.Width = _LobbySettingControl.dgvRoomDSCall.Width + 15;
                 // The panel is made as wide as the wider of the two boxes and as tall as both
