@@ -434,14 +434,11 @@ namespace PCtool.View
                     CMFunction.HandleResult(1103, string.Empty);
                     return false;
                 }
-                finally
-                {
-                    // This runs whether or not the lobby step throws, so the modal dialog is
-                    // always closed once this block is reached.
-                    pgrBar.UpdateProgress(100);
-                    pgrBar.BooCompleted = true;
-                    pgrBar.CallClose();
-                }
+                // This runs only when the lobby step succeeds. On failure, bw_DoWork closes the
+                // modal dialog.
+                pgrBar.UpdateProgress(100);
+                pgrBar.BooCompleted = true;
+                pgrBar.CallClose();
                 return true;
             }
             catch(Exception ex)
