@@ -118,7 +118,7 @@ namespace PCtool.View
                                             queHandleMessage.Enqueue(35);
                                             booNewOrImportDeviceSetting = true;
 
-                                            booWriteCSVDeviceBuildingSetting = true;
+                                            booWriteCSVDeviceRoomSetting = true;
                                         }
                                         else
                                         {
