@@ -74,10 +74,15 @@ namespace PCtool.View
 			{
 				lstDeviceSettingControl[i].dgvBuildingData.ClearSelection();
 			}
-			// Return values are not checked here, so the indexes keep whatever the checks leave in
-			// them.
-			CMFunction.CheckSearchBuildingContent(cbbBuildingSearchDS, ref _intBuildingIndex);
-			CMFunction.CheckSearchFloorContent(cbbFloorSearchDS, ref _intFloorIndex);
+			// A nonzero result means the building or floor text is invalid, and the search stops.
+			if (CMFunction.CheckSearchBuildingContent(cbbBuildingSearchDS, ref _intBuildingIndex) != 0)
+			{
+				return;
+			}
+			if (CMFunction.CheckSearchFloorContent(cbbFloorSearchDS, ref _intFloorIndex) != 0)
+			{
+				return;
+			}
 			CMFunction.CheckSearchRoomContent(cbbRoomSearchDS, ref _intRoomIndex, false);
 			// Counts device rows before the hit, walking floors from the top down as the grid
 			// shows them.
@@ -121,9 +126,12 @@ namespace PCtool.View
 						lstDeviceSettingControl[_intBuildingIndex].dgvBuildingData.Focus();
 						break;
 					}
-					// Every row before the hit counts toward its grid position, including rows on
-					// other floors.
-					intRowCount++;
+					// Every shown row before the hit counts toward its grid position, including rows on
+					// other ticked floors.
+					if (lstRoomSettingModel[_intBuildingIndex][j].BooCheck)
+					{
+						intRowCount++;
+					}
 				}
 			}
 		}
