@@ -568,12 +568,16 @@ namespace PCtool.View
 
         private void Cancel()
         {
-            // The confirmation result only decides whether the form closes. The rollback below
-            // runs whether or not the user confirmed.
+            // The confirmation result decides whether the form closes. The rollback below
+            // runs only when the user confirmed.
             int res = CMFunction.HandleResult(Constant.MessageConstant.INT_1007, string.Empty);
             if (res == Constant.CommonConstant.INT_ONE)
             {
                 this.Close();
+            }
+            else
+            {
+                return;
             }
 
             // Devices added during this session are matched by terminal plus name. Each match
