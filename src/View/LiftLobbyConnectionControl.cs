@@ -142,8 +142,8 @@ namespace PCtool.View
             string lobbyName = dgvLiftSettingLiftLobby.Rows[e.RowIndex].Cells[0].Value.ToString();
             InitUniqueMap(lobbyName);
             // The cell's previous value, captured in CellEnter, is released first so re-picking or
-            // clearing a cell frees its old lift; if the cell was entered with another lift, that
-            // lift stays reserved.
+            // clearing a cell frees its old lift; it is updated after each accepted pick so a
+            // later pick in the same cell frees the earlier one.
             RemoveLift(lobbyName, currentLiftName);
             string liftNo = dgvLiftSettingLiftLobby.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
@@ -169,7 +169,10 @@ namespace PCtool.View
                 dgvLiftSettingLiftLobby.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = " ";
             }
             else
+            {
                 AddLift(lobbyName, liftNo);
+                currentLiftName = liftNo;
+            }
         }
 
         private void dgvLiftSettingLiftLobby_CellEnter(object sender, DataGridViewCellEventArgs e)
