@@ -124,10 +124,9 @@ namespace PCtool.View
         {
             ComboBox combo = (ComboBox)sender;
             string selectedBuilding = combo.Text;
-            // The room map is read by combo position plus one, so the combo order must match the
-            // room map's keys. With one entry or none, key 0 is used instead. Buildings skipped
-            // for having no floors shift this mapping.
-            int j = cbbBuildingSearchDSAS.SelectedIndex + (1);
+            // The room map is keyed by building number. With one entry or none, key 0 is used
+            // instead.
+            int j = liftSettingForm.liftSettingDataModel.mapBuildingLiftSettingCurrentProject[selectedBuilding].BuildingNumber;
             if (liftSettingForm.liftSettingDataModel.mapRoomNameCurrentProject.Count <= 1)
                 j = 0;
             Dictionary<int, Dictionary<int, DeviceSettingModel>> dicFloorRoom = liftSettingForm.liftSettingDataModel.mapRoomNameCurrentProject[j];
@@ -148,7 +147,7 @@ namespace PCtool.View
         private void cbbFloorSearchDSAS_SelectedIndexChanged(object sender, EventArgs e)
         {
             cbbRoomSearchDSAS.Items.Clear();
-            int j = cbbBuildingSearchDSAS.SelectedIndex + (1);
+            int j = liftSettingForm.liftSettingDataModel.mapBuildingLiftSettingCurrentProject[cbbBuildingSearchDSAS.Text].BuildingNumber;
             if (liftSettingForm.liftSettingDataModel.mapRoomNameCurrentProject.Count <= 1)
                 j = 0;
             Dictionary<int, Dictionary<int, DeviceSettingModel>> dicFloorRoom = liftSettingForm.liftSettingDataModel.mapRoomNameCurrentProject[j];
