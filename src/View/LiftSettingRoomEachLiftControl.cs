@@ -113,9 +113,9 @@ namespace PCtool.View
 
         private void dgvLiftDataEachLift_KeyDown(object sender, KeyEventArgs e)
         {
-            // Suppressed so the grid does not move the current cell itself; the owner moves the
-            // selection through KeyUpDown_Event and SelectedRowIndex.
-            e.SuppressKeyPress = true;
+            // Up, Down and Return are suppressed so the grid does not move the current cell itself;
+            // the owner moves the selection through KeyUpDown_Event and SelectedRowIndex.
+            e.SuppressKeyPress = e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Return;
             switch (e.KeyCode)
             {
                 case Keys.Up:
