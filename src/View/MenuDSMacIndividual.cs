@@ -150,13 +150,12 @@ namespace PCtool.View
             //Save MAC for every building
             if (isExistInCommonList)
             {
-                // Buildings are saved in order and the loop stops at the first failure. Only a
-                // failure in building 0 is reported, so later buildings fail silently and the
-                // buildings before them keep the new MAC.
+                // Buildings are saved in order and the loop stops at the first failure. The
+                // failure is reported, and the buildings before it keep the new MAC.
                 for (int i = 0; i < _lstDoorDevices.Count; i++)
                 {
                     intRes = _menuMacSettingPresent.SaveDSMacAddress(i, _dvgDoorStation.Rows[_dvcCell.RowIndex].Cells[_dvcCell.ColumnIndex - 1].Value.ToString(), txtMacAddr.Text.ToUpper());
-                    if (i == 0 && intRes != 1004)
+                    if (intRes != 1004)
                     {
                         CMFunction.HandleResult(intRes, string.Empty);
                     }
@@ -167,7 +166,7 @@ namespace PCtool.View
                         // MAC. Each such cell is listed for the notice dialog.
                         foreach (DataGridViewRow row in MenuMacSetting.lstMenuMacControl[i].dgvDoorStation.Rows)
                         {
-                            if (row.Cells[_dvcCell.ColumnIndex - 1].Value.ToString().Equals(_dvgDoorStation.Rows[_dvcCell.RowIndex].Cells[_dvcCell.ColumnIndex - 1].Value.ToString()))
+                            if (row.Cells[_dvcCell.ColumnIndex - 1].Value != null && row.Cells[_dvcCell.ColumnIndex - 1].Value.ToString().Equals(_dvgDoorStation.Rows[_dvcCell.RowIndex].Cells[_dvcCell.ColumnIndex - 1].Value.ToString()))
                             {
                                 row.Cells[_dvcCell.ColumnIndex].Value = txtMacAddr.Text.ToUpper();
                                 lstDvc.Add(row.Cells[_dvcCell.ColumnIndex]);
