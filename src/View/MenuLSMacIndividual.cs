@@ -288,7 +288,7 @@ namespace PCtool.View
             string strRoomID = string.Empty;
             bool isCommon = false;
             List<DataGridViewCell> lstDvcAddress = new List<DataGridViewCell>();
-            if (this.txtMacAddr == null)
+            if (this.txtMacAddr == null || this._dvcCell == null)
             {
                 return;
             }
