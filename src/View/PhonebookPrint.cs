@@ -402,8 +402,8 @@ namespace PCtool.View
                 }
             }
 
-            // Distinct keeps the first occurrence of each string, in original order.
-            lstCallCenter = lstCallCenter.Distinct().ToList();
+            // Distinct keeps the first occurrence of each name/number pair, in original order.
+            lstCallCenter = lstCallCenter.Select((s, i) => new { s, i }).GroupBy(x => x.i / 2).Select(g => Tuple.Create(g.First().s, g.Last().s)).Distinct().SelectMany(t => new[] { t.Item1, t.Item2 }).ToList();
 
             return lstCallCenter;
         }
