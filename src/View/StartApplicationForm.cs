@@ -881,7 +881,7 @@ namespace PCtool.View
         /// <param name="e"></param>
         private void btnConfirm_Click(object sender, EventArgs e)
         {
-            // Building the form is retried until the constructor stops throwing.
+            // If the constructor throws, the confirmation screen is not shown.
             ConfirmationForm confirmationForm;
             while (true)
             {
@@ -897,7 +897,7 @@ namespace PCtool.View
                 }
                 catch (Exception)
                 {
-                    continue;
+                    return;
                 }
             }
             // The form can ask not to be displayed through IsCancelDisplay. In that case the main
@@ -933,8 +933,9 @@ namespace PCtool.View
                 btnConfirm.Enabled = false;
                 booCompleted = false;
                 booGenCompleted = false;
+                // booFTPServerCompleted is kept while the FTP site runs, so closing the
+                // application still stops it.
                 booFTPServerStart = false;
-                booFTPServerCompleted = false;
                 booGenerateDataMac = false;
                 buttonLiftSetting.Enabled = false;
                 _lstDoorDevices = new List<List<LobbyDoorSettingModel>>();
