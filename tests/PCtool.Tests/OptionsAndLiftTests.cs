@@ -75,6 +75,22 @@ namespace PCtool.Tests
         }
 
         [Fact]
+        public void ADeviceWhoseTypeChangedIsRemovedFromTheAddedListByItsNewName()
+        {
+            var lstAddCommon = new List<EquipmentSettingModel>();
+            var present = new AdditionDevicePresent(new BuildingDeviceSettingModel(), new List<BuildingDeviceSettingModel>(),
+                new List<EquipmentSettingModel>(), new List<List<EquipmentSettingModel>>(), lstAddCommon, new List<List<EquipmentSettingModel>>(),
+                new OtherBuildingDeviceSettingModel(), new List<OtherBuildingDeviceSettingModel>(), null, null, null, new List<SubMonitorSettingModel>());
+            Assert.Equal(0, present.SaveDataToModel("Common", "IP Camera", "IPC_1"));
+            using (var txtName = new TextBox())
+            {
+                Assert.Equal(0, present.UpdateDataToModel_ChangeType("Common", "Lobby Station", "IPC_1", txtName));
+                present.RemoveDevice("Lobby Station", "Common", txtName.Text);
+            }
+            Assert.Empty(lstAddCommon);
+        }
+
+        [Fact]
         public void BatchOptionsAreSavedOnOkAndLoadedWithTheProject()
         {
             using (var form = new OptionForm())
