@@ -198,9 +198,9 @@ namespace PCtool.View
 
         private void dgvLiftData_KeyDown(object sender, KeyEventArgs e)
         {
-            // Arrow, Return and other keys never reach the grid's own handling, so the current
-            // cell moves only through the code below and the host's handler.
-            e.SuppressKeyPress = true;
+            // Up, Down and Return never reach the grid's own handling, so the current row moves
+            // only through the code below and the host's handler.
+            e.SuppressKeyPress = e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Return;
             switch (e.KeyCode)
             {
                 case Keys.Left:
