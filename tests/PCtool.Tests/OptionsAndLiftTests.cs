@@ -154,6 +154,9 @@ namespace PCtool.Tests
                 form.StartLiftSettingAtFirstScreen();
                 form.Show();
                 form.lstLiftConfigControl[1].nudLiftNumberSet.Value = 2;
+                // A zoom with the signal time box emptied redraws the page and keeps the time.
+                form.lstLiftConfigControl[1].textBoxLiftSignalTime.Text = "";
+                Field<NumericUpDown>(form, "nudZoom").Value = 110;
                 Call(form, "btnNext_Click");
                 Call(form, "btnNext_Click");
                 // The search of page 3 selects the room's row in its building's table.
@@ -172,6 +175,7 @@ namespace PCtool.Tests
                 form.LoadLiftSettingForCurrentProject();
                 BuildingLiftDataModel buildingA = form.liftSettingDataModel.mapBuildingLiftSettingCurrentProject["A"];
                 Assert.Equal(2, buildingA.MapLift.Count);
+                Assert.Equal(300, buildingA.LiftSignalTime);
                 // The lobby of building A uses both of its lifts by default.
                 Assert.Equal(2, buildingA.MapLiftOfLobbyOfBuilding[1].ListLift.Count);
             }
