@@ -210,11 +210,11 @@ namespace PCtool.Present
             }
             for (int i = 0; i < _lstCallCenterRegisterLobbySettingModelPre.Count; i++)
             {
-                // Every previous row is indexed up to the first row's column count, so each
-                // non-empty lstBooLobby must be at least that long.
+                // Every previous row is indexed up to the first row's column count; a shorter
+                // lstBooLobby contributes only the entries it has.
                 for (int j = 0; j < _lstCallCenterRegisterLobbySettingModelPre[0].lstStrLobby.Count; j++)
                 {
-                    if(_lstCallCenterRegisterLobbySettingModelPre[i].lstBooLobby.Count > 0)
+                    if(_lstCallCenterRegisterLobbySettingModelPre[i].lstBooLobby.Count > j)
                     {
                         RegisterCallCenter registerCallCenter = new RegisterCallCenter();
                         if (_lstCallCenterRegisterLobbySettingModelPre[i].lstBooLobby[j] == true)

@@ -189,7 +189,7 @@ namespace PCtool.Present
                 // buildings by 3 lobbies gives 6 entries; rows with no check states are skipped.
                 for (int j = 0; j < lstRoomBuildingLobbyCallSettingModelPre[0].lstStrLobby.Count; j++)
                 {
-                    if (lstRoomBuildingLobbyCallSettingModelPre[i].lstBooLobby.Count > 0)
+                    if (lstRoomBuildingLobbyCallSettingModelPre[i].lstBooLobby.Count > j)
                     {
                         RoomBuildingCalling rbc = new RoomBuildingCalling();
                         if (lstRoomBuildingLobbyCallSettingModelPre[i].lstBooLobby[j])
