@@ -168,6 +168,35 @@ namespace PCtool.Tests
             }
         }
 
+        /// <summary>
+        /// Building A lists two lobby stations of its own with MACs, building B one of its own
+        /// without: the save ends, and B's station takes no MAC of A's.
+        /// </summary>
+        [Fact]
+        public void MacsAreSavedWhenTheBuildingsListDifferentLobbyStations()
+        {
+            using (var project = new CompletedStepOneProject())
+            using (var start = OpenProject(project))
+            {
+                string strProject = StartApplicationForm.strCurProjectPath;
+                string strFileA = Path.Combine(strProject, "Data_of_Building_01_A", "Monitor_Settings_Lobby_Door_On_Monitor.csv");
+                string strFileB = Path.Combine(strProject, "Data_of_Building_02_B", "Monitor_Settings_Lobby_Door_On_Monitor.csv");
+                File.AppendAllText(strFileA, "Lobby_A_2,True,00:11:22:33:44:09,\nLobby_A_3,True,00:11:22:33:44:0A,\n");
+                File.AppendAllText(strFileB, "Lobby_B_2,True,,\n");
+                using (var macSetting = OpenMacSetting(start))
+                {
+                    // A save that never ends leaves its progress dialog open: closed after 5 s.
+                    Answer("OK", () => Call(macSetting, "btnSave_Click"), new Dictionary<string, Action<Form>>
+                    {
+                        { "ProgressBar", f => { var timer = new System.Windows.Forms.Timer { Interval = 5000 }; timer.Tick += (s, e) => { timer.Stop(); if (f.Visible) f.Close(); }; timer.Start(); } },
+                    });
+                    Assert.True(macSetting.IsFinishTask);
+                }
+                Assert.Contains("Lobby_A_2,True,00:11:22:33:44:09", File.ReadAllText(strFileA));
+                Assert.DoesNotContain("00:11:22:33:44:09", File.ReadAllText(strFileB));
+            }
+        }
+
         [Fact]
         public void EachDevicesOwnDialogRegistersItsMacAndMovesOnWhenItIsWritten()
         {
