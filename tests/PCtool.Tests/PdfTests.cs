@@ -146,6 +146,19 @@ namespace PCtool.Tests
             BuildingInfoConverting.lstTerminalJSONMonitorSetting = null;
             var lstRooms = new List<RoomBuildingLobbyCallSettingModel> { rooms("Room in A", new[] { true, true }), rooms("Room in B", new[] { true, false }) };
 
+            PrintPhonebookOfLobbyA1(lstRooms);
+            var lstWords = Words(Pdf("Phonebook for Lobby_A_1"));
+            Assert.Equal(new[] { "Call_1", "7101" }, lstWords.SkipWhile(s => s != "Call_1").Take(2));
+            Assert.Equal(new[] { "A*101", "10101", "A*102", "10102" }, lstWords.SkipWhile(s => s != "A*101").Take(4));
+            Assert.DoesNotContain("Call_2", lstWords);
+            Assert.DoesNotContain("B*101", lstWords);
+        }
+
+        /// <summary>
+        /// Clicks Lobby_A_1 in the phone book dialog, which writes its PDF.
+        /// </summary>
+        private static void PrintPhonebookOfLobbyA1(List<RoomBuildingLobbyCallSettingModel> lstRooms)
+        {
             using (var form = new PhonebookPrint(BUILDING_INFO, BUILDING_EQUIP_INFO, COMMON_INFO, new List<List<CallCenterSettingModel>>(), new List<ReceptionCallLobbySettingModel>(), lstRooms))
             {
                 form.Show();
@@ -154,11 +167,25 @@ namespace PCtool.Tests
                 form.listLobby.FocusedItem = item;
                 Assert.Equal(1, CloseMessageBoxes(() => typeof(PhonebookPrint).GetMethod("listLobby_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty })));
             }
-            var lstWords = Words(Pdf("Phonebook for Lobby_A_1"));
-            Assert.Equal(new[] { "Call_1", "7101" }, lstWords.SkipWhile(s => s != "Call_1").Take(2));
-            Assert.Equal(new[] { "A*101", "10101", "A*102", "10102" }, lstWords.SkipWhile(s => s != "A*101").Take(4));
-            Assert.DoesNotContain("Call_2", lstWords);
-            Assert.DoesNotContain("B*101", lstWords);
+        }
+
+        /// <summary>
+        /// Two call centres with no code found each keep their own (empty) number.
+        /// </summary>
+        [Fact]
+        public void PhonebookListsEveryCallCentreWhenTwoHaveNoNumber()
+        {
+            var lstLobby = new List<string> { "Lobby_1", "Lobby_A_1" };
+            var lstBoo = new List<bool> { true, true };
+            StartApplicationForm._lstBuildingInfo = BUILDING_INFO;
+            StartApplicationForm._lstCallCenterRegisterLobbySettingModel = new[] { "Call_1", "Call_8", "Call_9" }
+                .Select(c => new CallCenterRegisterLobbySettingModel { StrCallCenter = c, lstStrLobby = lstLobby, lstBooLobby = lstBoo }).ToList();
+            BuildingInfoConverting.lstTerminalJSONMonitorSetting = null;
+            var lstRooms = new List<RoomBuildingLobbyCallSettingModel> { new RoomBuildingLobbyCallSettingModel { StrBuilding = "Room in A", lstStrLobby = lstLobby, lstBooLobby = lstBoo } };
+
+            PrintPhonebookOfLobbyA1(lstRooms);
+            // Left column Call_1 and Call_8, right column Call_9.
+            Assert.Equal(new[] { "Call_1", "7101", "Call_9", "Call_8" }, Words(Pdf("Phonebook for Lobby_A_1")).SkipWhile(s => s != "Call_1").Take(4));
         }
     }
 }
