@@ -320,9 +320,8 @@ namespace PCtool.View
                     // The MAC is always saved and displayed in upper case.
                     intRet = this._menuMacSettingPresent.SaveLSMacAddress(i, this._intRow, strRoomID, this.txtMacAddr.Text.ToUpper());
 
-                    // Only a failure for the first building is reported. A later failure stops the
-                    // loop silently.
-                    if (i == 0 && intRet != 1004)
+                    // A failure for any building is reported and stops the loop.
+                    if (intRet != 1004)
                     {
                         CMFunction.HandleResult(intRet, string.Empty);
                     }
