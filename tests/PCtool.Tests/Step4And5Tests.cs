@@ -131,6 +131,23 @@ namespace PCtool.Tests
             StartApplicationForm.booFTPServerCompleted = false;
         }
 
+        [Fact]
+        public void ChoosingAnotherProjectWhileTheSiteRunsStillAsksToStopItOnClosing()
+        {
+            using (var form = new StartApplicationForm())
+            {
+                StartApplicationForm.strCurProjectPath = null;
+                form.Show();
+                // The site runs (step 4 done); the project list's tab is where another project is
+                // chosen.
+                StartApplicationForm.booFTPServerCompleted = true;
+                Field<TabControl>(form, "tabMenu").SelectedIndex = 1;
+
+                Assert.Equal(new[] { STOP_PROMPT }, Answer("Cancel", form.Close));
+                StartApplicationForm.booFTPServerCompleted = false;
+            }
+        }
+
         private static DetailDeviceSettingModel Room(int intFloor, string strRoom, bool booDoor)
         {
             var room = new DetailDeviceSettingModel { IntBuildingNumber = 1, StrBuildingName = "A", IntFloorNumber = intFloor, StrRoomName = strRoom, BooDoor = booDoor, StrMacAddress = "" };
