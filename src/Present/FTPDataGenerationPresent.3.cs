@@ -482,11 +482,12 @@ namespace PCtool.Present
                     }
                 }
 
-                // add an Item "888888"
-                JSONData.Account.Insert(1, CreateAccount888888(false, equipInfo.StrTerminalType + equipInfo.StrName));
+                // add an Item "888888", at index 1, or at index 0 when no named user was collected
+                int intGeneratedIndex = Math.Min(1, JSONData.Account.Count);
+                JSONData.Account.Insert(intGeneratedIndex, CreateAccount888888(false, equipInfo.StrTerminalType + equipInfo.StrName));
                 // The password is keyed by terminal type plus name; the same key is used for
                 // BuildingName below.
-                _dicLobbyDoorRtspPassword.Add(equipInfo.StrTerminalType + equipInfo.StrName, JSONData.Account[1].Password);
+                _dicLobbyDoorRtspPassword.Add(equipInfo.StrTerminalType + equipInfo.StrName, JSONData.Account[intGeneratedIndex].Password);
             }
 
             JSONData.Language = controlBoxDHCPLanguageSettingModel.StrLanguage;
