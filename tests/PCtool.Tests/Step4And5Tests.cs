@@ -82,6 +82,8 @@ namespace PCtool.Tests
             {
                 try
                 {
+                    // Shown, as the program shows it, so that a worker's box goes to its thread.
+                    form.Show();
                     StartStepFour(form, "LStep4");
 
                     Site site = new ServerManager().Sites[CMConstant.FTP_SITE_NAME];
