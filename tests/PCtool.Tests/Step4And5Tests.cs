@@ -82,6 +82,8 @@ namespace PCtool.Tests
             {
                 try
                 {
+                    // Shown, as the program shows it, so that a worker's box goes to its thread.
+                    form.Show();
                     StartStepFour(form, "LStep4");
 
                     Site site = new ServerManager().Sites[CMConstant.FTP_SITE_NAME];
@@ -129,6 +131,23 @@ namespace PCtool.Tests
             Assert.Equal(ObjectState.Stopped, SiteState());
             Assert.False(FirewallRuleEnabled());
             StartApplicationForm.booFTPServerCompleted = false;
+        }
+
+        [Fact]
+        public void ChoosingAnotherProjectWhileTheSiteRunsStillAsksToStopItOnClosing()
+        {
+            using (var form = new StartApplicationForm())
+            {
+                StartApplicationForm.strCurProjectPath = null;
+                form.Show();
+                // The site runs (step 4 done); the project list's tab is where another project is
+                // chosen.
+                StartApplicationForm.booFTPServerCompleted = true;
+                Field<TabControl>(form, "tabMenu").SelectedIndex = 1;
+
+                Assert.Equal(new[] { STOP_PROMPT }, Answer("Cancel", form.Close));
+                StartApplicationForm.booFTPServerCompleted = false;
+            }
         }
 
         private static DetailDeviceSettingModel Room(int intFloor, string strRoom, bool booDoor)
