@@ -675,7 +675,7 @@ namespace PCtool.Present
             JSONData.VandalProof.AlarmEnable = lobbyStationModel.StrVandalProofSetting.Equals("Auto");
 
             JSONData.Building = new ModelJSON.JSonConfigRM.Building();
-            JSONData.Building.BuildingName = equipInfo.StrTerminalType + equipInfo.StrName; // Set to value "Lobby Station 0000" according to fix bug #2332
+            JSONData.Building.BuildingName = equipInfo.StrTerminalType + equipInfo.StrName; // Set to value "Lobby Station 0000"
             // An empty building number or "0" is written as an empty string.
             JSONData.Building.BuildingNumber = (string.IsNullOrEmpty(strBuildingNo) || strBuildingNo == "0") ? "" : strBuildingNo;
 

@@ -553,9 +553,8 @@ namespace PCtool.View
                     booNewOrImportEquipmentSetting = false;
                     #endregion
 
-                    //Issue 4896 delete when click back button, cleanup detail setting csv file
+                    //delete when click back button, cleanup detail setting csv file
                     booNeedCleanBackup = false;
-                    //End isuue 4896
 
                     preDetailDeviceDataPresent = new DetailDeviceDataPresent(this,
                                                                              lstDeviceSettingModel,
