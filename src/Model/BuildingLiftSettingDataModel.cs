@@ -143,8 +143,7 @@ namespace PCtool.Model
 			// longer exist are dropped.
 			foreach (KeyValuePair<String, BuildingLiftDataModel> buildingLiftDataItem in this.mapBuildingLiftSettingCurrentProject)
 			{
-				var bLiftDataItem = buildingLiftDataItem;
-				AdjustLiftSettingDataPerBuilding(bLiftDataItem.Value, bLiftDataItem.Key);
+				AdjustLiftSettingDataPerBuilding(buildingLiftDataItem.Value, buildingLiftDataItem.Key);
 			}
 			//Create model for each building and add to mapBuildingLiftSettingCurrentProject
 			//Common
@@ -181,9 +180,8 @@ namespace PCtool.Model
 			this.ReloadLiftOfLobby(this.mapBuildingLiftSettingCurrentProject["Common"]);
 			foreach (KeyValuePair<String, BuildingLiftDataModel> buildingLiftDataItem in this.mapBuildingLiftSettingCurrentProject)
 			{
-				var bLiftDataItem = buildingLiftDataItem;
 				//Delete door of lift that not exist in any building
-				foreach (KeyValuePair<String, LiftIndividualModelInternal> liftItem in bLiftDataItem.Value.MapLift)
+				foreach (KeyValuePair<String, LiftIndividualModelInternal> liftItem in buildingLiftDataItem.Value.MapLift)
 				{
 					List<String> tmpListKeyDelete = new List<string>();
 					foreach (KeyValuePair<String, String> doorInLift in liftItem.Value.MapRoomOfLift)
@@ -444,25 +442,23 @@ namespace PCtool.Model
 			Dictionary<String, bool> mapIpChecker = new Dictionary<string, bool>();
 			foreach (KeyValuePair<String, BuildingLiftDataModel> buildingLiftDataItem in this.mapBuildingLiftSettingCurrentProject)
 			{
-				var bLiftDataItem = buildingLiftDataItem;
-				foreach (KeyValuePair<String, LiftIndividualModelInternal> liftItem in bLiftDataItem.Value.MapLift)
+				foreach (KeyValuePair<String, LiftIndividualModelInternal> liftItem in buildingLiftDataItem.Value.MapLift)
 				{
-					var lLIt = liftItem;
 					// Any invalid or duplicated IP causes every lift to be renumbered, not only
 					// the bad one.
-					if (!IsValidIP(lLIt.Value.IpAddress, ipBase, ipAddressInfo.lstIPAddress[3][3]))
+					if (!IsValidIP(liftItem.Value.IpAddress, ipBase, ipAddressInfo.lstIPAddress[3][3]))
 					{
 						needToUpdate = true;
 						break;
 					}
 					else
 					{
-						if (mapIpChecker.ContainsKey(lLIt.Value.IpAddress))
+						if (mapIpChecker.ContainsKey(liftItem.Value.IpAddress))
 						{
 							needToUpdate = true;
 							break;
 						}
-						mapIpChecker.Add(lLIt.Value.IpAddress, true);
+						mapIpChecker.Add(liftItem.Value.IpAddress, true);
 					}
 				}
 				if (needToUpdate)
@@ -476,13 +472,11 @@ namespace PCtool.Model
 				int host = ipAddressInfo.lstIPAddress[3][3];
 				foreach (KeyValuePair<String, BuildingLiftDataModel> buildingLiftDataItem in this.mapBuildingLiftSettingCurrentProject)
 				{
-					var bLiftDataItem = buildingLiftDataItem;
-					foreach (KeyValuePair<String, LiftIndividualModelInternal> liftItem in bLiftDataItem.Value.MapLift)
+					foreach (KeyValuePair<String, LiftIndividualModelInternal> liftItem in buildingLiftDataItem.Value.MapLift)
 					{
-						var lLIt = liftItem;
 						// Hosts are given out in dictionary order from the start value with no
 						// upper limit, so a very large lift count can go past 254.
-						lLIt.Value.IpAddress = ipBase + host;
+						liftItem.Value.IpAddress = ipBase + host;
 						host++;
 					}
 				}
@@ -516,15 +510,13 @@ namespace PCtool.Model
 			bool needSave = false;
 			foreach (KeyValuePair<String, BuildingLiftDataModel> buildingLiftDataItem in this.mapBuildingLiftSettingCurrentProject)
 			{
-				var bLiftDataItem = buildingLiftDataItem;
-				foreach (KeyValuePair<int, LobbyOfBuildingProp> lobbyItem in bLiftDataItem.Value.MapLiftOfLobbyOfBuilding)
+				foreach (KeyValuePair<int, LobbyOfBuildingProp> lobbyItem in buildingLiftDataItem.Value.MapLiftOfLobbyOfBuilding)
 				{
-					var lItem = lobbyItem;
 					// Only the first lobby that matches, or that has an empty name, is renamed,
 					// and the search stops at the first building that has one.
-					if (String.IsNullOrEmpty(lItem.Value.LobbyName) || lItem.Value.LobbyName == oldName)
+					if (String.IsNullOrEmpty(lobbyItem.Value.LobbyName) || lobbyItem.Value.LobbyName == oldName)
 					{
-						lItem.Value.LobbyName = newName;
+						lobbyItem.Value.LobbyName = newName;
 						needSave = true;
 						break;
 					}
