@@ -1078,9 +1078,8 @@ namespace PCtool.Present
                 this._lstDeviceSettingModel[b - 1][f - 1][r - 1].IntDoor -= 1;
             }
 
-            foreach (var si in _lstSubMonitorSettingModel)
+            foreach (var sub in _lstSubMonitorSettingModel)
             {
-                var sub = si;
                 
                     if (sub.IntBuildingNumber.Equals(b - 1) && sub.IntFloorNumber.Equals(f-1) && sub.IntRoomNo.Equals(r-1))
                     {
@@ -1133,9 +1132,8 @@ namespace PCtool.Present
                 this._lstDeviceSettingModel[b - 1][f - 1][r - 1].IntDoor += 1;
             }
  
-            foreach (var si in _lstSubMonitorSettingModel)
+            foreach (var sub in _lstSubMonitorSettingModel)
             {
-                var sub = si;
                 if (sub.IntBuildingNumber.Equals(b-1) && sub.IntFloorNumber.Equals(f-1) && sub.IntRoomNo.Equals(r - 1))
                 {
                     isFound = true;
@@ -1197,9 +1195,8 @@ namespace PCtool.Present
             // Stops once both rooms have been found. When old and new are the same room, one
             // record matches twice, gets -1 and then +1, and the loop ends after it.
             int foundCount = 0;
-            foreach (var si in _lstSubMonitorSettingModel)
+            foreach (var sub in _lstSubMonitorSettingModel)
             {
-                var sub = si;
 
                 if (sub.IntBuildingNumber.Equals(b - 1) && sub.IntFloorNumber.Equals(f - 1) && sub.IntRoomNo.Equals(r-1))
                 {
