@@ -1098,13 +1098,11 @@ namespace PCtool.Present
                             // First pass: any monitor code already stored for this room raises
                             // intLastCode, so new codes start above every code kept from earlier
                             // runs.
-                            foreach (var roomInfo in lstBuildingInfo[i].LstFloorInfo[intFloorIndex].LstRoomInfo)
+                            foreach (var room in lstBuildingInfo[i].LstFloorInfo[intFloorIndex].LstRoomInfo)
                             {
-                                RoomInfoModel room = roomInfo;
                                 int index = 0;
-                                foreach (var monitorInfo in room.LstDeviceInfo)
+                                foreach (var monitor in room.LstDeviceInfo)
                                 {
-                                    DeviceInfoModel monitor = monitorInfo;
                                     // Extension and IP keys for monitors use the zero-based list
                                     // index ("RM_<room>_0"). Password keys use the one-based
                                     // device number ("RM_<room>_1"). The two families must not be
@@ -1122,13 +1120,11 @@ namespace PCtool.Present
                                 }
                             }
 
-                            foreach (var roomInfo in lstBuildingInfo[i].LstFloorInfo[intFloorIndex].LstRoomInfo)
+                            foreach (var room in lstBuildingInfo[i].LstFloorInfo[intFloorIndex].LstRoomInfo)
                             {
-                                RoomInfoModel room = roomInfo;
                                 int index = 0;
-                                foreach (var monitorInfo in room.LstDeviceInfo)
+                                foreach (var monitor in room.LstDeviceInfo)
                                 {
-                                    DeviceInfoModel monitor = monitorInfo;
 
                                     if (_dicExtension7X.ContainsKey("RM_" + room.StrOldRoomName + "_" + index.ToString()))
                                     {
@@ -1195,9 +1191,8 @@ namespace PCtool.Present
                                     index++;
                                 }
                             }
-                            foreach (var roomInfo in lstBuildingInfo[i].LstFloorInfo[intFloorIndex].LstRoomInfo)
+                            foreach (var room in lstBuildingInfo[i].LstFloorInfo[intFloorIndex].LstRoomInfo)
                             {
-                                RoomInfoModel room = roomInfo;
                                 // Every room with IntDoor other than 0 uses up one number after
                                 // the monitors, even if an old code then replaces it. The next
                                 // door's number is therefore unaffected by the replacement.
@@ -1243,9 +1238,8 @@ namespace PCtool.Present
                             // Monitor codes here are the room code for a single monitor, and the
                             // room code plus "-" plus the zero-based index otherwise, for example
                             // "305-0" and "305-1".
-                            foreach (var roomInfo in lstBuildingInfo[i].LstFloorInfo[intFloorIndex].LstRoomInfo)
+                            foreach (var room in lstBuildingInfo[i].LstFloorInfo[intFloorIndex].LstRoomInfo)
                             {
-                                RoomInfoModel room = roomInfo;
                                 if (room.IntDoor != 0)
                                 {
                                     intLastCode += 1;
@@ -1965,15 +1959,12 @@ namespace PCtool.Present
                 return;
             }
             string strCSVFileName = strCsvDirectory + CMConstant.CSV_FILE_ICDG;
-            foreach (var building in lstBuildingInfo)
+            foreach (var buildingInfo in lstBuildingInfo)
             {
-                BuildingInfoModel buildingInfo = building;
-                foreach (var floor in buildingInfo.LstFloorInfo)
+                foreach (var floorInfo in buildingInfo.LstFloorInfo)
                 {
-                    FloorInfoModel floorInfo = floor;
-                    foreach (var room in floorInfo.LstRoomInfo)
+                    foreach (var roomInfo in floorInfo.LstRoomInfo)
                     {
-                        RoomInfoModel roomInfo = room;
                         if (roomInfo.LstDeviceInfo.Count > 1)
                         {
                             IsICDGroup = true;
@@ -2003,16 +1994,13 @@ namespace PCtool.Present
 
                         int intICDGroupCount = 1;
 
-                        foreach (var building in lstBuildingInfo)
+                        foreach (var buildingInfo in lstBuildingInfo)
                         {
-                            BuildingInfoModel buildingInfo = building;
-                            foreach (var floor in buildingInfo.LstFloorInfo)
+                            foreach (var floorInfo in buildingInfo.LstFloorInfo)
                             {
-                                FloorInfoModel floorInfo = floor;
 
-                                foreach (var room in floorInfo.LstRoomInfo)
+                                foreach (var roomInfo in floorInfo.LstRoomInfo)
                                 {
-                                    RoomInfoModel roomInfo = room;
                                     if (roomInfo.LstDeviceInfo.Count > 1)
                                     {
                                         lstColumns.Add(CMFunction.AddQuoteString(intICDGroupCount.ToString()));
