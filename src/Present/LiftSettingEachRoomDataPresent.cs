@@ -77,9 +77,8 @@ namespace PCtool.Present
                 {
                     commonFloorNumber = currentRow.Cells[3].Value.ToString();
                 }
-                foreach (KeyValuePair<string, LiftIndividualModelInternal> entry in targetBuilding.MapLift)
+                foreach (KeyValuePair<string, LiftIndividualModelInternal> liftModel in targetBuilding.MapLift)
                 {
-                    var liftModel = entry;
                     if (liftModel.Value.MapCommonFloor.ContainsKey(key))
                     {
                         liftModel.Value.MapCommonFloor[key] = commonFloorNumber;
@@ -87,9 +86,8 @@ namespace PCtool.Present
                 }
 
                 BuildingLiftDataModel commonBuilding = mapBuildingLiftSettingCurrentProject["Common"];
-                foreach (KeyValuePair<string, LiftIndividualModelInternal> entry in commonBuilding.MapLift)
+                foreach (KeyValuePair<string, LiftIndividualModelInternal> liftModel in commonBuilding.MapLift)
                 {
-                    var liftModel = entry;
                     if (liftModel.Value.MapCommonFloor.ContainsKey(key))
                     {
                         liftModel.Value.MapCommonFloor[key] = commonFloorNumber;
@@ -105,9 +103,8 @@ namespace PCtool.Present
                 }
                 int residentFloorNumber = System.Convert.ToInt32(residentCell.ToString());
 
-                foreach (KeyValuePair<string, LiftIndividualModelInternal> entry in targetBuilding.MapLift)
+                foreach (KeyValuePair<string, LiftIndividualModelInternal> liftModel in targetBuilding.MapLift)
                 {
-                    var liftModel = entry;
                     if (liftModel.Value.MapResidentFloor.ContainsKey(key))
                     {
                         liftModel.Value.MapResidentFloor[key] = residentFloorNumber;
@@ -115,9 +112,8 @@ namespace PCtool.Present
                 }
 
                 BuildingLiftDataModel commonBuilding = mapBuildingLiftSettingCurrentProject["Common"];
-                foreach (KeyValuePair<string, LiftIndividualModelInternal> entry in commonBuilding.MapLift)
+                foreach (KeyValuePair<string, LiftIndividualModelInternal> liftModel in commonBuilding.MapLift)
                 {
-                    var liftModel = entry;
                     if (liftModel.Value.MapResidentFloor.ContainsKey(key))
                     {
                         liftModel.Value.MapResidentFloor[key] = residentFloorNumber;
@@ -139,10 +135,8 @@ namespace PCtool.Present
             BuildingLiftDataModel currentBuilding = mapBuildingLiftSettingCurrentProject[currentControl.BuildingName];
 
             String selectedRoomName = "";
-            foreach (KeyValuePair<string, LiftSettingRoomPropertiesModel> entry in currentBuilding.MapRoomProperties)
+            foreach (KeyValuePair<string, LiftSettingRoomPropertiesModel> room in currentBuilding.MapRoomProperties)
             {
-                var room = entry;
-
                 // The last two characters of a room name are taken as the room number. Names
                 // shorter than two characters, or ending in non-digits, throw here.
                 int roomFloor = Convert.ToInt32(room.Value.Name.Substring(room.Value.Name.Length - 2));
@@ -404,9 +398,8 @@ namespace PCtool.Present
 
         public void UpdateDefaultSetting()
         {
-            foreach (KeyValuePair<string, BuildingLiftDataModel> buildingEntry in mapBuildingLiftSettingCurrentProject)
+            foreach (KeyValuePair<string, BuildingLiftDataModel> buildingModel in mapBuildingLiftSettingCurrentProject)
             {
-                var buildingModel = buildingEntry;
                 foreach (KeyValuePair<int, LobbyOfBuildingProp> entry in buildingModel.Value.MapLiftOfLobbyOfBuilding)
                 {
                     LobbyOfBuildingProp lobbyOfBuilding = entry.Value;
@@ -430,18 +423,16 @@ namespace PCtool.Present
                             {
                                 foreach (KeyValuePair<string, BuildingLiftDataModel> buildingEntrySecond in mapBuildingLiftSettingCurrentProject)
                                 {
-                                    foreach (KeyValuePair<string, LiftSettingRoomPropertiesModel> roomEntry in buildingEntrySecond.Value.MapRoomProperties)
+                                    foreach (KeyValuePair<string, LiftSettingRoomPropertiesModel> roomModel in buildingEntrySecond.Value.MapRoomProperties)
                                     {
-                                        var roomModel = roomEntry;
                                         liftModel.MapRoomOfLift[roomModel.Key] = buildingEntrySecond.Key;
                                     }
                                 }
                             }
                             else
                             {
-                                foreach (KeyValuePair<string, LiftSettingRoomPropertiesModel> roomEntry in buildingModel.Value.MapRoomProperties)
+                                foreach (KeyValuePair<string, LiftSettingRoomPropertiesModel> roomModel in buildingModel.Value.MapRoomProperties)
                                 {
-                                    var roomModel = roomEntry;
                                     liftModel.MapRoomOfLift[roomModel.Key] = buildingModel.Key;
                                 }
                             }
@@ -518,12 +509,11 @@ namespace PCtool.Present
             int index = 0;
             foreach (KeyValuePair<string, BuildingLiftDataModel> entry in mapBuildingLiftSettingCurrentProject)
             {
-                var tb = entry;
-                if (tb.Value.BuildingNumber < currentBuildingNumber)
+                if (entry.Value.BuildingNumber < currentBuildingNumber)
                 {
                     continue;
                 }
-                if (tb.Value.NumberOfFloor <= 0)
+                if (entry.Value.NumberOfFloor <= 0)
                 {
                     continue;
                 }
@@ -553,12 +543,12 @@ namespace PCtool.Present
                     }
                     int floorNumber = System.Convert.ToInt32(row.Cells[1].Value.ToString());
                     string roomName = (string)row.Cells[0].Value.ToString();
-                    string key = tb.Key.Equals("Common") ?
-                                    tb.Value.MapRoomProperties.First(p => roomName.Equals(p.Value.Name)).Key :
-                                    tb.Value.MapRoomProperties.First(p => roomName.Equals(tb.Key + "*" + p.Value.Name)).Key;
+                    string key = entry.Key.Equals("Common") ?
+                                    entry.Value.MapRoomProperties.First(p => roomName.Equals(p.Value.Name)).Key :
+                                    entry.Value.MapRoomProperties.First(p => roomName.Equals(entry.Key + "*" + p.Value.Name)).Key;
 
-                    tb.Value.MapRoomProperties[key].ResidentFloorNumber = residentFloorNumber;
-                    tb.Value.MapRoomProperties[key].CommonFloorNumber = commonString;
+                    entry.Value.MapRoomProperties[key].ResidentFloorNumber = residentFloorNumber;
+                    entry.Value.MapRoomProperties[key].CommonFloorNumber = commonString;
                 }
 
                 index++;
@@ -908,14 +898,12 @@ namespace PCtool.Present
 
             foreach (KeyValuePair<string, BuildingLiftDataModel> entry in mapBuildingLiftSettingCurrentProject)
             {
-                var entryItem = entry;
-
-                if (entryItem.Value.BuildingNumber < currentBuildingNumber)
+                if (entry.Value.BuildingNumber < currentBuildingNumber)
                 {
                     continue;
                 }
 
-                if (entryItem.Value.NumberOfFloor <= 0)
+                if (entry.Value.NumberOfFloor <= 0)
                 {
                     continue;
                 }
@@ -936,13 +924,13 @@ namespace PCtool.Present
                 Label buildingName = liftSettingForm.arrayOfLableBuildingName[index];
                 liftSettingForm.pnlLiftSettingEachFloor.Controls.Add(buildingName);
 
-                if (entryItem.Key == "Common")
+                if (entry.Key == "Common")
                 {
                     buildingName.Text = "Common";
                 }
                 else
                 {
-                    buildingName.Text = "Building " + entryItem.Key;
+                    buildingName.Text = "Building " + entry.Key;
                 }
 
                 buildingName.TextAlign = ContentAlignment.MiddleCenter;
