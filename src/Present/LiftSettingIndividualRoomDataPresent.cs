@@ -464,9 +464,8 @@ namespace PCtool.Present
             if (targetMap.Count == 0)
                 return;
 
-            foreach (var targetPair in targetMap)
+            foreach (var currentEntry in targetMap)
             {
-                KeyValuePair<string, BuildingLiftDataModel> currentEntry = targetPair;
 
                 mapBuildingLiftSettingCurrentProject[currentEntry.Key] = currentEntry.Value.Clone();
                 mapBuildingLiftSettingCurrentProject[currentEntry.Key].SelectedFloor = 0;
@@ -482,9 +481,8 @@ namespace PCtool.Present
             // flag is then cleared so later resets keep the user's choices.
             if (currentLift.IsFirstSetting)
             {
-                foreach (KeyValuePair<string, BuildingLiftDataModel> buildingLiftData in mapBuildingLiftSettingCurrentProject)
+                foreach (KeyValuePair<string, BuildingLiftDataModel> currentEntry in mapBuildingLiftSettingCurrentProject)
                 {
-                    KeyValuePair<string, BuildingLiftDataModel> currentEntry = buildingLiftData;
 
                     foreach (var roomProperty in currentEntry.Value.MapRoomProperties)
                     {
