@@ -353,11 +353,10 @@ namespace PCtool.View
                     }
 
                     //เพื่อไม่ให้ตอนกลับปุ่ม sensorสี่เหลียมขาว ไมมัน error "pictureboxเก่าเด้งไปหน้าจอใหม่รึเปล่า?"
-                    foreach (SensorSettingControl lst in lstSensorSettingControl)
+                    foreach (SensorSettingControl _ctr in lstSensorSettingControl)
                     {
                         // Each sensor grid is painted white so an old image does not show on the
                         // controls when the tab is entered again, as the note above says.
-                        SensorSettingControl _ctr = lst;
                         _ctr.dgvBuildingData.CreateGraphics().Clear(Color.White); _ctr.dgvARMSetting.CreateGraphics().Clear(Color.White);
                     }
                    
@@ -432,9 +431,8 @@ namespace PCtool.View
                         }
 
                         //เพื่อไม่ให้ตอนกลับปุ่ม sensorสี่เหลียมขาว ไมมัน error "pictureboxเก่าเด้งไปหน้าจอใหม่รึเปล่า?"
-                        foreach (SensorSettingControl lst in lstSensorSettingControl)
+                        foreach (SensorSettingControl _ctr in lstSensorSettingControl)
                         {
-                            SensorSettingControl _ctr = lst;
                             _ctr.dgvBuildingData.CreateGraphics().Clear(Color.White); _ctr.dgvARMSetting.CreateGraphics().Clear(Color.White);
                         }
 
