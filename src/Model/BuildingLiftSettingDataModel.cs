@@ -436,7 +436,7 @@ namespace PCtool.Model
 			CMFunction.GetIPAddressInfoFromConfigFile(ipAddressInfo);
 			// The base is the first three octets of the configured address; its last octet is the
 			// first host that lifts may use.
-			String ipBase = ipAddressInfo.lstIPAddress[3][0] + CMConstant.IP_DOT_STRING + ipAddressInfo.lstIPAddress[3][1] + CMConstant.IP_DOT_STRING + ipAddressInfo.lstIPAddress[3][2] + CMConstant.IP_DOT_STRING;
+			String ipBase = ipAddressInfo.lstIPAddress[IPAddressInfoModel.LIFT_START_ADDRESS][0] + CMConstant.IP_DOT_STRING + ipAddressInfo.lstIPAddress[IPAddressInfoModel.LIFT_START_ADDRESS][1] + CMConstant.IP_DOT_STRING + ipAddressInfo.lstIPAddress[IPAddressInfoModel.LIFT_START_ADDRESS][2] + CMConstant.IP_DOT_STRING;
 			//Check Need Update or not
 			needToUpdate = false;
 			Dictionary<String, bool> mapIpChecker = new Dictionary<string, bool>();
@@ -446,7 +446,7 @@ namespace PCtool.Model
 				{
 					// Any invalid or duplicated IP causes every lift to be renumbered, not only
 					// the bad one.
-					if (!IsValidIP(liftItem.Value.IpAddress, ipBase, ipAddressInfo.lstIPAddress[3][3]))
+					if (!IsValidIP(liftItem.Value.IpAddress, ipBase, ipAddressInfo.lstIPAddress[IPAddressInfoModel.LIFT_START_ADDRESS][3]))
 					{
 						needToUpdate = true;
 						break;
@@ -469,7 +469,7 @@ namespace PCtool.Model
 			//Update
 			if (needToUpdate)
 			{
-				int host = ipAddressInfo.lstIPAddress[3][3];
+				int host = ipAddressInfo.lstIPAddress[IPAddressInfoModel.LIFT_START_ADDRESS][3];
 				foreach (KeyValuePair<String, BuildingLiftDataModel> buildingLiftDataItem in this.mapBuildingLiftSettingCurrentProject)
 				{
 					foreach (KeyValuePair<String, LiftIndividualModelInternal> liftItem in buildingLiftDataItem.Value.MapLift)

@@ -71,7 +71,7 @@ namespace PCtool.Model
         /// </summary>
         public string GetCBDSPAddress()
         {
-            return lstIPAddress[0][0] + CMConstant.IP_DOT_STRING + lstIPAddress[0][1] + CMConstant.IP_DOT_STRING + lstIPAddress[0][2] + CMConstant.IP_DOT_STRING + (lstIPAddress[0][3]+1);
+            return lstIPAddress[SIP_SERVER_ADDRESS][0] + CMConstant.IP_DOT_STRING + lstIPAddress[SIP_SERVER_ADDRESS][1] + CMConstant.IP_DOT_STRING + lstIPAddress[SIP_SERVER_ADDRESS][2] + CMConstant.IP_DOT_STRING + (lstIPAddress[SIP_SERVER_ADDRESS][3]+1);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace PCtool.Model
             if (controlBox)
                 intPlus = 1998;
             int intLoop = -1;
-            int intByte4 = lstIPAddress[1][3];
+            int intByte4 = lstIPAddress[START_ADDRESS][3];
             while (intPlus > 0)
             {
                 intPlus -= (255 - intByte4);
@@ -95,7 +95,7 @@ namespace PCtool.Model
                 intByte4 = 1;
                 intLoop += 1;
             }
-            return lstIPAddress[0][0] + CMConstant.IP_DOT_STRING + lstIPAddress[0][1] + CMConstant.IP_DOT_STRING + (lstIPAddress[0][2] + intLoop) + CMConstant.IP_DOT_STRING + 254;
+            return lstIPAddress[SIP_SERVER_ADDRESS][0] + CMConstant.IP_DOT_STRING + lstIPAddress[SIP_SERVER_ADDRESS][1] + CMConstant.IP_DOT_STRING + (lstIPAddress[SIP_SERVER_ADDRESS][2] + intLoop) + CMConstant.IP_DOT_STRING + 254;
         }
 
         public int GetSubnetCIDR()
@@ -104,7 +104,7 @@ namespace PCtool.Model
             int cidrnotation = 0;
             for (int i = 0; i < 4; i++)
             {
-                int ReferenceByte = lstIPAddress[5][i];
+                int ReferenceByte = lstIPAddress[SUBNETMASK][i];
                 for (int k = 0; k < intCidrReference.Length; k++)
                 {
                     if (ReferenceByte.Equals(intCidrReference[k]))

@@ -1322,10 +1322,10 @@ namespace PCtool.Present
         {
             IPAddressInfoModel iPAddressInfoModel = new IPAddressInfoModel(booServerCB);
             CMFunction.GetIPAddressInfoFromConfigFile(iPAddressInfoModel);
-            int intDevicesBlock1 = iPAddressInfoModel.lstIPAddress[1][0];
-            int intDevicesBlock2 = iPAddressInfoModel.lstIPAddress[1][1];
-            int intDevicesBlock3 = iPAddressInfoModel.lstIPAddress[1][2];
-            int intDevicesBlock4 = iPAddressInfoModel.lstIPAddress[1][3];
+            int intDevicesBlock1 = iPAddressInfoModel.lstIPAddress[IPAddressInfoModel.START_ADDRESS][0];
+            int intDevicesBlock2 = iPAddressInfoModel.lstIPAddress[IPAddressInfoModel.START_ADDRESS][1];
+            int intDevicesBlock3 = iPAddressInfoModel.lstIPAddress[IPAddressInfoModel.START_ADDRESS][2];
+            int intDevicesBlock4 = iPAddressInfoModel.lstIPAddress[IPAddressInfoModel.START_ADDRESS][3];
             string strIPAddress;
             int index = -1;
 
@@ -1586,10 +1586,10 @@ namespace PCtool.Present
             _lastIPExtension.IntLastIPBlock3 = intDevicesBlock3;
             _lastIPExtension.IntLastIPBlock4 = intDevicesBlock4;
 
-            intDevicesBlock1 = iPAddressInfoModel.lstIPAddress[2][0];
-            intDevicesBlock2 = iPAddressInfoModel.lstIPAddress[2][1];
-            intDevicesBlock3 = iPAddressInfoModel.lstIPAddress[2][2];
-            intDevicesBlock4 = iPAddressInfoModel.lstIPAddress[2][3];
+            intDevicesBlock1 = iPAddressInfoModel.lstIPAddress[IPAddressInfoModel.LS_START_ADDRESS][0];
+            intDevicesBlock2 = iPAddressInfoModel.lstIPAddress[IPAddressInfoModel.LS_START_ADDRESS][1];
+            intDevicesBlock3 = iPAddressInfoModel.lstIPAddress[IPAddressInfoModel.LS_START_ADDRESS][2];
+            intDevicesBlock4 = iPAddressInfoModel.lstIPAddress[IPAddressInfoModel.LS_START_ADDRESS][3];
 
             if (_lastIPExtension.IntLobbyLastIPBlock3 != -1 && _lastIPExtension.IntLobbyLastIPBlock4 != -1 && StartApplicationForm.booAddNewDevice)
             {
@@ -1601,7 +1601,7 @@ namespace PCtool.Present
             // lobby server below. The break is required because removing during a foreach over the
             // same dictionary makes the next step throw, and it also means only the first match is
             // removed.
-            string strSeverIP = iPAddressInfoModel.GetIPAddress(0);
+            string strSeverIP = iPAddressInfoModel.GetIPAddress(IPAddressInfoModel.SIP_SERVER_ADDRESS);
             foreach (KeyValuePair<string, string> temp in _dicIPAddress)
             {
                 if (temp.Value == strSeverIP)

@@ -44,12 +44,12 @@ namespace PCtool.Present
             jsonConfigFileModel.Network = new JSonConfigLobby.Network();
             jsonConfigFileModel.Network.DefaultInterface = "eth0";
             jsonConfigFileModel.Network.eth0 = new JSonConfigLobby.eth0();
-            jsonConfigFileModel.Network.eth0.DefaultGateway = commonInfo.BooDHCP ? "0.0.0.0" : ipAddressInfo.GetIPAddress(4);
+            jsonConfigFileModel.Network.eth0.DefaultGateway = commonInfo.BooDHCP ? "0.0.0.0" : ipAddressInfo.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS);
             jsonConfigFileModel.Network.eth0.DhcpEnable = commonInfo.BooDHCP;
             jsonConfigFileModel.Network.eth0.DnsServers = new List<string>() { "0.0.0.0", "0.0.0.0" };
             jsonConfigFileModel.Network.eth0.EnableDhcpReservedIP = commonInfo.BooDHCP;
             jsonConfigFileModel.Network.eth0.IPAddress = !string.IsNullOrEmpty(strDoorIP) && !commonInfo.BooDHCP ? strDoorIP : "0.0.0.0";
-            jsonConfigFileModel.Network.eth0.SubnetMask = commonInfo.BooDHCP ? "0.0.0.0" : ipAddressInfo.GetIPAddress(5); 
+            jsonConfigFileModel.Network.eth0.SubnetMask = commonInfo.BooDHCP ? "0.0.0.0" : ipAddressInfo.GetIPAddress(IPAddressInfoModel.SUBNETMASK); 
             
             #endregion
             #region Web
@@ -328,7 +328,7 @@ namespace PCtool.Present
             jsonConfigFileModel.SIP.Enable = false;
             jsonConfigFileModel.SIP.LocalSIPPort = 5060;
             jsonConfigFileModel.SIP.RegisterRealm = string.Empty;
-            jsonConfigFileModel.SIP.SIPServer = ipAddressInfo.GetIPAddress(0);
+            jsonConfigFileModel.SIP.SIPServer = ipAddressInfo.GetIPAddress(IPAddressInfoModel.SIP_SERVER_ADDRESS);
             jsonConfigFileModel.SIP.SIPServerPort = 5060;
             jsonConfigFileModel.SIP.UserEnable = true;
             jsonConfigFileModel.SIP.UserID = strDoorCode;

@@ -63,11 +63,11 @@ namespace PCtool.Present
             // In DHCP mode, the gateway, mask and IP are all written as 0.0.0.0. Otherwise,
             // entries 4 and 5 of the configured address info supply the gateway and mask, and
             // entry 0 supplies the SIP server further down.
-            jsonRoomMonitorConfigModel.Network.eth0.DefaultGateway = commonInfo.BooDHCP ? "0.0.0.0" : objIPAddressInfoModel.GetIPAddress(4);
+            jsonRoomMonitorConfigModel.Network.eth0.DefaultGateway = commonInfo.BooDHCP ? "0.0.0.0" : objIPAddressInfoModel.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS);
             jsonRoomMonitorConfigModel.Network.eth0.DnsServers = new List<string>() { "0.0.0.0", "0.0.0.0" };
             jsonRoomMonitorConfigModel.Network.eth0.EnableDhcpReservedIP = commonInfo.BooDHCP;
             jsonRoomMonitorConfigModel.Network.eth0.IPAddress = (deviceInfo.StrDeviceIp != null && !commonInfo.BooDHCP) ? deviceInfo.StrDeviceIp : "0.0.0.0";
-            jsonRoomMonitorConfigModel.Network.eth0.SubnetMask = commonInfo.BooDHCP ? "0.0.0.0" : objIPAddressInfoModel.GetIPAddress(5);
+            jsonRoomMonitorConfigModel.Network.eth0.SubnetMask = commonInfo.BooDHCP ? "0.0.0.0" : objIPAddressInfoModel.GetIPAddress(IPAddressInfoModel.SUBNETMASK);
 
             strEth0Address = jsonRoomMonitorConfigModel.Network.eth0.IPAddress;
 
@@ -575,7 +575,7 @@ namespace PCtool.Present
             jsonRoomMonitorConfigModel.SIP.AuthPassword = deviceInfo.StrPwd;
             jsonRoomMonitorConfigModel.SIP.Enable = true;
             jsonRoomMonitorConfigModel.SIP.LocalSIPPort = 5060;
-            jsonRoomMonitorConfigModel.SIP.SIPServer = objIPAddressInfoModel.GetIPAddress(0);
+            jsonRoomMonitorConfigModel.SIP.SIPServer = objIPAddressInfoModel.GetIPAddress(IPAddressInfoModel.SIP_SERVER_ADDRESS);
             jsonRoomMonitorConfigModel.SIP.SIPServerPort = 5060;
             jsonRoomMonitorConfigModel.SIP.UserEnable = true;
             jsonRoomMonitorConfigModel.SIP.UserID = deviceInfo.StrDeviceCode;

@@ -437,7 +437,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(8);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(5));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.SUBNETMASK));
                     paragraph.AddLineBreak();
 
 
@@ -447,7 +447,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(2);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(4));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS));
                     paragraph.AddLineBreak();
 
                     paragraph = section.AddParagraph();
@@ -465,7 +465,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(12);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(0));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.SIP_SERVER_ADDRESS));
                     paragraph.AddLineBreak();
                 }
                 else
@@ -494,7 +494,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(12);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(0));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.SIP_SERVER_ADDRESS));
                     paragraph.AddLineBreak();
                 }
 
@@ -703,7 +703,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(14);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(5));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.SUBNETMASK));
                     paragraph.AddLineBreak();
 
                     paragraph = section.AddParagraph();
@@ -712,7 +712,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(8);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(4));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS));
                     paragraph.AddLineBreak();
 
                     paragraph = section.AddParagraph();
@@ -750,7 +750,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(14);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(5));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.SUBNETMASK));
                     paragraph.AddLineBreak();
 
                     paragraph = section.AddParagraph();
@@ -759,7 +759,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(8);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(4));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS));
                     paragraph.AddLineBreak();
 
                     paragraph = section.AddParagraph();
@@ -925,7 +925,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(14);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(5));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.SUBNETMASK));
                     paragraph.AddLineBreak();
 
                     paragraph = section.AddParagraph();
@@ -934,7 +934,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(8);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(4));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS));
                     paragraph.AddLineBreak();
 
                     paragraph = section.AddParagraph();
@@ -972,7 +972,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(14);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(5));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.SUBNETMASK));
                     paragraph.AddLineBreak();
 
                     paragraph = section.AddParagraph();
@@ -981,7 +981,7 @@ namespace PCtool.Present
                     paragraph.AddSpace(8);
                     paragraph.AddFormattedText(":");
                     paragraph.AddSpace(8);
-                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(4));
+                    paragraph.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS));
                     paragraph.AddLineBreak();
 
                     paragraph = section.AddParagraph();
@@ -1218,13 +1218,13 @@ namespace PCtool.Present
                     paragraph.AddLineBreak();
                     paragraph.AddLineBreak();
                     paragraph.AddCharacter(SymbolName.Bullet);
-                    paragraph.AddFormattedText("Default gate way setting : " + ipAddressInfo.GetIPAddress(4));
+                    paragraph.AddFormattedText("Default gate way setting : " + ipAddressInfo.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS));
                     paragraph.AddLineBreak();
 
                     paragraph.AddCharacter(SymbolName.Bullet);
                     // The range is printed as start ~ end/CIDR prefix. The end address depends on
                     // BooCB.
-                    paragraph.AddFormattedText("IP address auto assignment : " + ipAddressInfo.GetIPAddress(1) +
+                    paragraph.AddFormattedText("IP address auto assignment : " + ipAddressInfo.GetIPAddress(IPAddressInfoModel.START_ADDRESS) +
                                                " ~ " + ipAddressInfo.GetEndAddress(commonInfo.BooCB) + "/" + ipAddressInfo.GetSubnetCIDR());
                 }
                 else
@@ -1232,15 +1232,15 @@ namespace PCtool.Present
                     paragraph.AddFormattedText("Refer to operation manual of the Control Box about the setting.");
                     paragraph.AddLineBreak();
                     paragraph.AddCharacter(SymbolName.Bullet);
-                    paragraph.AddFormattedText(" IP Address : " + ipAddressInfo.GetIPAddress(0));
+                    paragraph.AddFormattedText(" IP Address : " + ipAddressInfo.GetIPAddress(IPAddressInfoModel.SIP_SERVER_ADDRESS));
                     paragraph.AddLineBreak();
 
                     paragraph.AddCharacter(SymbolName.Bullet);
-                    paragraph.AddFormattedText(" Subnetmask : " + ipAddressInfo.GetIPAddress(5));
+                    paragraph.AddFormattedText(" Subnetmask : " + ipAddressInfo.GetIPAddress(IPAddressInfoModel.SUBNETMASK));
                     paragraph.AddLineBreak();
 
                     paragraph.AddCharacter(SymbolName.Bullet);
-                    paragraph.AddFormattedText(" Default Gateway : " + ipAddressInfo.GetIPAddress(4));
+                    paragraph.AddFormattedText(" Default Gateway : " + ipAddressInfo.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS));
                     paragraph.AddLineBreak();
 
                     paragraph.AddCharacter(SymbolName.Bullet);
@@ -1266,7 +1266,7 @@ namespace PCtool.Present
                     paragraph.AddLineBreak();
 
                     paragraph.AddCharacter(SymbolName.Bullet);
-                    paragraph.AddFormattedText(" IP address auto assignment : " + ipAddressInfo.GetIPAddress(1) +
+                    paragraph.AddFormattedText(" IP address auto assignment : " + ipAddressInfo.GetIPAddress(IPAddressInfoModel.START_ADDRESS) +
                                                " ~ " + ipAddressInfo.GetEndAddress(commonInfo.BooCB) + "/" + ipAddressInfo.GetSubnetCIDR());
                 }
 
@@ -1332,7 +1332,7 @@ namespace PCtool.Present
                 para.AddSpace(6);
                 para.AddFormattedText(":");
                 para.AddSpace(3);
-                para.AddFormattedText(ipAddressInfo.GetIPAddress(5));
+                para.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.SUBNETMASK));
                 para.AddLineBreak();
 
                 para = section.AddParagraph();
@@ -1341,7 +1341,7 @@ namespace PCtool.Present
                 para.AddFormattedText(" Default Gateway");
                 para.AddFormattedText(":");
                 para.AddSpace(3);
-                para.AddFormattedText(ipAddressInfo.GetIPAddress(4));
+                para.AddFormattedText(ipAddressInfo.GetIPAddress(IPAddressInfoModel.GATEWAY_ADDRESS));
                 para.AddLineBreak();
 
                 para.AddLineBreak();
