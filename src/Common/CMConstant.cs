@@ -225,7 +225,7 @@ namespace PCtool.Common
         public const string STR_ZERO = "0";
         public const string JSON_EXTENSION = ".json";
 
-        #region Update v1.0.23 [No.9]
+        #region Dialog results and device types
         /// <summary>
         /// Numeric dialog results, separate from DialogResult.
         /// </summary>
