@@ -374,11 +374,11 @@ namespace PCtool.Present
                             int mode1;
                             if (strObjVer.Equals(serverLobbyDevice) && !_commonInfo.BooCB)
                             {
-                                mode1 = 1;
+                                mode1 = CMConstant.DEV_LOBBY_STATION_SERVER;
                             }
                             else
                             {
-                                mode1 = 0;
+                                mode1 = CMConstant.DEV_LOBBY_STATION_NORMAL;
                             }
                             CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, mode1);
 
@@ -500,11 +500,11 @@ namespace PCtool.Present
                             int mode1;
                             if (strObjVer.Equals(serverLobbyDevice) && !_commonInfo.BooCB)
                             {
-                                mode1 = 1;
+                                mode1 = CMConstant.DEV_LOBBY_STATION_SERVER;
                             }
                             else
                             {
-                                mode1 = 0;
+                                mode1 = CMConstant.DEV_LOBBY_STATION_NORMAL;
                             }
                             CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, mode1);
 
@@ -761,11 +761,11 @@ namespace PCtool.Present
                             int mode1;
                             if (strObjVer.Equals(serverLobbyDevice) && !_commonInfo.BooCB)
                             {
-                                mode1 = 1;
+                                mode1 = CMConstant.DEV_LOBBY_STATION_SERVER;
                             }
                             else
                             {
-                                mode1 = 0;
+                                mode1 = CMConstant.DEV_LOBBY_STATION_NORMAL;
                             }
                             CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, mode1);
 
@@ -866,11 +866,11 @@ namespace PCtool.Present
                             int mode1;
                             if (strObjVer.Equals(serverLobbyDevice) && !_commonInfo.BooCB)
                             {
-                                mode1 = 1;
+                                mode1 = CMConstant.DEV_LOBBY_STATION_SERVER;
                             }
                             else
                             {
-                                mode1 = 0;
+                                mode1 = CMConstant.DEV_LOBBY_STATION_NORMAL;
                             }
                             CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, mode1);
 
@@ -1043,7 +1043,7 @@ namespace PCtool.Present
 
                             vsData = new VersionData();
 
-                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, 2);
+                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, CMConstant.DEV_DOOR_STATION);
 
                             #endregion
 
@@ -1052,7 +1052,7 @@ namespace PCtool.Present
                             //==================================================
                             #region 暗号化データ書込
 
-                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, 2))
+                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, CMConstant.DEV_DOOR_STATION))
                             {
                                 strAdd = Path.Combine(folderPath, "Version.txt");
 
@@ -1132,7 +1132,7 @@ namespace PCtool.Present
 
                             vsData = new VersionData();
 
-                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, 2);
+                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, CMConstant.DEV_DOOR_STATION);
 
                             #endregion
 
@@ -1141,7 +1141,7 @@ namespace PCtool.Present
                             //==================================================
                             #region 暗号化データ書込
 
-                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, 2))
+                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, CMConstant.DEV_DOOR_STATION))
                             {
                                 strAdd = Path.Combine(folderPath, "Version.txt");
 
@@ -1302,7 +1302,7 @@ namespace PCtool.Present
 
                             vsData = new VersionData();
 
-                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, 2);
+                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, CMConstant.DEV_DOOR_STATION);
 
                             #endregion
 
@@ -1311,7 +1311,7 @@ namespace PCtool.Present
                             //==================================================
                             #region 暗号化データ書込
 
-                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, 2))
+                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, CMConstant.DEV_DOOR_STATION))
                             {
                                 strAdd = Path.Combine(folderPath, "Version.txt");
 
@@ -1391,7 +1391,7 @@ namespace PCtool.Present
 
                             vsData = new VersionData();
 
-                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, 2);
+                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, CMConstant.DEV_DOOR_STATION);
 
                             #endregion
 
@@ -1400,7 +1400,7 @@ namespace PCtool.Present
                             //==================================================
                             #region 暗号化データ書込
 
-                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, 2))
+                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, CMConstant.DEV_DOOR_STATION))
                             {
                                 strAdd = Path.Combine(folderPath, "Version.txt");
 
@@ -1542,7 +1542,7 @@ namespace PCtool.Present
 
                             vsData = new VersionData();
 
-                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, 2);
+                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, CMConstant.DEV_DOOR_STATION);
 
                             #endregion
 
@@ -1551,7 +1551,7 @@ namespace PCtool.Present
                             //==================================================
                             #region 暗号化データ書込
 
-                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, 2))
+                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, CMConstant.DEV_DOOR_STATION))
                             {
                                 strAdd = Path.Combine(folderPath, "Version.txt");
 
@@ -1631,7 +1631,7 @@ namespace PCtool.Present
 
                             vsData = new VersionData();
 
-                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, 2);
+                            CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, CMConstant.DEV_DOOR_STATION);
 
                             #endregion
 
@@ -1640,7 +1640,7 @@ namespace PCtool.Present
                             //==================================================
                             #region 暗号化データ書込
 
-                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, 2))
+                            if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, CMConstant.DEV_DOOR_STATION))
                             {
                                 strAdd = Path.Combine(folderPath, "Version.txt");
 
@@ -1907,7 +1907,7 @@ namespace PCtool.Present
 
                                 vsData = new VersionData();
 
-                                CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, 3);
+                                CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, CMConstant.DEV_ROOM_MONITOR);
 
                                 #endregion
 
@@ -1916,7 +1916,7 @@ namespace PCtool.Present
                                 //==================================================
                                 #region 暗号化データ書込
 
-                                if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, 3))
+                                if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, CMConstant.DEV_ROOM_MONITOR))
                                 {
                                     strAdd = Path.Combine(folderPath, "Version.txt");
 
@@ -1999,7 +1999,7 @@ namespace PCtool.Present
 
                                 vsData = new VersionData();
 
-                                CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, 3);
+                                CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, CMConstant.DEV_ROOM_MONITOR);
 
                                 #endregion
 
@@ -2008,7 +2008,7 @@ namespace PCtool.Present
                                 //==================================================
                                 #region 暗号化データ書込
 
-                                if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, 3))
+                                if (CMFunction.IsUpDataVersion(folderPath, "DataDL.zip", "DataDL", strMasterPassword, vsData, CMConstant.DEV_ROOM_MONITOR))
                                 {
                                     strAdd = Path.Combine(folderPath, "Version.txt");
                                     CMFunction.WriteVersionData(strAdd, vsData,false);
@@ -2178,7 +2178,7 @@ namespace PCtool.Present
 
                 vsData = new VersionData();
 
-                CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, 4);
+                CMFunction.ReadVersionData(Path.Combine(folderPath, "Version.txt"), vsData, CMConstant.DEV_CONTROL_BOX);
 
                 #endregion
 
