@@ -1,21 +1,15 @@
 namespace PCtool.ModelJSON.JSonConfigLobby
 {
-    /// <summary>
-    /// The backing field is named like a string but is an int.
-    /// </summary>
     public class FormatVideoExtra
     {
-        /// <summary>
-        /// Holds a number; the str prefix on the name does not mean text.
-        /// </summary>
-        private int strBitRate;
+        private int intBitRate;
         /// <summary>
         /// Video sub Bit Rate
         /// </summary>
         public int BitRate
         {
-            get { return this.strBitRate; }
-            set { this.strBitRate = value; }
+            get { return this.intBitRate; }
+            set { this.intBitRate = value; }
         }
 
         /// <summary>
