@@ -145,8 +145,8 @@ namespace PCtool.DataStruct
                 nodeList = xmlDoc.GetElementsByTagName(CMConstant.COLLECTION_MAX_CONNECTION);
                 if (nodeList.Count == 1)
                 {
-                    int strMaxConnections = Convert.ToInt32(nodeList.Item(0).InnerText);
-                    return strMaxConnections;
+                    int intMaxConnections = Convert.ToInt32(nodeList.Item(0).InnerText);
+                    return intMaxConnections;
                 }
                 return 0;
             }
