@@ -686,20 +686,20 @@ namespace PCtool.Present
             // Starts from the current count of that type. A new device takes count + 1, so with 2
             // lobbies the first candidate is "Lobby_3". GetValidName then skips any number that is
             // taken.
-            int strNameIndex;
+            int intNameIndex;
             if (strBuildingName.Equals("Common"))
             {
                 // when add new device, count device in memory, plus after ++ ending.
                 // if not adding, but we still call, e.g. value in combo box changed.
                 // this function still count with out ++. to solve this, need the var isNewDevice parameter. 
-                strNameIndex = GetCountDevice(0, strDeviceType);
+                intNameIndex = GetCountDevice(0, strDeviceType);
                 // Only adding takes the next number. Other callers preview the current count
                 // without advancing it.
                 if (isNewDevice)
                 {
-                    strNameIndex++;
+                    intNameIndex++;
                 }
-                return GetValidName(strDeviceType, string.Empty, strNameIndex);
+                return GetValidName(strDeviceType, string.Empty, intNameIndex);
             }
             else
             {
@@ -708,12 +708,12 @@ namespace PCtool.Present
                 if (intBuildingIndex >= 0)
                 {
                     // Shifts by one because GetCountDevice keeps index 0 for Common.
-                    strNameIndex = GetCountDevice(intBuildingIndex + 1, strDeviceType);
+                    intNameIndex = GetCountDevice(intBuildingIndex + 1, strDeviceType);
                     if (isNewDevice)
                     {
-                        strNameIndex++;
+                        intNameIndex++;
                     }
-                    return GetValidName(strDeviceType, strBuildingName, strNameIndex);
+                    return GetValidName(strDeviceType, strBuildingName, intNameIndex);
                 }
                 else
                 {
