@@ -218,7 +218,7 @@ namespace PCtool.Present
             List<bool> lstBool = new List<bool>();
             List<string> lstNameLobby = new List<string>();
 
-            int booCount = 0;
+            int intBoolCount = 0;
             string strBuildingName = string.Empty;
             for (int i = 0; i < _lstBuildingSettingModel.Count; i++)
             {
@@ -310,15 +310,15 @@ namespace PCtool.Present
                         }
                     }
                 }
-                booCount = lstBool.Count;
+                intBoolCount = lstBool.Count;
                 // When fewer states were found than lobbies, the missing tail is filled by default
                 // from the position where the found states end, for example 3 found of 5 lobbies
                 // fills positions 3 and 4.
-                if (booCount < ii)
+                if (intBoolCount < ii)
                 {
-                    for (int j = 0; j < ii - booCount; j++)
+                    for (int j = 0; j < ii - intBoolCount; j++)
                     {
-                        int indexOfSelectedDevice = CMFunction.GetBuildingIndexOfDevice(_lstCommonEquipmentSettingModel, _lstEquipmentSettingModel, roomBuildingLobbyCallSettingControl.lstStrLobby[booCount + j]);
+                        int indexOfSelectedDevice = CMFunction.GetBuildingIndexOfDevice(_lstCommonEquipmentSettingModel, _lstEquipmentSettingModel, roomBuildingLobbyCallSettingControl.lstStrLobby[intBoolCount + j]);
                         if (indexOfSelectedDevice == _lstBuildingSettingModel[i].IntBuildingNumber || indexOfSelectedDevice == 0)
                         {
                             lstBool.Add(true);

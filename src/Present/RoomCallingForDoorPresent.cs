@@ -255,7 +255,7 @@ namespace PCtool.Present
             List<bool> lstBool = new List<bool>();
             List<string> lstNameDoor = new List<string>();
 
-            int booCount = 0;
+            int intBoolCount = 0;
 
             string strRoom = string.Empty;
             for (int i = 0; i < _lstBuildingSettingModel.Count; i++)
@@ -343,14 +343,14 @@ namespace PCtool.Present
                         }
                     }
                 }
-                booCount = lstBool.Count;
+                intBoolCount = lstBool.Count;
                 // Missing states are filled by default from the position where the found states
                 // end, for example 2 found of 4 doors fills positions 2 and 3.
-                if (booCount < i1)
+                if (intBoolCount < i1)
                 {
-                    for (int j = 0; j < i1 - booCount; j++)
+                    for (int j = 0; j < i1 - intBoolCount; j++)
                     {
-                        int indexOfSelectedDevice = CMFunction.GetBuildingIndexOfDevice(_lstCommonEquipmentSettingModel, _lstEquipmentSettingModel, roomCallingForDoorStationModelControl.lstStrDoorName[booCount + j]);
+                        int indexOfSelectedDevice = CMFunction.GetBuildingIndexOfDevice(_lstCommonEquipmentSettingModel, _lstEquipmentSettingModel, roomCallingForDoorStationModelControl.lstStrDoorName[intBoolCount + j]);
                         if (indexOfSelectedDevice == _lstBuildingSettingModel[i].IntBuildingNumber || indexOfSelectedDevice == 0)
                         {
                             lstBool.Add(true);
