@@ -968,7 +968,7 @@ namespace PCtool.View
         /// </summary>
         private void HandleVisibleScrollBar(Panel pnlConfig, Panel pnlData, HScrollBar hScrollBar, VScrollBar vScrollBar)
         {
-            float intRowHeight = 0;
+            float fltRowHeight = 0;
             int intRowHeader = 0;
 
             if (hScrollBar != null)
@@ -1003,12 +1003,12 @@ namespace PCtool.View
                             // Stretches the data panel to fill the container. intRowHeader is
                             // always 0 here.
                             pnlData.Height = pnlConfig.Height - pnlData.Location.Y - intRowHeader - 10;
-                            intRowHeight = detailDeviceSettingCtl.gridViewModel.FltRowHeight;
+                            fltRowHeight = detailDeviceSettingCtl.gridViewModel.FltRowHeight;
 
                             // When all rows fit, measured as Maximum × stored row height, the
                             // grids are redrawn from the top and the bar is hidden. A stored row
                             // height of 0 keeps the bar.
-                            if (intRowHeight > 0 && ((vScrollBar.Maximum) * intRowHeight < pnlData.Height))
+                            if (fltRowHeight > 0 && ((vScrollBar.Maximum) * fltRowHeight < pnlData.Height))
                             {
                                 this.DisplaylstDetailDevicedgvBuildingData(0);
                                 vScrollBar.Visible = false;
