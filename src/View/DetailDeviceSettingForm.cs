@@ -281,11 +281,11 @@ namespace PCtool.View
                     try { intFloorNo = int.Parse(dtgView.Rows[e.RowIndex].Cells[0].Value.ToString()); }
                     catch (Exception exx) { intFloorNo = 0; }
 
-                    string strBuildingName = string.Empty;
-                    // Despite its name, this holds the room name from column 1. The building name
+                    string strRoomName = string.Empty;
+                    // This holds the room name from column 1. The building name
                     // comes from the group box above.
-                    try { strBuildingName = dtgView.Rows[e.RowIndex].Cells[1].Value.ToString(); }
-                    catch (Exception exx) { strBuildingName = string.Empty; }
+                    try { strRoomName = dtgView.Rows[e.RowIndex].Cells[1].Value.ToString(); }
+                    catch (Exception exx) { strRoomName = string.Empty; }
 
 
                     // Slot columns 2..6 map to system ids 0..4, in the same order as
@@ -295,15 +295,15 @@ namespace PCtool.View
                     // does nothing on double-click.
                     if (this.intTabIndex == 5)
                     {
-                        DetailSensorSettingControlForm frmDetailSensorSettingControlForm = new DetailSensorSettingControlForm(intBuildingId, strBuilidngName, intFloorNo, strBuildingName, intSystemId, _lstDetailDeviceSettingModel);
+                        DetailSensorSettingControlForm frmDetailSensorSettingControlForm = new DetailSensorSettingControlForm(intBuildingId, strBuilidngName, intFloorNo, strRoomName, intSystemId, _lstDetailDeviceSettingModel);
 
                         frmDetailSensorSettingControlForm.ShowDialog();
                         frmDetailSensorSettingControlForm.Focus();
                     }
                     else if (this.intTabIndex == 6)
                     {
-                        strRoomNameTemp = strBuildingName;
-                        DetailMonitorSettingControlForm frmDetailMonitorSettingControlForm = new DetailMonitorSettingControlForm(intBuildingId, strBuilidngName, intFloorNo, strBuildingName, intSystemId, _lstDetailDeviceSettingModel, _lstIPCSettingModel);
+                        strRoomNameTemp = strRoomName;
+                        DetailMonitorSettingControlForm frmDetailMonitorSettingControlForm = new DetailMonitorSettingControlForm(intBuildingId, strBuilidngName, intFloorNo, strRoomName, intSystemId, _lstDetailDeviceSettingModel, _lstIPCSettingModel);
                         
                         frmDetailMonitorSettingControlForm.ShowDialog();
                         frmDetailMonitorSettingControlForm.Focus();
