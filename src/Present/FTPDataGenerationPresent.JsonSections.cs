@@ -279,7 +279,7 @@ namespace PCtool.Present
 
             List<JSONMiddleItemExtesionConvertModel> list_Middle_Item_Models = new List<JSONMiddleItemExtesionConvertModel>();
 
-            int indexFloor = 0;
+            int indexCalledBuilding = 0;
             if (lstBuildingInfo != null)
             {
                 foreach (BuildingInfoModel item_BuildingInfoModel in lstBuildingInfo)
@@ -294,12 +294,11 @@ namespace PCtool.Present
                             {
                                 foreach (RoomInfoModel item_RoomInfoModel in listRoomInfoModel)
                                 {
-                                    // The room-monitor setting is read per floor, not per room.
-                                    // indexFloor counts floors across every building in
-                                    // lstBuildingInfo, yet it indexes inside the single building
-                                    // indexBuilding. It is incremented only when the floor list is
-                                    // non-null.
-                                    if (lstRoomMonitorSettingModel[indexBuilding][indexFloor].BooCall)
+                                    // lstRoomMonitorSettingModel[indexBuilding][n] says whether
+                                    // building indexBuilding calls the rooms of building n.
+                                    // indexCalledBuilding is n, counted once per building that has
+                                    // a floor list.
+                                    if (lstRoomMonitorSettingModel[indexBuilding][indexCalledBuilding].BooCall)
                                     {
                                         JSONMiddleItemExtesionConvertModel middleItemExtesionConvertModel = new JSONMiddleItemExtesionConvertModel();
                                         middleItemExtesionConvertModel.RoomNo = item_RoomInfoModel.StrRoomName;
@@ -309,9 +308,7 @@ namespace PCtool.Present
                                 }
                             }
                         }
-                        // This increment sits outside the floor loop, so it advances once per
-                        // building that has a floor list, not once per floor.
-                        indexFloor++;
+                        indexCalledBuilding++;
                     }
                 }
             }
