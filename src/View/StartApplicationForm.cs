@@ -912,7 +912,7 @@ namespace PCtool.View
 
         /// <summary>
         /// Any tab other than the menu tab, or the menu tab without a completed setup, clears every
-        /// step flag and replaces the device lists with empty ones. Only a reload of the saved
+        /// step flag but the running FTP site's and replaces the device lists with empty ones. Only a reload of the saved
         /// status can restore them.
         /// </summary>
         private void tabMenu_SelectedIndexChanged(object sender, EventArgs e)
