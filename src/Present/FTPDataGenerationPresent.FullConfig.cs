@@ -57,7 +57,7 @@ namespace PCtool.Present
                             _lstCallCenterForDoorStationModel[i].LstBooDoor[intIndex] == true)
                         {
                             // Call Center name
-                            strCallCenter = _lstCallCenterForDoorStationModel[0].LstStrDoorName[intIndex];
+                            strCallCenter = _lstCallCenterForDoorStationModel[i].StrCallCenter;
                             // The first model with this door's flag set decides the result, so
                             // list order sets which call center is used.
                             break;
