@@ -418,7 +418,8 @@ namespace PCtool.Present
 
             JSONData.AccessControlGeneral = new AccessControlGeneral();
             JSONData.AccessControlGeneral.CommonPassword = lobbyStationModel.StrUnlockPassword;
-            JSONData.AccessControlGeneral.CustomPasswordEnable = lobbyStationModel.BooCommonPasswordEnable;
+            // The device flag is written as the inverse of the common password option.
+            JSONData.AccessControlGeneral.CustomPasswordEnable = !lobbyStationModel.BooCommonPasswordEnable;
             JSONData.AccessControlGeneral.DuressEnable = lobbyStationModel.BooMenacePasswordEnable;
             JSONData.AccessControlGeneral.DuressPassword = lobbyStationModel.StrMenacePassword;
             JSONData.AccessControlGeneral.ProjectPassword = lobbyStationModel.StrProjectPassword;

@@ -17,11 +17,6 @@ namespace PCtool.ModelJSON.JSonConfigLobby
             get { return this.strCommonPassword; }
             set { this.strCommonPassword = value; }
         }
-        /// <summary>
-        /// The setter stores the inverse of the value it receives while the getter returns the
-        /// field unchanged, so reading after setting true yields false. A JSON read followed by a
-        /// write therefore flips this flag each time.
-        /// </summary>
         private bool booCustomPasswordEnable;
         /// <summary>
         /// True:Unable to set custom password when unlocking by VTH
@@ -30,7 +25,7 @@ namespace PCtool.ModelJSON.JSonConfigLobby
         public bool CustomPasswordEnable
         {
             get { return this.booCustomPasswordEnable; }
-            set { this.booCustomPasswordEnable = !value; }
+            set { this.booCustomPasswordEnable = value; }
         }
         /// <summary>
         /// Goes together with DuressPassword; no check here ties the two together.
