@@ -357,10 +357,10 @@ namespace PCtool.Present
             // The return value is always 0. The result is delivered only through
             // strJSONConfigData.
             strJSONConfigData = JsonConvert.SerializeObject(jsonConfigFileModel, Formatting.Indented);
-            // Newtonsoft escapes every backslash as two characters. This collapses each pair into
-            // one, so a value containing "a\b" is written as "a\b" rather than "a\\b". A literal
-            // double backslash in a value is reduced as well.
-            strJSONConfigData = strJSONConfigData.Replace("\\\\", "\\");
+            // Newtonsoft escapes every backslash as two characters. As for the room monitors, only a
+            // pair before a slash is collapsed into one, so "\\/" is written as "\/"; a value
+            // containing "a\b" stays "a\\b".
+            strJSONConfigData = strJSONConfigData.Replace("\\\\/", "\\/");
             // AudioInputVolume and DnsServers are passed through TrimJsonList after serialization.
             // Formatting.Indented places each list element on its own line, and this call reshapes
             // those two lists in the output text.

@@ -708,9 +708,9 @@ namespace PCtool.Present
 
             //Convert To JSON
             strJSONConfigData = JsonConvert.SerializeObject(JSONData, Newtonsoft.Json.Formatting.Indented);
-            // The serializer doubles every backslash inside strings; this turns each pair back
-            // into a single backslash in the output.
-            strJSONConfigData = strJSONConfigData.Replace("\\\\", "\\");
+            // The serializer doubles every backslash inside strings; this turns each pair before a
+            // slash back into a single backslash in the output, as for the room monitors.
+            strJSONConfigData = strJSONConfigData.Replace("\\\\/", "\\/");
             // TrimJsonList is applied after serialization, only to these two arrays.
             strJSONConfigData = TrimJsonList(strJSONConfigData, "\"AudioInputVolume\"");
             strJSONConfigData = TrimJsonList(strJSONConfigData, "\"DnsServers\"");

@@ -603,10 +603,9 @@ namespace PCtool.Present
             // every alarm but the first.
             strJSONConfigData = JsonConvert.SerializeObject(jsonRoomMonitorConfigModel, Newtonsoft.Json.Formatting.Indented, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
             // The sound paths are written with escaped slashes ("\\/mnt\\/..."); serialization
-            // doubles each backslash, and this collapses them back so the file carries
-            // "\/mnt\/...". The replace works on the whole text, so a backslash in any other value
-            // is collapsed as well.
-            strJSONConfigData = strJSONConfigData.Replace("\\\\", "\\");
+            // doubles each backslash, and this collapses the pairs before a slash back so the file
+            // carries "\/mnt\/...". A backslash elsewhere in a value stays escaped.
+            strJSONConfigData = strJSONConfigData.Replace("\\\\/", "\\/");
             // The two TrimJsonList calls must run before the "[null]" replace, because indented
             // output spreads each list over several lines and the literal "[null]" would not
             // otherwise be found.

@@ -259,6 +259,14 @@ namespace PCtool.Tests
                     Field<MenuMacSettingPresent>(macSetting, "_menuMacSettingPresent").SaveRoomMacAddress(0, "201", 0, "00:11:22:33:44:21");
                     Answer("OK", () => Call(macSetting, "btnSave_Click"));
                 }
+                // The batch options' user passwords, typed with a backslash.
+                using (var option = new OptionForm())
+                {
+                    option.txtUserManagerPassword.Text = option.txtUserManagerPasswordRM.Text = @"pw\1";
+                    Call(option, "txtUserManagerPassword_Leave");
+                    Call(option, "txtUserManagerPasswordRM_Leave");
+                    option.btnOk_Click(null, EventArgs.Empty);
+                }
                 Assert.Equal(new[] { "Data Generation is success." }, Answer("OK", () => Call(start, "btnGenerateData_Click")));
                 Assert.True(Field<Button>(start, "btnEquipDownload").Enabled && Field<Button>(start, "btnConfirm").Enabled);
 
@@ -267,6 +275,10 @@ namespace PCtool.Tests
                 Assert.Equal(new[] { "10201", "20201" }, new[] { (string)roomA["SIP"]["UserID"], (string)roomB["SIP"]["UserID"] });
                 Assert.NotEqual((string)roomA["Network"]["eth0"]["IPAddress"], (string)roomB["Network"]["eth0"]["IPAddress"]);
                 Assert.Equal(roomA.ToString(), ConfigData(Path.Combine(strData, "00_11_22_33_44_21")).ToString());
+                // A backslash in a value stays one; the lobby's unlock flag reads back as written.
+                JObject lobby = ConfigData(Path.Combine(strData, "97010"));
+                Assert.Equal(new[] { @"pw\1", @"pw\1" }, new[] { (string)roomA["Account"][0]["Password"], (string)lobby["Account"][0]["Password"] });
+                Assert.Equal(lobby["AccessControlGeneral"].ToString(), JObject.FromObject(lobby["AccessControlGeneral"].ToObject<PCtool.ModelJSON.JSonConfigLobby.AccessControlGeneral>()).ToString());
                 Assert.True(File.Exists(Path.Combine(strData, "A_201", "Version.txt")) && Directory.Exists(Path.Combine(strData, "Result")));
                 Assert.Equal(new[] { "CallCenter", "ExtensionNo", "Phonebook" }, Directory.GetFiles(Directory.GetDirectories(Path.Combine(strData, "PhoneBook")).First()).Select(Path.GetFileName).OrderBy(f => f));
 
