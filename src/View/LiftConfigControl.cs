@@ -344,8 +344,8 @@ namespace PCtool.View
             if (e.ColumnIndex < 0 || e.RowIndex < 0)
                 return;
             // This records the text of whichever cell was entered, not only the name column. Name
-            // validation compares against this value.
-            currentLiftName = Convert.ToString(dgvBuildingData.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            // validation compares against this value, trimmed as the names in UniqueLiftMap are.
+            currentLiftName = Convert.ToString(dgvBuildingData.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).Trim();
 
             LastBuildingName = BuildingName;
             if (GridView_CellEnter != null)

@@ -191,6 +191,11 @@ namespace PCtool.Tests
             Assert.Equal("Range of value in [1..64]", control.GetCellValidationMessage(1, "65"));
             Assert.Equal("Duplicate lift, please change to diferent name!", control.GetCellValidationMessage(0, "Lift_1"));
             Assert.Equal("Too long, Lift Name is limited to 10 digits.", control.GetCellValidationMessage(0, "Lift_A_1234"));
+            // A name kept with a trailing space is still the cell's own when it is entered again.
+            Assert.Equal(string.Empty, control.GetCellValidationMessage(0, "Lift_2 "));
+            Field<DataGridView>(control, "dgvBuildingData").Rows.Add("Lift_2 ", "1", "", "Disable", "0#1");
+            Call(control, "dgvBuildingData_CellEnter", new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(string.Empty, control.GetCellValidationMessage(0, "Lift_2 "));
             LiftConfigControl.UniqueLiftMap.Clear();
         }
     }
